@@ -1,0 +1,60 @@
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using System;
+using System.Collections.Generic;
+using WMS.App.ApiClient.ChuKu.ZCJJ;
+using static Android.Views.View;
+
+namespace WMS.APP.And.Adapter.chuku
+{
+    class ZCJJZCDetailListViewAdapter : BaseAdapter
+    {
+        private Context context;
+        public List<ZCJJTransPortPackCheckDet> list;
+
+        public ZCJJZCDetailListViewAdapter(Context context, List<ZCJJTransPortPackCheckDet> list)
+        {
+            this.context = context;
+            this.list = list;
+        }
+        public override int Count => list.Count;
+
+        public override Java.Lang.Object GetItem(int position)
+        {
+            return position;
+        }
+
+        public override long GetItemId(int position)
+        {
+            return position;
+        }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            ViewHolder holder = null;
+            if (convertView == null)
+            {
+                holder = new ViewHolder();
+                convertView = LayoutInflater.From(context).Inflate(Resource.Layout.chuku_zcjj_item_listview, null);
+                holder.tv_chuku_zcjj_item_casecode = convertView.FindViewById<TextView>(Resource.Id.tv_chuku_zcjj_item_casecode);
+                holder.tv_chuku_zcjj_item_customer = convertView.FindViewById<TextView>(Resource.Id.tv_chuku_zcjj_item_customer);
+                convertView.Tag = holder;
+            }
+            else
+            {
+                holder = convertView.Tag as ViewHolder;
+            }
+            holder.tv_chuku_zcjj_item_casecode.Text = list[position].caseBarcode;
+            holder.tv_chuku_zcjj_item_customer.Text = list[position].customerCode;
+            return convertView;
+
+        }
+
+        class ViewHolder : Java.Lang.Object
+        {
+            public TextView tv_chuku_zcjj_item_casecode;
+            public TextView tv_chuku_zcjj_item_customer;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.KuNei.PDD
+{
+    [XmlRoot("response")]
+    public class PDAddPandWorkBillResponse : BaseResponse
+    {
+        public string billId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.KuNei.PDD
+{
+    [XmlRoot("request")]
+    public class PDDAcceptPandBillRequest : BaseRequest
+    {
+        public string userId { get; set; }
+        public string billId { get; set; }
+        public int PanState { get; set; }
+    }
+}

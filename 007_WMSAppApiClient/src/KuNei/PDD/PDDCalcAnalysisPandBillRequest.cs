@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.KuNei.PDD
+{
+    [XmlRoot("request")]
+    public class PDDCalcAnalysisPandBillRequest : BaseRequest
+    {
+        public string userId { get; set; }
+        public string billId { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+namespace WMS.App.ApiClient.KuNei.PDD
+{
+    [XmlRoot("request")]
+    public class PDScanPandLocRequest : BaseRequest
+    {
+        public string userId { get; set; }
+        public string billId { get; set; }
+        public string diceng { get; set; }
+        public string kuQu { get; set; }
+        public string kuWei { get; set; }
+        public int panTimes { get; set; }
+        public int orderType { get; set; }
+        public string sku { get; set; }
+        public string batchSn { get; set; }
+    }
+}

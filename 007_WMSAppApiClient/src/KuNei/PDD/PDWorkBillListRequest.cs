@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+namespace WMS.App.ApiClient.KuNei.PDD
+{
+    [XmlRoot("request")]
+    public class PDWorkBillListRequest : BaseRequest
+    {
+        public string CKName { get; set; }
+        public string userId { get; set; }
+    }
+}

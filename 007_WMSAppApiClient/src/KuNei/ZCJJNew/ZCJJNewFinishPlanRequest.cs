@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.KuNei.ZCJJNew
+{
+    [XmlRoot("request")]
+    public class ZCJJNewFinishPlanRequest : BaseRequest
+    {
+        public string userId { get; set; }
+        public string billId { get; set; }
+    }
+}

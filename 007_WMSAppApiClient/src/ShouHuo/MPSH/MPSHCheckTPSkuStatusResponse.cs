@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+
+namespace WMS.App.ApiClient.ShouHuo.MPSH
+{
+    [JsonObject(NamingStrategyType = typeof(WebApiNamingStrategy))]
+    public class MPSHCheckTPSkuStatusResponse : BaseResponse
+    {
+    }
+}

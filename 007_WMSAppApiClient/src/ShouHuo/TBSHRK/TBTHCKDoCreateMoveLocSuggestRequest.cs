@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.ShouHuo.TBSHRK
+{
+    [XmlRoot("request")]
+    public class TBTHCKDoCreateMoveLocSuggestRequest : BaseRequest
+    {
+        public string ckid { get; set; }
+        public string hzid { get; set; }
+        public string userid { get; set; }
+        public string rkbillid { get; set; }
+        public string xjcl { get; set; }
+        public string shkw { get; set; }
+        public string Params1 { get; set; }
+        public List<TBTHCKCalcSuggestInfo> sugList { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.ShouHuo.TBSHRK
+{
+    [XmlRoot("response")]
+    public class TBTHCKDoFinishResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.ShouHuo.THSJ
+{
+    [XmlRoot("response")]
+    public class THSJFinishBillIdResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.ShouHuo.YKSH
+{
+    [XmlRoot("response")]
+    public class YKFJZXDoneNextBoxResponse : BaseResponse
+    {
+  
+    }
+}

@@ -1,0 +1,9 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.ShouHuo.YKSH
+{
+    [XmlRoot("response")]
+    public class YKFJZXFinishBillIdResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Xml.Serialization;
+
+namespace WMS.App.ApiClient.ShouHuo.YKSH
+{
+    public class YKSHDoCreateNewBillIdResponse : BaseResponse
+    {
+        public string ykshbillid { get; set; }
+    }
+}

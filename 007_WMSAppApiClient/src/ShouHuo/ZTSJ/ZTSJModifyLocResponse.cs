@@ -1,0 +1,6 @@
+namespace WMS.App.ApiClient.ShouHuo.ZTSJ
+{
+    public class ZTSJModifyLocResponse : BaseResponse
+    {
+    }
+}

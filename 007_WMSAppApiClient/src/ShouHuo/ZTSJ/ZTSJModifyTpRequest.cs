@@ -1,0 +1,7 @@
+namespace WMS.App.ApiClient.ShouHuo.ZTSJ
+{
+    public class ZTSJModifyTpRequest : BaseRequest
+    {
+        public string tpId { get; set; }
+    }
+}
