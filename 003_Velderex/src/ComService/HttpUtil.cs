@@ -18,7 +18,7 @@ namespace Velderex.ComService
 		/// <returns>返回HTTP的响应结果</returns>
 		public static HttpOperateResult Get(string url)
 		{
-			return RequestCore(url, false, "");
+			return RequestCore(url, false, "", 300000);
 		}
 
 		/// <summary>
@@ -39,10 +39,11 @@ namespace Velderex.ComService
 		/// </summary>
 		/// <param name="url">请求的URL地址</param>
 		/// <param name="postContent">请求的正文</param>
+		/// <param name="timeout">超时时间（毫秒）</param>
 		/// <returns>返回HTTP的响应结果</returns>
-		public static HttpOperateResult Post(string url, string postContent)
+		public static HttpOperateResult Post(string url, string postContent, int timeout = 300000)
 		{
-			return RequestCore(url, true, postContent);
+			return RequestCore(url, true, postContent, timeout);
 		}
 
         /// <summary>
@@ -81,8 +82,9 @@ namespace Velderex.ComService
         /// <param name="url">请求的URL地址</param>
         /// <param name="isPost">是否为POST的请求</param>
         /// <param name="postContent">请求的正文（如果为空，将不处理）</param>
+        /// <param name="timeout">超时时间（毫秒）</param>
         /// <returns>返回HTTP的响应结果</returns>
-        private static HttpOperateResult RequestCore(string url, bool isPost, string postContent)
+        private static HttpOperateResult RequestCore(string url, bool isPost, string postContent, int timeout)
         {
             HttpOperateResult result = new HttpOperateResult();
 
@@ -93,7 +95,7 @@ namespace Velderex.ComService
                     req.Method = "POST";
                 req.KeepAlive = true;
                 req.UserAgent = "WMS365.CE.3.0";
-                req.Timeout = 300000;
+                req.Timeout = timeout;
                 req.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
                 req.AllowWriteStreamBuffering = true;
 
