@@ -10,7 +10,7 @@ using Android.Content;
 
 using WMS.App.ApiClient;
 using WMS.App.ApiClient.ChuKu.B2CFJYH;
-using WMS.App.ApiClient.ChuKu.B2CFJYH.B2CFJYHDataEntity;
+using static WMS.App.ApiClient.ChuKu.B2CFJYH.B2CFJYHDataEntity;
 using WMS.APP.Core;
 
 namespace WMS.APP.And

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading;
 using WMS.App.ApiClient;
 using WMS.App.ApiClient.ChuKu.B2CFJYH;
-using WMS.App.ApiClient.ChuKu.B2CFJYH.B2CFJYHDataEntity;
+using static WMS.App.ApiClient.ChuKu.B2CFJYH.B2CFJYHDataEntity;
 using WMS.APP.Core;
 
 namespace WMS.APP.And

@@ -93,9 +93,6 @@ namespace WMS.APP.And
         {
             base.OnCreate(savedInstanceState);
 
-            //标题栏
-            this.InitView();
-
             Intent Intent = this.Intent;
             this.dirId = Intent.GetStringExtra("DirId").ConvertString("");
             this.dirName = Intent.GetStringExtra("DirName").ConvertString("");
@@ -112,7 +109,7 @@ namespace WMS.APP.And
         /// </summary>
         private void InitView()
         {
-            BaseItemActivity.SetTitle(this, this.dirName);
+            base.SetTitle(this, this.dirName);
             this.myet_b2cfjyh_item_sku = (MyEditTextView)base.FindViewById<MyEditTextView>(Resource.Id.myet_b2cfjyh_item_sku);
             this.mynv_b2cfjyh_item_count = base.FindViewById<MyNumberView>(Resource.Id.mynv_b2cfjyh_item_count);
             this.myet_b2cfjyh_item_cellNum = base.FindViewById<TextView>(Resource.Id.myet_b2cfjyh_item_cellNum);

@@ -9,7 +9,7 @@ using Android.Widget;
 using System;
 using System.Text;
 using WMS.App.ApiClient;
-using WMS.App.ApiClient.TaskCenterDataEntity;
+using static WMS.App.ApiClient.TaskCenterDataEntity;
 using WMS.APP.And.Common;
 using WMS.APP.Core;
 using WMS.APP.Core.Utils;

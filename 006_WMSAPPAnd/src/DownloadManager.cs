@@ -17,6 +17,7 @@ using WMS.APP.Core;
 using WMS.APP.BLL;
 using Newtonsoft.Json;
 using File = Java.IO.File;
+using HttpUtil = Velderex.ComService.HttpUtil;
 
 namespace WMS.APP.And
 {
@@ -393,7 +394,7 @@ namespace WMS.APP.And
                     BLLSqlUtil.SqlSysHelper.ExecuteSql(delSql);
                     #endregion
                     #region 插入数据库中
-                    var connectionString = CreateSQLiteConnectionString(Path.Combine(HouseContext.DBToken.LocalDBFilePath, HouseContext.DBToken.SysDBName));
+                    var connectionString = CreateSQLiteConnectionString(Path.Combine(HomeContext.DBToken.LocalDBFilePath, HomeContext.DBToken.SysDBName));
                     using (var connection = new Mono.Data.Sqlite.SqliteConnection(connectionString))
                     {
                         connection.Open();
@@ -458,7 +459,7 @@ namespace WMS.APP.And
                     BLLSqlUtil.SqlSysHelper.ExecuteSql(delSql);
                     #endregion
                     #region 插入数据库中
-                    var connectionString = CreateSQLiteConnectionString(Path.Combine(HouseContext.DBToken.LocalDBFilePath, HouseContext.DBToken.SysDBName));
+                    var connectionString = CreateSQLiteConnectionString(Path.Combine(HomeContext.DBToken.LocalDBFilePath, HomeContext.DBToken.SysDBName));
                     using (var connection = new Mono.Data.Sqlite.SqliteConnection(connectionString))
                     {
                         connection.Open();
@@ -524,7 +525,7 @@ namespace WMS.APP.And
                     BLLSqlUtil.SqlSysHelper.ExecuteSql(delSql);
                     #endregion
                     #region 插入数据库中
-                    var connectionString = CreateSQLiteConnectionString(Path.Combine(HouseContext.DBToken.LocalDBFilePath, HouseContext.DBToken.SysDBName));
+                    var connectionString = CreateSQLiteConnectionString(Path.Combine(HomeContext.DBToken.LocalDBFilePath, HomeContext.DBToken.SysDBName));
                     using (var connection = new Mono.Data.Sqlite.SqliteConnection(connectionString))
                     {
                         connection.Open();
@@ -676,7 +677,7 @@ namespace WMS.APP.And
                 {
                     alltimes = response.skulist.Count / onenum;
                 }
-                var connectionString = CreateSQLiteConnectionString(Path.Combine(HouseContext.DBToken.LocalDBFilePath, HouseContext.DBToken.SysDBName));
+                var connectionString = CreateSQLiteConnectionString(Path.Combine(HomeContext.DBToken.LocalDBFilePath, HomeContext.DBToken.SysDBName));
                 for (int x = 0; x < alltimes; x++)
                 {
                     if (x == (alltimes - 1))
@@ -922,7 +923,7 @@ namespace WMS.APP.And
                 {
                     alltimes = response.ckkwlist.Count / onenum;
                 }
-                var connectionString = CreateSQLiteConnectionString(Path.Combine(HouseContext.DBToken.LocalDBFilePath, HouseContext.DBToken.SysDBName));
+                var connectionString = CreateSQLiteConnectionString(Path.Combine(HomeContext.DBToken.LocalDBFilePath, HomeContext.DBToken.SysDBName));
                 for (int x = 0; x < alltimes; x++)
                 {
                     if (x == (alltimes - 1))

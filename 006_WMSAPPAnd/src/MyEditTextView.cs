@@ -197,7 +197,7 @@ namespace WMS.APP.And
         public delegate void OnSelectItemEventHandler();
         public event OnSelectItemEventHandler SelectItemEvent;
 
-        public GetBillSkuListTypeEnum BillType = GetBillSkuListTypeEnum.国内;
+        public GetBillSkuListTypeEnum BillType = GetBillSkuListTypeEnum.NONE;
 
         public MyEditTextView(Context context) : base(context)
         {
@@ -299,7 +299,7 @@ namespace WMS.APP.And
             {
                 if (WC0120)
                 {
-                    if (this.BillType == GetBillSkuListTypeEnum.国内)
+                    if (this.BillType == GetBillSkuListTypeEnum.NONE)
                     {
                         //手动逐行获取订单SKU集合，因为操作有时会间隔1-2S之间扫不同的条码，自动获取不能及时更新
                         var ret = Task.Run(OnGetSkuListInfo);

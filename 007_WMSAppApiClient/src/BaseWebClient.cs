@@ -45,7 +45,7 @@ namespace WMS.App.ApiClient
             requestParam.Add("format", Format);
             requestParam.Add("timestamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             requestParam.Add("sign", CheckSignature.get_sign(requestParam, body, AppSecret));
-            return HttpUtil.Post(UrlUtil.BuildGetUrl(LocalInfoUtil.GetServerAddress(), requestParam), body);
+            return HttpUtil.Post(UrlUtil.BuildGetUrl(LocalInfoUtil.GetServerAddress(), requestParam), body, HttpUtil.HttpContectTime);
         }
     }
 }

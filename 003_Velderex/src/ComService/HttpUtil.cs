@@ -10,7 +10,12 @@ namespace Velderex.ComService
 	/// HTTP操作实用工具类
 	/// </summary>
 	public static class HttpUtil
-	{		
+	{
+		/// <summary>
+		/// 接口请求的超时时间（毫秒），下载档案等耗时操作前会调大
+		/// </summary>
+		public static int HttpContectTime { get; set; } = 300000;
+
 		/// <summary>
 		/// 创建GET方式的HTTP请求
 		/// </summary>

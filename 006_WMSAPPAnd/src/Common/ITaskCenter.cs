@@ -1,4 +1,4 @@
-using WMS.App.ApiClient.TaskCenterDataEntity;
+using static WMS.App.ApiClient.TaskCenterDataEntity;
 
 namespace WMS.APP.And.Common
 {

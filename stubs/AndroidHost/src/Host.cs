@@ -110,6 +110,12 @@ namespace AndroidHost
                         });
                     }
                 case "click": return Click(arg1, false, null);
+                case "swipe":
+                    {
+                        var target = Find(arg1) ?? throw NotOnScreen(arg1 ?? "");
+                        float dy = (rest ?? "").ToLowerInvariant() switch { "down" => 400f, "up" => -400f, _ => throw new ArgumentException("usage: swipe <id> down|up") };
+                        return Step(() => Swipe(target, dy));
+                    }
                 case "longclick": return Click(arg1, true, rest);
                 case "item":
                     {
@@ -158,7 +164,7 @@ namespace AndroidHost
                     QuitRequested = true;
                     return "";
                 default:
-                    throw new ArgumentException("unknown command '" + verb + "' (screen, type, key, click, longclick, item, select, check, dialog, scan, back, wait, start, quit)");
+                    throw new ArgumentException("unknown command '" + verb + "' (screen, type, key, click, longclick, swipe, item, select, check, dialog, scan, back, wait, start, quit)");
             }
         }
 
@@ -169,6 +175,19 @@ namespace AndroidHost
             "enter" => Keycode.Enter, "del" => Keycode.Del, "back" => Keycode.Back,
             _ => throw new ArgumentException("unknown key '" + name + "' (enter, del, back)")
         };
+
+        // a finger drawn over the view: Down, two Moves, Up; the view that takes the Down (it or, as on Android, the
+        // nearest parent that wants it) gets the rest of the gesture
+        private static void Swipe(Android.Views.View target, float dy)
+        {
+            Android.Views.View owner = null;
+            for (var v = target; v != null && owner == null; v = v.Parent)
+                if (v.Shown && v.Enabled && v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, 0, 0))) owner = v;
+            if (owner == null) return;
+            owner.DispatchTouchEvent(new MotionEvent(MotionEventActions.Move, 0, dy / 2));
+            owner.DispatchTouchEvent(new MotionEvent(MotionEventActions.Move, 0, dy));
+            owner.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, 0, dy));
+        }
 
         private static int Index(string s) => int.TryParse(s, out int n) ? n : throw new ArgumentException("row number expected, got '" + s + "'");
 

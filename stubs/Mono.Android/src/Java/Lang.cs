@@ -8,10 +8,10 @@ using Android.Runtime;
 
 namespace Java.Lang
 {
-    public class Object : IJavaObject, IDisposable
+    public partial class Object : IJavaObject, IDisposable
     {
         public Object() { }
-        public Object(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+        public Object(IntPtr handle, JniHandleOwnership transfer) { SetHandle(handle, transfer); }
 
         public IntPtr Handle { get; protected set; }
 

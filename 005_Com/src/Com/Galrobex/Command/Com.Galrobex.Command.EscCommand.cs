@@ -3,7 +3,6 @@ using Android.Runtime;
 
 namespace Com.Galrobex.Command
 {
-	[global::Android.Runtime.RegisterAttribute ("com/galrobex/command/EscCommand", DoNotGenerateAcw=true)]
 	public partial class EscCommand : global::Java.Lang.Object
 	{
 

@@ -3,7 +3,6 @@ using Android.Runtime;
 
 namespace Com.Galrobex.Command
 {
-	[Register ("com/galrobex/command/EscCommand", DoNotGenerateAcw=true)]
 	public partial class EscCommand : global::Java.Lang.Object
 	{
 #pragma warning disable 0169

@@ -5,83 +5,6 @@ namespace Com.Galrobex.Command {
 	public partial class EscCommand : Java.Lang.Object {
 		public sealed partial class CODEPAGE : global::Java.Lang.Enum {
 
-			// Metadata.xml XPath field reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/field[@name='PT151']"
-			[Register ("PT151")]
-			public static global::Com.Galrobex.Command.EscCommand.CODEPAGE Pt151 {
-				get {
-					if (PT151_jfieldId == IntPtr.Zero)
-						PT151_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "PT151", "Lcom/galrobex/command/EscCommand$CODEPAGE;");
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, PT151_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.EscCommand.CODEPAGE> (__ret, JniHandleOwnership.TransferLocalRef);
-				}
-			}
-
-			// Metadata.xml XPath field reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/field[@name='THAI']"
-			[Register ("THAI")]
-			public static global::Com.Galrobex.Command.EscCommand.CODEPAGE Thai {
-				get {
-					if (THAI_jfieldId == IntPtr.Zero)
-						THAI_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "THAI", "Lcom/galrobex/command/EscCommand$CODEPAGE;");
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, THAI_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.EscCommand.CODEPAGE> (__ret, JniHandleOwnership.TransferLocalRef);
-				}
-			}
-
-			// Metadata.xml XPath field reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/field[@name='UYGUR']"
-			[Register ("UYGUR")]
-			public static global::Com.Galrobex.Command.EscCommand.CODEPAGE Uygur {
-				get {
-					if (UYGUR_jfieldId == IntPtr.Zero)
-						UYGUR_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "UYGUR", "Lcom/galrobex/command/EscCommand$CODEPAGE;");
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, UYGUR_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.EscCommand.CODEPAGE> (__ret, JniHandleOwnership.TransferLocalRef);
-				}
-			}
-
-			// Metadata.xml XPath field reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/field[@name='VIETNAM']"
-			[Register ("VIETNAM")]
-			public static global::Com.Galrobex.Command.EscCommand.CODEPAGE Vietnam {
-				get {
-					if (VIETNAM_jfieldId == IntPtr.Zero)
-						VIETNAM_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "VIETNAM", "Lcom/galrobex/command/EscCommand$CODEPAGE;");
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, VIETNAM_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.EscCommand.CODEPAGE> (__ret, JniHandleOwnership.TransferLocalRef);
-				}
-			}
-
-			// Metadata.xml XPath field reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/field[@name='WEST_EUROPE']"
-			[Register ("WEST_EUROPE")]
-			public static global::Com.Galrobex.Command.EscCommand.CODEPAGE WestEurope {
-				get {
-					if (WEST_EUROPE_jfieldId == IntPtr.Zero)
-						WEST_EUROPE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "WEST_EUROPE", "Lcom/galrobex/command/EscCommand$CODEPAGE;");
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, WEST_EUROPE_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.EscCommand.CODEPAGE> (__ret, JniHandleOwnership.TransferLocalRef);
-				}
-			}
-
-			// Metadata.xml XPath field reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/field[@name='WPC1252']"
-			[Register ("WPC1252")]
-			public static global::Com.Galrobex.Command.EscCommand.CODEPAGE Wpc1252 {
-				get {
-					if (WPC1252_jfieldId == IntPtr.Zero)
-						WPC1252_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "WPC1252", "Lcom/galrobex/command/EscCommand$CODEPAGE;");
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, WPC1252_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.EscCommand.CODEPAGE> (__ret, JniHandleOwnership.TransferLocalRef);
-				}
-			}
-
-			// Metadata.xml XPath field reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/field[@name='WPC1257']"
-			[Register ("WPC1257")]
-			public static global::Com.Galrobex.Command.EscCommand.CODEPAGE Wpc1257 {
-				get {
-					if (WPC1257_jfieldId == IntPtr.Zero)
-						WPC1257_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "WPC1257", "Lcom/galrobex/command/EscCommand$CODEPAGE;");
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, WPC1257_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.EscCommand.CODEPAGE> (__ret, JniHandleOwnership.TransferLocalRef);
-				}
-			}
-
 			internal static IntPtr class_ref {
 				get {
 					return JNIEnv.FindClass ("com/galrobex/command/EscCommand$CODEPAGE", ref java_class_handle);
@@ -98,47 +21,6 @@ namespace Com.Galrobex.Command {
 
 			internal CODEPAGE (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/method[@name='getValue' and count(parameter)=0]"
-			public sbyte Value {
-				[Register ("getValue", "()B", "GetGetValueHandler")]
-				get {
-					if (id_getValue == IntPtr.Zero)
-						id_getValue = JNIEnv.GetMethodID (class_ref, "getValue", "()B");
-					try {
-						return JNIEnv.CallByteMethod  (Handle, id_getValue);
-					} finally {
-					}
-				}
-			}
-
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[Register ("valueOf", "(Ljava/lang/String;)Lcom/galrobex/command/EscCommand$CODEPAGE;", "")]
-			public static unsafe global::Com.Galrobex.Command.EscCommand.CODEPAGE ValueOf (string p0)
-			{
-				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/galrobex/command/EscCommand$CODEPAGE;");
-				IntPtr native_p0 = JNIEnv.NewString (p0);
-				try {
-					JValue* __args = stackalloc JValue [1];
-					__args [0] = new JValue (native_p0);
-					global::Com.Galrobex.Command.EscCommand.CODEPAGE __ret = global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.EscCommand.CODEPAGE> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __ret;
-				} finally {
-					JNIEnv.DeleteLocalRef (native_p0);
-				}
-			}
-
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.CODEPAGE']/method[@name='values' and count(parameter)=0]"
-			[Register ("values", "()[Lcom/galrobex/command/EscCommand$CODEPAGE;", "")]
-			public static global::Com.Galrobex.Command.EscCommand.CODEPAGE[] Values ()
-			{
-				if (id_values == IntPtr.Zero)
-					id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lcom/galrobex/command/EscCommand$CODEPAGE;");
-				try {
-					return (global::Com.Galrobex.Command.EscCommand.CODEPAGE[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (global::Com.Galrobex.Command.EscCommand.CODEPAGE));
-				} finally {
-				}
-			}
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand.ENABLE']"

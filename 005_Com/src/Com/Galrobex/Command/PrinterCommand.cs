@@ -4,7 +4,6 @@ using Android.Runtime;
 namespace Com.Galrobex.Command {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand']"
-	[global::Android.Runtime.Register ("com/galrobex/command/EscCommand", DoNotGenerateAcw=true)]
 	public partial class EscCommand : global::Java.Lang.Object {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.galrobex.command']/class[@name='EscCommand']/method[@name='addSetAutoSatusBack' and count(parameter)=1 and parameter[1][@type='com.galrobex.command.EscCommand.ENABLE']]"

@@ -483,5 +483,21 @@ namespace Com.Galrobex.Command {
 			global::Com.Galrobex.Command.TscCommand __this = global::Java.Lang.Object.GetObject<global::Com.Galrobex.Command.TscCommand> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.AddPrintKey (p0);
 		}
+
+		[global::Android.Runtime.RegisterAttribute ("addPrintKey", "(I)V", "GetAddPrintKey_IHandler")]
+		public virtual unsafe void AddPrintKey (int p0)
+		{
+			if (id_addPrintKey_I == IntPtr.Zero)
+				id_addPrintKey_I = JNIEnv.GetMethodID (class_ref, "addPrintKey", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_addPrintKey_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addPrintKey", "(I)V"), __args);
+			} finally {
+			}
+		}
     }
 }

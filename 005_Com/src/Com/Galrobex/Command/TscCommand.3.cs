@@ -4,10 +4,8 @@ using Android.Runtime;
 
 namespace Com.Galrobex.Command {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.galrobex.command']/class[@name='TscCommand']"
-	[global::Android.Runtime.Register ("com/galrobex/command/TscCommand", DoNotGenerateAcw=true)]
 	public partial class TscCommand : global::Java.Lang.Object {
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.galrobex.command']/class[@name='TscCommand.BARCODETYPE']"
-		[global::Android.Runtime.Register ("com/galrobex/command/TscCommand$BARCODETYPE", DoNotGenerateAcw=true)]
 		public sealed partial class BARCODETYPE : global::Java.Lang.Enum {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.galrobex.command']/class[@name='TscCommand.BARCODETYPE']/method[@name='valueOf' and count(parameter)=1]"

@@ -80,6 +80,7 @@ namespace Android.Views
             remove { if (clickListener is ClickImplementor impl) impl.Handler -= value; }
         }
         public virtual bool PerformClick() { if (clickListener == null) return false; clickListener.OnClick(this); return true; }
+        public bool CallOnClick() { if (clickListener == null) return false; clickListener.OnClick(this); return true; }
         internal bool HasClickListener => clickListener != null;
 
         private sealed class ClickImplementor : Java.Lang.Object, IOnClickListener
@@ -89,6 +90,13 @@ namespace Android.Views
         }
 
         public void SetOnTouchListener(IOnTouchListener l) => touchListener = l;
+
+        // ---- touch: a gesture the host makes on a view (no layout here, so no hit-testing: the view it names is the one touched)
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            if (touchListener != null && Enabled && touchListener.OnTouch(this, e)) return true;
+            return OnTouchEvent(e);
+        }
 
         // ---- keys: the focused view gets the key first (KeyPress, whose Handled is true unless the handler clears it, as in Xamarin)
         public event EventHandler<KeyEventArgs> KeyPress { add => keyPress += value; remove => keyPress -= value; }
@@ -180,6 +188,8 @@ namespace Android.Views
         internal void RemoveAllViewsInternal() { foreach (var c in Children.ToList()) RemoveView(c); }
 
         public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
+        // the group sees the event first (OnInterceptTouchEvent), then handles it as the touched view
+        public override bool DispatchTouchEvent(MotionEvent ev) { OnInterceptTouchEvent(ev); return base.DispatchTouchEvent(ev); }
 
         internal override View Find(int id)
         {

@@ -4,7 +4,6 @@ using Android.Runtime;
 namespace Org.Apache.Commons.Lang.Text
 {
 	public partial class StrBuilder : global::Java.Lang.Object, global::Java.Lang.ICloneable {
-		static Delegate cb_ensureCapacity_I;
 		#pragma warning disable 0169
 		static Delegate GetEnsureCapacity_IHandler ()
 		{
@@ -20,7 +19,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_ensureCapacity_I;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='ensureCapacity' and count(parameter)=1 and parameter[1][@type='int']]"
 		[Register ("ensureCapacity", "(I)Lorg/apache/commons/lang/text/StrBuilder;", "GetEnsureCapacity_IHandler")]
 		public virtual unsafe global::Org.Apache.Commons.Lang.Text.StrBuilder EnsureCapacity (int p0)
@@ -61,7 +59,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 
 		#pragma warning disable 0169
-		static Delegate cb_equals_Lorg_apache_commons_lang_text_StrBuilder_;
 		static Delegate GetEquals_Lorg_apache_commons_lang_text_StrBuilder_Handler ()
 		{
 			if (cb_equals_Lorg_apache_commons_lang_text_StrBuilder_ == null)
@@ -78,7 +75,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_equals_Lorg_apache_commons_lang_text_StrBuilder_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='equalsIgnoreCase' and count(parameter)=1 and parameter[1][@type='org.apache.commons.lang.text.StrBuilder']]"
 		[Register ("equalsIgnoreCase", "(Lorg/apache/commons/lang/text/StrBuilder;)Z", "GetEqualsIgnoreCase_Lorg_apache_commons_lang_text_StrBuilder_Handler")]
 		public virtual unsafe bool EqualsIgnoreCase (global::Org.Apache.Commons.Lang.Text.StrBuilder p0)
@@ -101,7 +97,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 
 		#pragma warning disable 0169
-		static Delegate cb_equalsIgnoreCase_Lorg_apache_commons_lang_text_StrBuilder_;
 		static Delegate GetEqualsIgnoreCase_Lorg_apache_commons_lang_text_StrBuilder_Handler ()
 		{
 			if (cb_equalsIgnoreCase_Lorg_apache_commons_lang_text_StrBuilder_ == null)
@@ -118,8 +113,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_equalsIgnoreCase_Lorg_apache_commons_lang_text_StrBuilder_;
-		static Delegate cb_getChars_arrayC;
 		#pragma warning disable 0169
 		static Delegate GetGetChars_arrayCHandler ()
 		{
@@ -139,7 +132,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_getChars_arrayC;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='getChars' and count(parameter)=1 and parameter[1][@type='char[]']]"
 		[Register ("getChars", "([C)[C", "GetGetChars_arrayCHandler")]
 		public virtual unsafe char[] GetChars (char[] p0)
@@ -166,7 +158,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_getChars_IIarrayCI;
 		#pragma warning disable 0169
 		static Delegate GetGetChars_IIarrayCIHandler ()
 		{
@@ -185,7 +176,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_getChars_IIarrayCI;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='getChars' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='char[]'] and parameter[4][@type='int']]"
 		[Register ("getChars", "(II[CI)V", "GetGetChars_IIarrayCIHandler")]
 		public virtual unsafe void GetChars (int p0, int p1, char[] p2, int p3)
@@ -213,7 +203,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_indexOf_C;
 		#pragma warning disable 0169
 		static Delegate GetIndexOf_CHandler ()
 		{
@@ -230,7 +219,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_indexOf_C;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='indexOf' and count(parameter)=1 and parameter[1][@type='char']]"
 		[Register ("indexOf", "(C)I", "GetIndexOf_CHandler")]
 		public virtual unsafe int IndexOf (char p0)
@@ -249,7 +237,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_indexOf_CI;
 		#pragma warning disable 0169
 		static Delegate GetIndexOf_CIHandler ()
 		{
@@ -266,7 +253,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_indexOf_CI;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='indexOf' and count(parameter)=2 and parameter[1][@type='char'] and parameter[2][@type='int']]"
 		[Register ("indexOf", "(CI)I", "GetIndexOf_CIHandler")]
 		public virtual unsafe int IndexOf (char p0, int p1)
@@ -286,7 +272,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_indexOf_Ljava_lang_String_;
 		#pragma warning disable 0169
 		static Delegate GetIndexOf_Ljava_lang_String_Handler ()
 		{
@@ -304,7 +289,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_indexOf_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='indexOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("indexOf", "(Ljava/lang/String;)I", "GetIndexOf_Ljava_lang_String_Handler")]
 		public virtual unsafe int IndexOf (string p0)
@@ -327,7 +311,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_indexOf_Ljava_lang_String_I;
 		#pragma warning disable 0169
 		static Delegate GetIndexOf_Ljava_lang_String_IHandler ()
 		{
@@ -345,7 +328,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_indexOf_Ljava_lang_String_I;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='indexOf' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int']]"
 		[Register ("indexOf", "(Ljava/lang/String;I)I", "GetIndexOf_Ljava_lang_String_IHandler")]
 		public virtual unsafe int IndexOf (string p0, int p1)
@@ -369,7 +351,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_indexOf_Lorg_apache_commons_lang_text_StrMatcher_;
 		#pragma warning disable 0169
 		static Delegate GetIndexOf_Lorg_apache_commons_lang_text_StrMatcher_Handler ()
 		{
@@ -387,7 +368,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_indexOf_Lorg_apache_commons_lang_text_StrMatcher_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='indexOf' and count(parameter)=1 and parameter[1][@type='org.apache.commons.lang.text.StrMatcher']]"
 		[Register ("indexOf", "(Lorg/apache/commons/lang/text/StrMatcher;)I", "GetIndexOf_Lorg_apache_commons_lang_text_StrMatcher_Handler")]
 		public virtual unsafe int IndexOf (global::Org.Apache.Commons.Lang.Text.StrMatcher p0)
@@ -409,7 +389,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_indexOf_Lorg_apache_commons_lang_text_StrMatcher_I;
 		#pragma warning disable 0169
 		static Delegate GetIndexOf_Lorg_apache_commons_lang_text_StrMatcher_IHandler ()
 		{
@@ -427,7 +406,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_indexOf_Lorg_apache_commons_lang_text_StrMatcher_I;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='indexOf' and count(parameter)=2 and parameter[1][@type='org.apache.commons.lang.text.StrMatcher'] and parameter[2][@type='int']]"
 		[Register ("indexOf", "(Lorg/apache/commons/lang/text/StrMatcher;I)I", "GetIndexOf_Lorg_apache_commons_lang_text_StrMatcher_IHandler")]
 		public virtual unsafe int IndexOf (global::Org.Apache.Commons.Lang.Text.StrMatcher p0, int p1)
@@ -450,7 +428,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_insert_IZ;
 		#pragma warning disable 0169
 		static Delegate GetInsert_IZHandler ()
 		{
@@ -466,7 +443,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_insert_IZ;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='insert' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='boolean']]"
 		[Register ("insert", "(IZ)Lorg/apache/commons/lang/text/StrBuilder;", "GetInsert_IZHandler")]
 		public virtual unsafe global::Org.Apache.Commons.Lang.Text.StrBuilder Insert (int p0, bool p1)
@@ -486,7 +462,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_insert_IC;
 		#pragma warning disable 0169
 		static Delegate GetInsert_ICHandler ()
 		{
@@ -502,7 +477,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_insert_IC;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='insert' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='char']]"
 		[Register ("insert", "(IC)Lorg/apache/commons/lang/text/StrBuilder;", "GetInsert_ICHandler")]
 		public virtual unsafe global::Org.Apache.Commons.Lang.Text.StrBuilder Insert (int p0, char p1)
@@ -522,7 +496,6 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_insert_IarrayC;
 		#pragma warning disable 0169
 		static Delegate GetInsert_IarrayCHandler ()
 		{
@@ -542,7 +515,6 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 		#pragma warning restore 0169
 
-		IntPtr id_insert_IarrayC;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.lang.text']/class[@name='StrBuilder']/method[@name='insert' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='char[]']]"
 		[Register ("insert", "(I[C)Lorg/apache/commons/lang/text/StrBuilder;", "GetInsert_IarrayCHandler")]
 		public virtual unsafe global::Org.Apache.Commons.Lang.Text.StrBuilder Insert (int p0, char[] p1)
@@ -570,14 +542,5 @@ namespace Org.Apache.Commons.Lang.Text
 			}
 		}
 
-		static Delegate cb_insert_IarrayCII;
-		#pragma warning disable 0169
-		static Delegate GetInsert_IarrayCIIHandler ()
-		{
-			if (cb_insert_IarrayCII == null)
-				cb_insert_IarrayCII = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, int, IntPtr, int, int, IntPtr>) n_Insert_IarrayCII);
-			return cb_insert_IarrayCII;
-		}
-		#pragma warning restore 0169
 	}
 }

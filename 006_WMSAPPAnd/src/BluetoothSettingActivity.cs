@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using Android.App;
+using Android.Bluetooth;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+
+using WMS.APP.Core;
+
+namespace WMS.APP.And
+{
+    /// <summary>
+    /// 蓝牙打印机设置(佳博 ZH-380)：从已配对的蓝牙设备中选择打印机并连接，
+    /// 连接成功后保存打印机地址(LocalInfoUtil.GetPrintAddress)供打印箱贴使用
+    /// </summary>
+    [Activity(Label = "蓝牙打印机设置", Theme = "@style/Transparent")]
+    public class BluetoothSettingActivity : BaseActivity, View.IOnClickListener
+    {
+        private TextView tv_bluetooth_current;
+        private TextView tv_bluetooth_selected;
+        private ListView lv_bluetooth_devices;
+        private Button btn_bluetooth_connect;
+        private Button btn_bluetooth_testpage;
+
+        /// <summary>
+        /// 已配对的蓝牙设备
+        /// </summary>
+        private List<BluetoothDevice> deviceList = new List<BluetoothDevice>();
+        /// <summary>
+        /// 选中的蓝牙打印机
+        /// </summary>
+        private BluetoothDevice selectedDevice;
+
+        public override int GetLayoutResId()
+        {
+            return Resource.Layout.activity_bluetooth_setting;
+        }
+
+        /// <summary>
+        /// 打印机品牌型号(标题显示)
+        /// </summary>
+        protected virtual string PrinterName
+        {
+            get { return "佳博ZH-380"; }
+        }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            InitView();
+            LoadBondedDevices();
+        }
+
+        /// <summary>
+        /// 初始化界面
+        /// </summary>
+        private void InitView()
+        {
+            SetTitle(this, PrinterName + "蓝牙打印机");
+
+            tv_bluetooth_current = FindViewById<TextView>(Resource.Id.tv_bluetooth_current);
+            tv_bluetooth_selected = FindViewById<TextView>(Resource.Id.tv_bluetooth_selected);
+            lv_bluetooth_devices = FindViewById<ListView>(Resource.Id.lv_bluetooth_devices);
+            btn_bluetooth_connect = FindViewById<Button>(Resource.Id.btn_bluetooth_connect);
+            btn_bluetooth_testpage = FindViewById<Button>(Resource.Id.btn_bluetooth_testpage);
+
+            btn_bluetooth_connect.SetOnClickListener(this);
+            btn_bluetooth_testpage.SetOnClickListener(this);
+            lv_bluetooth_devices.ItemClick += (sender, e) =>
+            {
+                selectedDevice = deviceList[e.Position];
+                tv_bluetooth_selected.Text = "已选择：" + DeviceText(selectedDevice);
+            };
+            ShowCurrentPrinter();
+        }
+
+        /// <summary>
+        /// 显示已保存的打印机
+        /// </summary>
+        private void ShowCurrentPrinter()
+        {
+            string address = LocalInfoUtil.GetPrintAddress();
+            tv_bluetooth_current.Text = "当前打印机：" + (string.IsNullOrEmpty(address) ? "未设置" : address);
+        }
+
+        private static string DeviceText(BluetoothDevice device)
+        {
+            return string.Format("{0}({1})", device.Name, device.Address);
+        }
+
+        /// <summary>
+        /// 列出已配对的蓝牙设备
+        /// </summary>
+        private void LoadBondedDevices()
+        {
+            BluetoothAdapter bluetoothAdapter = BluetoothAdapter.DefaultAdapter;
+            if (bluetoothAdapter == null)
+            {
+                MessageBox.ShowDialogMessage(this, "本机没有蓝牙设备");
+                return;
+            }
+            if (!bluetoothAdapter.IsEnabled)
+            {
+                MessageBox.ShowDialogMessage(this, "请先打开蓝牙");
+                return;
+            }
+            deviceList = bluetoothAdapter.BondedDevices.ToList();
+            lv_bluetooth_devices.Adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleListItem1, deviceList.Select(DeviceText).ToList());
+            if (deviceList.Count == 0)
+            {
+                MessageBox.ShowDialogMessage(this, "没有已配对的蓝牙打印机,请先在系统蓝牙设置中配对");
+                return;
+            }
+            //默认选中已保存的打印机
+            selectedDevice = deviceList.FirstOrDefault(d => d.Address == LocalInfoUtil.GetPrintAddress());
+            if (selectedDevice != null)
+            {
+                tv_bluetooth_selected.Text = "已选择：" + DeviceText(selectedDevice);
+            }
+        }
+
+        public void OnClick(View v)
+        {
+            switch (v.Id)
+            {
+                case Resource.Id.btn_bluetooth_connect://连接
+                    Connect();
+                    break;
+                case Resource.Id.btn_bluetooth_testpage://打印测试页
+                    TestPage();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 连接选中的打印机，成功后保存其地址
+        /// </summary>
+        private void Connect()
+        {
+            if (selectedDevice == null)
+            {
+                MessageBox.ShowToastMessage(this, "请选择蓝牙打印机");
+                return;
+            }
+            if (!ConnectPrinter(selectedDevice.Address))
+            {
+                return;
+            }
+            LocalInfoUtil.SetPrintAddress(selectedDevice.Address);
+            ShowCurrentPrinter();
+            MessageBox.ShowOKMessage(this, PrinterName + "蓝牙打印机连接成功");
+        }
+
+        /// <summary>
+        /// 打印测试页
+        /// </summary>
+        private void TestPage()
+        {
+            string address = LocalInfoUtil.GetPrintAddress();
+            if (string.IsNullOrEmpty(address))
+            {
+                MessageBox.ShowToastMessage(this, "请先连接蓝牙打印机");
+                return;
+            }
+            PrintTestPage(address);
+        }
+
+        /// <summary>
+        /// 连接蓝牙打印机
+        /// </summary>
+        protected virtual bool ConnectPrinter(string address)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 在已连接的打印机上打印测试页
+        /// </summary>
+        protected virtual void PrintTestPage(string address)
+        {
+        }
+    }
+}
