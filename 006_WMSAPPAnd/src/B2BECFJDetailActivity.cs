@@ -5,7 +5,7 @@ using Android.Widget;
 using Java.Lang;
 using System;
 using WMS.App.ApiClient.ChuKu.B2BECFJ;
-using WMS.App.ApiClient.ChuKu.B2BECFJ.B2BECFJDataEntity;
+using static WMS.App.ApiClient.ChuKu.B2BECFJ.B2BECFJDataEntity;
 using WMS.APP.And.GenericHelpers;
 using WMS.APP.Core;
 

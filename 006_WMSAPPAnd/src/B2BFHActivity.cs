@@ -10,7 +10,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Text;
 using WMS.App.ApiClient.ChuKu.B2BFH;
-using WMS.App.ApiClient.ChuKu.B2BFH.B2BFHDataEntity;
+using static WMS.App.ApiClient.ChuKu.B2BFH.B2BFHDataEntity;
 using Newtonsoft.Json;
 using static Android.Widget.AdapterView;
 using System.Threading.Tasks;

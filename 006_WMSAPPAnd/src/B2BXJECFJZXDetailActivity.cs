@@ -9,7 +9,7 @@ using Android.Widget;
 using Newtonsoft.Json;
 using WMS.APP.Core;
 using WMS.App.ApiClient.ChuKu.B2BXJECFJZX;
-using WMS.App.ApiClient.ChuKu.B2BXJECFJZX.B2BXJECFJZXDataEntity;
+using static WMS.App.ApiClient.ChuKu.B2BXJECFJZX.B2BXJECFJZXDataEntity;
 using WMS.APP.And;
 using System.Threading;
 

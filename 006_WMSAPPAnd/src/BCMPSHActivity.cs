@@ -132,7 +132,7 @@ namespace WMS.APP.And
                 customerId = ParamUtil.CustomerId.ConvertString()
             };
             BCMPSHGetWavPurBillIdListResponse conResponse;
-            BCMPSHGetWavPurBillIdListResponse response = conResponse = await webClient.ExecuteAsync<BCMPSHGetWavPurBillIdListResponse, BCMPSHGetWavPurBillIdListRequest>(BCMPSHMethodEnum.ETaskProviderBillWavQuery, conStockRequest);
+            BCMPSHGetWavPurBillIdListResponse response = conResponse = await webClient.ExecuteAsync<BCMPSHGetWavPurBillIdListResponse, BCMPSHGetWavPurBillIdListRequest>(BCMPSHMethodEnum.ZXGetWavPurBillIdList, conStockRequest);
             if (response == null)
             {
                 MessageBox.ShowToastMessage(this, "请求响应失败", ToastLength.Short);
@@ -216,7 +216,7 @@ namespace WMS.APP.And
             bcmpshDoSelectWavBillIdRequest.ckid = HomeContext.CurrentUser.WorkWhCode;
             IWebClient webClient = WebClientUtil.CreateDefaultWebClient();
             BCMPSHDoSelectWavBillIdRequest conStockRequest = bcmpshDoSelectWavBillIdRequest;
-            BCMPSHDoSelectWavBillIdResponse response = await webClient.ExecuteAsync<BCMPSHDoSelectWavBillIdResponse, BCMPSHDoSelectWavBillIdRequest>(BCMPSHMethodEnum.BCMPSHDoSelectWavBillId, conStockRequest);
+            BCMPSHDoSelectWavBillIdResponse response = await webClient.ExecuteAsync<BCMPSHDoSelectWavBillIdResponse, BCMPSHDoSelectWavBillIdRequest>(BCMPSHMethodEnum.ZXDoSelectBillId, conStockRequest);
             if (string.Equals(response.flag, "success", StringComparison.OrdinalIgnoreCase))
             {
                 WHlocationCode = response.WHlocationCode;
@@ -292,7 +292,7 @@ namespace WMS.APP.And
                     bcmpshDoCreateNewStockBillIdRequest.userid = HomeContext.CurrentUser.UserID;
                     IWebClient webClient = WebClientUtil.CreateDefaultWebClient();
                     BCMPSHDoCreateNewStockBillIdRequest conStockRequest = bcmpshDoCreateNewStockBillIdRequest;
-                    BCMPSHDoCreateNewStockBillIdResponse response = await webClient.ExecuteAsync<BCMPSHDoCreateNewStockBillIdResponse, BCMPSHDoCreateNewStockBillIdRequest>(BCMPSHMethodEnum.BCMPSHDoCreateNewStockBillId, conStockRequest);
+                    BCMPSHDoCreateNewStockBillIdResponse response = await webClient.ExecuteAsync<BCMPSHDoCreateNewStockBillIdResponse, BCMPSHDoCreateNewStockBillIdRequest>(BCMPSHMethodEnum.ZXDoCreateNewStockBillId, conStockRequest);
                     if (string.Equals(response.flag, "success", StringComparison.OrdinalIgnoreCase))
                     {
                         Intent intent = new Intent();

@@ -124,7 +124,7 @@ namespace WMS.APP.And
             IWebClient webClient = WebClientUtil.CreateDefaultWebClient();
             BCMPSHShowDiffListRequest conStockRequest = BCMPSHShowDiffListRequest;
             BCMPSHShowDiffListResponse response;
-            BCMPSHShowDiffListResponse conResponse = response = await webClient.ExecuteAsync<BCMPSHShowDiffListResponse, BCMPSHShowDiffListRequest>(BCMPSHMethodEnum.BCMPSHShowDiffList, conStockRequest);
+            BCMPSHShowDiffListResponse conResponse = response = await webClient.ExecuteAsync<BCMPSHShowDiffListResponse, BCMPSHShowDiffListRequest>(BCMPSHMethodEnum.ShowDiffList, conStockRequest);
             if (string.Equals(response.flag, "success", StringComparison.OrdinalIgnoreCase))
             {
                 list = response.difflist;
@@ -147,7 +147,7 @@ namespace WMS.APP.And
         }
         public void OnRefresh()
         {
-            (new System.Threading.Thread(delegate
+            (new System.Threading.Thread(delegate ()
             {
                 RunOnUiThread(async () =>
                 {

@@ -222,8 +222,8 @@ namespace WMS.APP.And
             txtBatchCode.CKID = HomeContext.CurrentUser.WorkWhCode;
             txtBatchCode.HZID = HomeContext.CurrentUser.HZID;
             txtBatchCode.BillId = billId;
-            txtBatchCode.BillType = BatchBillTypeEnum.W_SH_01;
-            txtBatchCode.DataSourceType = BatchDataSourceTypeEnum.DocumentPositiveAccountness;
+            txtBatchCode.BillType = BatchBillTypeEnum.TBillStockInWavPutPallet;
+            txtBatchCode.DataSourceType = BatchDataSourceTypeEnum.BillDetail;
             txtBatchCode.BatchRelLoc = "";
             txtBatchCode.Sku = "";
         }
@@ -453,7 +453,7 @@ namespace WMS.APP.And
                 shkw = shkw
             };
             IWebClient client = WebClientUtil.CreateDefaultWebClient();
-            BCMPSHCheckTPSkuStatusResponse response = await client.ExecuteAsync<BCMPSHCheckTPSkuStatusResponse, BCMPSHCheckTPSkuStatusRequest>(BCMPSHMethodEnum.CheakTPisFinish, request);
+            BCMPSHCheckTPSkuStatusResponse response = await client.ExecuteAsync<BCMPSHCheckTPSkuStatusResponse, BCMPSHCheckTPSkuStatusRequest>(BCMPSHMethodEnum.ZXCheckTPSkuStatus, request);
 
             if (string.Equals(response.flag, "success", StringComparison.CurrentCultureIgnoreCase))
             {
@@ -588,7 +588,7 @@ namespace WMS.APP.And
         /// </summary>
         private void DoFinishBillId()
         {
-            AlertDialog dialog = MessageBox.ShowConfirmMessage(this, "确定完成本单吗?", out btn_DialogYes, out btn_DialogNo);
+            AlertDialog dialog = MessageBox.ShowConfirmMessage(this, "确定完成本单吗?", ref btn_DialogYes, ref btn_DialogNo);
             btn_DialogNo.Click += (a, b) =>
             {
                 dialog.Dismiss();
@@ -603,7 +603,7 @@ namespace WMS.APP.And
                     DirId=DirId
                 };
                 IWebClient client = WebClientUtil.CreateDefaultWebClient();
-                BCMPSHFinishBillIdResponse response = await client.ExecuteAsync<BCMPSHFinishBillIdResponse, BCMPSHFinishBillIdRequest>(BCMPSHMethodEnum.DoAccounting, request);
+                BCMPSHFinishBillIdResponse response = await client.ExecuteAsync<BCMPSHFinishBillIdResponse, BCMPSHFinishBillIdRequest>(BCMPSHMethodEnum.ZXFinishBillId, request);
 
                 if (string.Equals(response.flag, "success", StringComparison.CurrentCultureIgnoreCase))
                 {
@@ -634,7 +634,7 @@ namespace WMS.APP.And
                 myet_shouhuo_bcmpsh_tpId.SelectAll();
                 return;
             }
-            AlertDialog dialog = MessageBox.ShowConfirmMessage(this, "确认是否当前托已装满将记账后无法单条修改，将装下一托?", out btn_DialogYes, out btn_DialogNo);
+            AlertDialog dialog = MessageBox.ShowConfirmMessage(this, "确认是否当前托已装满将记账后无法单条修改，将装下一托?", ref btn_DialogYes, ref btn_DialogNo);
             btn_DialogNo.Click += (a, b) =>
             {
                 dialog.Dismiss();
@@ -650,7 +650,7 @@ namespace WMS.APP.And
                     DirId = DirId
                 };
                 IWebClient client = WebClientUtil.CreateDefaultWebClient();
-                BCMPSHFinishBillIdResponse response = await client.ExecuteAsync<BCMPSHFinishBillIdResponse, BCMPSHFinishBillIdRequest>(BCMPSHMethodEnum.DoNextTP, request);
+                BCMPSHFinishBillIdResponse response = await client.ExecuteAsync<BCMPSHFinishBillIdResponse, BCMPSHFinishBillIdRequest>(BCMPSHMethodEnum.ZXDoNextCase, request);
 
                 if (string.Equals(response.flag, "success", StringComparison.CurrentCultureIgnoreCase))
                 {
@@ -753,7 +753,7 @@ namespace WMS.APP.And
                     userid = HomeContext.CurrentUser.UserID,
                 };
                 IWebClient client = WebClientUtil.CreateDefaultWebClient();
-                BCMPSHCheckTpFinishResponse response = await client.ExecuteAsync<BCMPSHCheckTpFinishResponse, BCMPSHCheckTpFinishRequest>(BCMPSHMethodEnum.CheckTpIsFinish, request);
+                BCMPSHCheckTpFinishResponse response = await client.ExecuteAsync<BCMPSHCheckTpFinishResponse, BCMPSHCheckTpFinishRequest>(BCMPSHMethodEnum.CheckIsFinish, request);
 
                 if (!string.Equals(response.flag, "success", StringComparison.CurrentCultureIgnoreCase))
                 {

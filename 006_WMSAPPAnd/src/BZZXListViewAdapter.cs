@@ -4,7 +4,7 @@ using Android.Widget;
 using System.Collections.Generic;
 using System.Linq;
 using WMS.App.ApiClient.ShouHuo.BZZX;
-using WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
+using static WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
 using WMS.APP.And;
 using WMS.APP.Core;
 using static WMS.APP.And.RKZJDiffListViewAdapter;

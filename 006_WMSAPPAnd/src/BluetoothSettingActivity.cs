@@ -4,16 +4,20 @@ using System.Linq;
 
 using Android.App;
 using Android.Bluetooth;
+using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
 
+using Com.Galrobex.Aidl;
+using Com.Galrobex.Command;
+using Com.Galrobex.IO;
 using WMS.APP.Core;
 
 namespace WMS.APP.And
 {
     /// <summary>
-    /// 蓝牙打印机设置(佳博 ZH-380)：从已配对的蓝牙设备中选择打印机并连接，
+    /// 蓝牙打印机设置(佳博 ZH-380)：从已配对的蓝牙设备中选择打印机，通过佳博打印服务(GpService)连接，
     /// 连接成功后保存打印机地址(LocalInfoUtil.GetPrintAddress)供打印箱贴使用
     /// </summary>
     [Activity(Label = "蓝牙打印机设置", Theme = "@style/Transparent")]
@@ -34,6 +38,22 @@ namespace WMS.APP.And
         /// </summary>
         private BluetoothDevice selectedDevice;
 
+        /// <summary>
+        /// 佳博打印服务的Action
+        /// </summary>
+        private const string GP_PRINT_SERVICE_ACTION = "com.galrobex.aidl.GpPrintService";
+        /// <summary>
+        /// 打印机序号(AlbeLorPrintUtil/LANRANIAPrintUtil使用0号打印机)
+        /// </summary>
+        private const int PRINTER_INDEX = 0;
+        /// <summary>
+        /// 端口类型:蓝牙(PortParameters.BLUETOOTH)
+        /// </summary>
+        private const int PORT_TYPE_BLUETOOTH = 4;
+
+        private IGpService mGpService;
+        private PrinterServiceConnection conn;
+
         public override int GetLayoutResId()
         {
             return Resource.Layout.activity_bluetooth_setting;
@@ -52,6 +72,51 @@ namespace WMS.APP.And
             base.OnCreate(savedInstanceState);
             InitView();
             LoadBondedDevices();
+            InitPrinter();
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            if (conn != null)
+            {
+                UnbindService(conn);
+                conn = null;
+            }
+        }
+
+        /// <summary>
+        /// 绑定佳博打印服务
+        /// </summary>
+        protected virtual void InitPrinter()
+        {
+            conn = new PrinterServiceConnection(this);
+            Intent intent = new Intent(GP_PRINT_SERVICE_ACTION);
+            intent.SetPackage(this.PackageName);
+            BindService(intent, conn, Bind.AutoCreate);
+        }
+
+        /// <summary>
+        /// 佳博打印服务的连接
+        /// </summary>
+        private class PrinterServiceConnection : Java.Lang.Object, IServiceConnection
+        {
+            private readonly BluetoothSettingActivity activity;
+
+            public PrinterServiceConnection(BluetoothSettingActivity activity)
+            {
+                this.activity = activity;
+            }
+
+            public void OnServiceConnected(ComponentName name, IBinder service)
+            {
+                activity.mGpService = GpServiceStub.AsInterface(service);
+            }
+
+            public void OnServiceDisconnected(ComponentName name)
+            {
+                activity.mGpService = null;
+            }
         }
 
         /// <summary>
@@ -169,11 +234,33 @@ namespace WMS.APP.And
         }
 
         /// <summary>
-        /// 连接蓝牙打印机
+        /// 通过佳博打印服务打开打印机的蓝牙端口
         /// </summary>
         protected virtual bool ConnectPrinter(string address)
         {
-            return true;
+            if (mGpService == null)
+            {
+                MessageBox.ShowToastMessage(this, "佳博打印服务未启动,请稍后再试");
+                return false;
+            }
+            try
+            {
+                mGpService.ClosePort(PRINTER_INDEX);
+                int rel = mGpService.OpenPort(PRINTER_INDEX, PORT_TYPE_BLUETOOTH, address, 0);
+                GpCom.ERROR_CODE r = GpCom.ERROR_CODE.Values()[rel];
+                if (r != GpCom.ERROR_CODE.Success)
+                {
+                    MessageBox.ShowErrorMessage(this, "佳博蓝牙打印机连接错误:" + GpCom.GetErrorText(r));
+                    return false;
+                }
+                return true;
+            }
+            catch (RemoteException e)
+            {
+                e.PrintStackTrace();
+                MessageBox.ShowErrorMessage(this, "佳博蓝牙打印机连接错误");
+                return false;
+            }
         }
 
         /// <summary>
@@ -181,6 +268,28 @@ namespace WMS.APP.And
         /// </summary>
         protected virtual void PrintTestPage(string address)
         {
+            if (mGpService == null)
+            {
+                MessageBox.ShowToastMessage(this, "佳博打印服务未启动,请稍后再试");
+                return;
+            }
+            try
+            {
+                if (mGpService.GetPrinterConnectStatus(PRINTER_INDEX) != GpDevice.StateConnected && !ConnectPrinter(address))
+                {
+                    return;
+                }
+                int rel = mGpService.PrinteTestPage(PRINTER_INDEX);
+                GpCom.ERROR_CODE r = GpCom.ERROR_CODE.Values()[rel];
+                if (r != GpCom.ERROR_CODE.Success)
+                {
+                    MessageBox.ShowToastMessage(this, GpCom.GetErrorText(r));
+                }
+            }
+            catch (RemoteException e)
+            {
+                e.PrintStackTrace();
+            }
         }
     }
 }

@@ -3,6 +3,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Android.Content;
+using Android.Runtime;
 using WMS.App.ApiClient.KuNei.CKJJ;
 using WMS.APP.Core;
 using Newtonsoft.Json;

@@ -195,7 +195,7 @@ namespace WMS.APP.And
                 }
                 catch (System.Exception ex)
                 {
-                    Log.Error("生成仓库盘点单据失败", ex);
+                    LogHelper.RunLogger("生成仓库盘点单据失败", ex.Message);
                     MessageBox.ShowDialogMessage(this, "操作失败!");
                 }
             },

@@ -4,8 +4,8 @@ using Android.Views;
 using Android.Widget;
 using WMS.APP.Core;
 using static WMS.APP.And.RKZJDiffListViewAdapter;
-using WMS.App.ApiClient.ShouHuo.GARBEFEN.GARBEFENDataEntity;
-using WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
+using static WMS.App.ApiClient.ShouHuo.GARBEFEN.GARBEFENDataEntity;
+using static WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
 using WMS.App.ApiClient.ShouHuo.DJSH;
 
 namespace WMS.APP.And

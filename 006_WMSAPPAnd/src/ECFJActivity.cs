@@ -8,9 +8,9 @@ using WMS.APP.Core;
 using WMS.App.ApiClient;
 using Newtonsoft.Json;
 using WMS.App.ApiClient.ChuKu.B2CECFJ;
-using WMS.App.ApiClient.ChuKu.B2CECFJ.B2CECFJDataEntity;
+using static WMS.App.ApiClient.ChuKu.B2CECFJ.B2CECFJDataEntity;
 using WMS.App.ApiClient.ChuKu.B2BECFJ;
-using WMS.App.ApiClient.ChuKu.B2BECFJ.B2BECFJDataEntity;
+using static WMS.App.ApiClient.ChuKu.B2BECFJ.B2BECFJDataEntity;
 using Android.Content;
 
 namespace WMS.APP.And

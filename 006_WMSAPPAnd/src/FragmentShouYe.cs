@@ -90,7 +90,8 @@ namespace WMS.APP.And
         public override void OnActivityResult(int requestCode, int resultCode, Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
-            if (requestCode == REQUEST_FUNCTION_CONFIG && data != null && data.GetBooleanExtra("isRefreshGrid", false))
+            // 快捷菜单界面在返回时才保存选择（结果在关闭之后设置，不一定带回），返回后总是按保存的配置刷新
+            if (requestCode == REQUEST_FUNCTION_CONFIG)
             {
                 RefreshGrid();
             }

@@ -118,7 +118,7 @@ namespace WMS.APP.And
             }
             lv_function_config.ItemClick += delegate(object sender, AdapterView.ItemClickEventArgs e)
             {
-                CheckBox cb = e.View.FindViewById<CheckBox>(Resource.Id.cb);
+                CheckBox cb = e.View.FindViewById<CheckBox>(Resource.Id.functionlistitem_cb_check);
 
                 FunctionContent fc = list[e.Position];
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WMS.APP.Core.Utils;
-using WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
+using static WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
 using WMS.App.ApiClient.ShouHuo.RKZJ;
 using WMS.APP.Core;
 using Android.Views;

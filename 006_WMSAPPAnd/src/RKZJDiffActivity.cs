@@ -9,7 +9,7 @@ using Android.Views;
 using Android.Widget;
 using System.Collections.Generic;
 using WMS.APP.Core;
-using WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
+using static WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
 using WMS.App.ApiClient.ShouHuo.RKZJ;
 using WMS.App.ApiClient.ShouHuo.CLRK.CLRKDataEntity;
 using WMS.App.ApiClient.ShouHuo.CLRK;

@@ -5,7 +5,7 @@ using Android.Views;
 using Android.Widget;
 using WMS.APP.Core;
 using Android.Content;
-using WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
+using static WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
 
 namespace WMS.APP.And
 {

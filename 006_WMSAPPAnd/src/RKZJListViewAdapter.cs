@@ -3,7 +3,7 @@ using System.Linq;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
+using static WMS.App.ApiClient.ShouHuo.RKZJ.RKZJDataEntity;
 using WMS.APP.And;
 using WMS.APP.Core;
 using static WMS.APP.And.RKZJDiffListViewAdapter;

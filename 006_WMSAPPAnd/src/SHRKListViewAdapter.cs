@@ -6,7 +6,7 @@ using Android.Widget;
 using System.Collections.Generic;
 using System.Linq;
 using WMS.App.ApiClient.ShouHuo.DJSH;
-using WMS.APP.BLL.BLLSqlUtil;
+using static WMS.APP.BLL.BLLSqlUtil;
 using WMS.APP.Core;
 
 namespace  WMS.APP.And

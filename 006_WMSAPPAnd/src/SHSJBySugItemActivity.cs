@@ -121,7 +121,7 @@ namespace WMS.APP.And
                 //-------------------------------------------------------------------------- 
                 //请求扫描箱码 
                 var response = await WebClientUtil.CreateDefaultWebClient()
-                    .ExecuteAsync<SHSJScanBoxResponse, SHSJScanBoxRequest>(SHSJ2MethodEnum.SCANBOX, new SHSJScanBoxRequest
+                    .ExecuteAsync<SHSJScanBoxResponse, SHSJScanBoxRequest>(SHSJ2MethodEnum.ScanBox, new SHSJScanBoxRequest
                     {
                         ckid = HomeContext.CurrentUser.WorkWhCode, //库区编号
                         userid = HomeContext.CurrentUser.UserID, //用户代码
@@ -269,7 +269,7 @@ namespace WMS.APP.And
             //--------------------------------------------------------------------------
             //数据请求
             var response = await WebClientUtil.CreateDefaultWebClient()
-                .ExecuteAsync<SHSJScanKwResponse, SHSJScanKwRequest>(SHSJ2MethodEnum.SCANKW, new SHSJScanKwRequest
+                .ExecuteAsync<SHSJScanKwResponse, SHSJScanKwRequest>(SHSJ2MethodEnum.ScanKw, new SHSJScanKwRequest
                 {
                     sugbillid = tv_shsjbysug_scan_sugBillId.Text, //建议明细表id
                     locbillid = tv_shsjbysug_scan_LocBillId.Text, //明细单号

@@ -17,9 +17,10 @@ namespace WMS.APP.Tests
         public readonly Host Host;
 
         /// <param name="serverDataDir">the server stand-in's replies (null: its own data folder)</param>
-        public AppSession(string serverDataDir = null)
+        /// <param name="serverStaticDir">the files it serves (null: its own static folder)</param>
+        public AppSession(string serverDataDir = null, string serverStaticDir = null)
         {
-            Server = new StubServer(FreePort(), serverDataDir);
+            Server = new StubServer(FreePort(), serverDataDir, serverStaticDir);
             Server.Start();
             Host = new Host(typeof(WMS.APP.And.MainActivity).Assembly, Path.Combine(Path.GetTempPath(), "wms-app-" + Guid.NewGuid().ToString("N")));
         }

@@ -292,5 +292,14 @@ namespace WMS.App.ApiClient.KuNei.ZCJJNew
             }
             return response;
         }
+
+        /// <summary>按请求类型调用对应的接口</summary>
+        /// <typeparam name="TResponse">响应类型</typeparam>
+        /// <param name="request">请求参数</param>
+        /// <returns>响应结果</returns>
+        public TResponse Execute<TResponse>(BaseRequest request) where TResponse : BaseResponse
+        {
+            return (TResponse)Execute((dynamic)request);
+        }
     }
 }

@@ -6,6 +6,14 @@ namespace WMS.App.ApiClient.ShouHuo.RKZJ
 {
     public class RKZJWebClient : BaseWebClient<RKZJWebClient>
     {
+        /// <summary>
+        /// 按请求实体的类型调用对应的接口
+        /// </summary>
+        public TResponse Execute<TResponse>(BaseRequest request) where TResponse : BaseResponse
+        {
+            return (TResponse)Execute((dynamic)request);
+        }
+
         public RKZJDataEntity.RKZJDoScanBillIdResponse Execute(RKZJDataEntity.RKZJDoScanBillIdRequest request)
         {
             RKZJDataEntity.RKZJDoScanBillIdResponse response = null;

@@ -6,6 +6,7 @@
 // answers (JniDevice), else the return type's default: 0/false, "" for a String, an empty array, or an empty peer of the
 // declared return class.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -50,6 +51,15 @@ namespace Android.Runtime
         public JValue(double value) : this() { d = value; }
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = JniRuntime.HandleOf(value); }
+    }
+
+    /// <summary>A Java array seen as a list (the binding's array fields): its elements copied through the handle table.</summary>
+    public sealed class JavaArray<T>
+    {
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) =>
+            (T[])JNIEnv.GetArray(handle, transfer, typeof(T));
+
+        public static IntPtr ToLocalJniHandle(IList<T> value) => value == null ? IntPtr.Zero : JNIEnv.NewArray(value.ToArray());
     }
 
     public static class JNINativeWrapper

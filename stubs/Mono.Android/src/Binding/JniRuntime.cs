@@ -272,7 +272,7 @@ namespace Android.Runtime
             Entry e = Get(handle);
             if (e == null) return "?";
             if (e.Label != null) return e.Label;
-            if (e.Value is string s) return "\"" + s + "\"";
+            if (e.Value is string s) return "\"" + s.Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t") + "\"";
             if (e.Value is byte[] bytes) return "[" + string.Join(" ", bytes.Select(b => b.ToString("X2"))) + "]";
             if (e.Value is Array a) return "[" + string.Join(", ", a.Cast<object>().Select(x => x is IntPtr h ? RenderObject(h) : Convert.ToString(x, System.Globalization.CultureInfo.InvariantCulture))) + "]";
             string cls = e.Class;

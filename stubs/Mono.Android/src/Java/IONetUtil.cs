@@ -19,7 +19,7 @@ namespace Java.IO
     public class File : Java.Lang.Object
     {
         private readonly string path;
-        public File(string pathname) { path = pathname; }
+        public File(string pathname) { path = pathname.Length > 1 ? pathname.TrimEnd('/') : pathname; } // Java drops a trailing separator
         public static string Separator => "/";
         public string AbsolutePath => System.IO.Path.GetFullPath(path);
         public string CanonicalPath => System.IO.Path.GetFullPath(path);
@@ -71,7 +71,7 @@ namespace Java.IO
     public class FileOutputStream : OutputStream
     {
         private readonly FileStream stream;
-        public FileOutputStream(string name) { stream = new FileStream(name, FileMode.Create, FileAccess.Write); }
+        public FileOutputStream(string name) { stream = new FileStream(name, FileMode.Create, FileAccess.Write, FileShare.ReadWrite, 1); } // unbuffered, as Java writes straight through
         public FileOutputStream(File file) : this(file.ToString()) { }
         public override void Write(byte[] buffer, int offset, int count) => stream.Write(buffer, offset, count);
         public override void Close() => stream.Dispose();
@@ -220,7 +220,7 @@ namespace Org.Json
         private readonly JsonElement element;
         public JSONArray(string json)
         {
-            try { element = JsonDocument.Parse(json).RootElement; }
+            try { element = JsonDocument.Parse(json.TrimEnd('\0', ' ', '\r', '\n', '\t')).RootElement; } // JSONTokener reads one value: what follows it is ignored
             catch (JsonException e) { throw new JSONException(e.Message); }
             if (element.ValueKind != JsonValueKind.Array) throw new JSONException("Value is not a JSONArray");
         }

@@ -77,6 +77,7 @@ namespace Android.App
 
         public void SetResult(Result resultCode) => SetResult(resultCode, null);
         public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
+        internal (Result Code, Intent Data) FinishResult;
 
         public virtual bool IsFinishing => Finishing;
 
@@ -84,6 +85,7 @@ namespace Android.App
         {
             if (Finishing) return;
             Finishing = true;
+            FinishResult = (ResultCode, ResultData); // as on Android, the result is the one set before finish()
             AndroidRuntimeHost.FinishActivity(this);
         }
 

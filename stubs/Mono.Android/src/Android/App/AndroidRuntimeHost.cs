@@ -283,11 +283,11 @@ namespace Android.App
                 windows.RemoveAll(w => WindowOwner(w) == activity);
             }
             activity.PerformPause();
-            Event("finish: " + activity.GetType().Name + (activity.RequestCode >= 0 ? " (result " + activity.ResultCode + ")" : ""));
+            Event("finish: " + activity.GetType().Name + (activity.RequestCode >= 0 ? " (result " + activity.FinishResult.Code + ")" : ""));
             var caller = activity.Caller;
             bool callerAlive;
             lock (gate) callerAlive = caller != null && stack.Contains(caller);
-            if (activity.RequestCode >= 0 && callerAlive) caller.PerformResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
+            if (activity.RequestCode >= 0 && callerAlive) caller.PerformResult(activity.RequestCode, activity.FinishResult.Code, activity.FinishResult.Data);
             var top = CurrentActivity;
             if (wasTop && top != null && !top.Resumed && !top.Finishing) top.PerformRestart();
             activity.PerformDestroy();

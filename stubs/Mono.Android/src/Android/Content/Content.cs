@@ -31,7 +31,38 @@ namespace Android.Content
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Get(name);
+
+        // a service of the device (the printer's print service): the connection gets the service's binder on the loop
+        public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags)
+        {
+            AndroidRuntimeHost.Log("bindService: " + service);
+            var name = new ComponentName(service.Package ?? PackageName, service.Component?.FullName ?? service.Action);
+            AndroidRuntimeHost.Post(() => conn.OnServiceConnected(name, new ServiceBinder()));
+            return true;
+        }
+
+        public virtual void UnbindService(IServiceConnection conn) => AndroidRuntimeHost.Log("unbindService");
     }
+
+    [Flags]
+    public enum Bind { AutoCreate = 1 }
+
+    public interface IServiceConnection : Android.Runtime.IJavaObject
+    {
+        void OnServiceConnected(ComponentName name, IBinder service);
+        void OnServiceDisconnected(ComponentName name);
+    }
+
+    public sealed class ComponentName : Java.Lang.Object
+    {
+        public ComponentName(string pkg, string cls) { PackageName = pkg; ClassName = cls; }
+        public string PackageName { get; }
+        public string ClassName { get; }
+    }
+
+    // the binder a bound service hands to its client (an android.os.Binder of the service's process)
+    [Android.Runtime.Register("android/os/Binder")]
+    internal sealed class ServiceBinder : Java.Lang.Object, IBinder { }
 
     public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, MultiProcess = 4, Append = 32768 }
 
@@ -47,6 +78,7 @@ namespace Android.Content
         internal Android.Net.Uri Data;
         internal string MimeType;
         internal ActivityFlags Flags;
+        internal string Package;
         private Bundle extras;
 
         public Intent() { }
@@ -57,6 +89,7 @@ namespace Android.Content
         public Intent SetClass(Context packageContext, Type type) { Component = type; return this; }
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; MimeType = type; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+        public Intent SetPackage(string packageName) { Package = packageName; return this; }
 
         public Bundle Extras => extras;
         private Intent Put(string name, object value) { (extras ??= new Bundle()).Map[name] = value; return this; }

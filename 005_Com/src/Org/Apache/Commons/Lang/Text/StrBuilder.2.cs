@@ -414,24 +414,5 @@ namespace Org.Apache.Commons.Lang.Text {
 				GC.KeepAlive (p0);
 			}
 		}
-
-#pragma warning disable 0169
-		static Delegate GetAppendAll_arrayLjava_lang_Object_Handler ()
-		{
-			if (cb_appendAll_arrayLjava_lang_Object_ == null)
-				cb_appendAll_arrayLjava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_AppendAll_arrayLjava_lang_Object_);
-			return cb_appendAll_arrayLjava_lang_Object_;
-		}
-
-		static IntPtr n_AppendAll_arrayLjava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Org.Apache.Commons.Lang.Text.StrBuilder __this = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Lang.Text.StrBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Java.Lang.Object[] p0 = (global::Java.Lang.Object[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (global::Java.Lang.Object));
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.AppendAll (p0));
-			if (p0 != null)
-				JNIEnv.CopyArray<global::Java.Lang.Object> (p0, native_p0);
-			return __ret;
-		}
-#pragma warning restore 0169
 	}
 }

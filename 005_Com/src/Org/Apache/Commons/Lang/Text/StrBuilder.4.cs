@@ -441,23 +441,5 @@ namespace Org.Apache.Commons.Lang.Text
 		}
 
 		#endregion
-		#region Public methods
-
-		private static System.Delegate GetRightString_IHandler()
-		{
-			if (cb_rightString_I == null)
-			{
-				cb_rightString_I = JNINativeWrapper.CreateDelegate((Func<IntPtr, IntPtr, int, IntPtr>)n_RightString_I);
-			}
-
-			return cb_rightString_I;
-		}
-
-		private static System.IntPtr n_RightString_I (System.IntPtr jnienv, System.IntPtr native__this, int p0)
-		{
-			StrBuilder buffer = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Lang.Text.StrBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.NewString (buffer.RightString (p0));
-		}
-		#endregion
 	}
 }
