@@ -201,7 +201,7 @@ namespace WMS.APP.And
             },
            "取消",
            (sender, e) => { return; },
-            cancelButtonResId: Android.Resource.Drawable.IcDialogAlert);
+            iconId: Android.Resource.Drawable.IcDialogAlert);
         }
     }
 }

@@ -36,3 +36,9 @@ namespace WMS.APP.Sqlite { }
 namespace WMS.APP.BLL.Common { }
 namespace WMS.APP.IBLL.Common { }
 namespace WMS.APP.And.Widget { }
+namespace WMS.APP.And.Activitys { }
+namespace WMS.App.ApiClient.Query.XZCX { }
+namespace WMS.APP.ModelJson.Archive { }
+namespace WMS.APP.And.RefreshView { }
+namespace WMS.App.ApiClient.KuNei.PD { }
+namespace SUP.Common.Base { }

@@ -3,6 +3,7 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
+using Android.Runtime;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -146,18 +146,18 @@ namespace WMS.APP.And
                 MessageBox.ShowDialogMessage(this, "扫描的条码不能为空");
                 return;
             }
+            if (qty <= 0)
+            {
+                MusicPlayerUtil.MusicPlayError(this);
+                MessageBox.ShowDialogMessage(this, "扫描的数量不能小于1");
+                return;
+            }
             ScanResult scanResult = ArchiveUtil.VerifySku(this, sku);
             if (!scanResult.IsSucessed)
             {
                 myet_yksh_item_sku.Clear();
                 MusicPlayerUtil.MusicPlayError(this);
                 MessageBox.ShowDialogMessage(this, $"扫描条码{sku}不存在!");
-                return;
-            }
-            if (qty <= 0)
-            {
-                MusicPlayerUtil.MusicPlayError(this);
-                MessageBox.ShowDialogMessage(this, "扫描的数量不能小于1");
                 return;
             }
 

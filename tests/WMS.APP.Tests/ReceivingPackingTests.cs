@@ -199,7 +199,7 @@ namespace WMS.APP.Tests
         }
 
         [Fact]
-        public void BZZXRefusesAMissingLocationOrSkuAZeroQuantityAndAnUnknownSku()
+        public void BZZXRefusesAMissingLocationOrSkuAZeroQuantityAndASkuMissingFromTheArchive()
         {
             using var app = new AppSession();
             app.Login();
@@ -208,10 +208,10 @@ namespace WMS.APP.Tests
             Assert.Contains("dialog: [消息] 请扫描收货库位", Enter(app, "myet_bzzx_item_sku"));
             app.Run("dialog positive", "type myet_bzzx_item_shkw SH-01", "type myet_bzzx_item_sku ");
             Assert.Contains("dialog: [消息] 扫描的条码不能为空", Enter(app, "myet_bzzx_item_sku"));
-            app.Run("dialog positive", "type myet_bzzx_item_sku NOSUCHSKU");
-            Assert.Contains("dialog: [消息] 扫描条码NOSUCHSKU不存在!", Enter(app, "myet_bzzx_item_sku"));
             app.Run("dialog positive", "type myet_bzzx_item_sku SKU0001", "type mynv_bzzx_item_count 0");
             Assert.Contains("dialog: [消息] 扫描的数量不能小于1", Enter(app, "myet_bzzx_item_sku"));
+            app.Run("dialog positive", "type myet_bzzx_item_sku NOSUCHSKU", "type mynv_bzzx_item_count 1");
+            Assert.Contains("dialog: [消息] 扫描条码NOSUCHSKU不存在!", Enter(app, "myet_bzzx_item_sku"));
             Assert.Equal(0, Calls(app, "sjapi.iwms.pda.bzzx.doscanbyskubox"));
         }
 

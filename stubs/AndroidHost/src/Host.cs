@@ -371,7 +371,7 @@ namespace AndroidHost
                 if (v is EditText && !string.IsNullOrEmpty(t.Hint)) sb.Append(" hint=\"").Append(Escape(t.Hint)).Append('"');
             }
             if (v is CompoundButton c) { sb.Append(c.Checked ? " [x]" : " [ ]"); worth = true; }
-            if (v is ImageView img && img.Source != null && id != null) sb.Append(" src=").Append(img.Source);
+            if (v is ImageView img && img.Source != null) { sb.Append(" src=").Append(img.Source); worth = true; }
             if (v is ProgressBar pb && id != null) sb.Append(" progress=").Append(pb.Progress);
             if (!v.Enabled) sb.Append(" (disabled)");
             if (v.IsFocused) sb.Append(" (focused)");

@@ -149,14 +149,11 @@ namespace Android.Support.V4.View
         internal void Populate()
         {
             if (adapter == null) return;
-            if (madeVersion != adapter.Version)
-            {
-                foreach (var p in pages) adapter.DestroyItem(this, p.Key, p.Value);
-                pages.Clear();
-                madeVersion = adapter.Version;
-            }
+            // as on Android after NotifyDataSetChanged, with getItemPosition's default POSITION_UNCHANGED: the pages made stay,
+            // and pages at positions past the new count are left alone
+            madeVersion = adapter.Version;
             int count = adapter.Count;
-            foreach (var stale in pages.Keys.Where(k => k < current - 1 || k > current + 1 || k >= count).ToList())
+            foreach (var stale in pages.Keys.Where(k => (k < current - 1 || k > current + 1) && k < count).ToList())
             {
                 adapter.DestroyItem(this, stale, pages[stale]);
                 pages.Remove(stale);
