@@ -190,7 +190,7 @@ namespace WMS.APP.And
             string loc = myet_xcsj_item_loc.Content_text.Trim();
             string input = myet_xcsj_item_sku.Content_text.Trim();
             int qty = mynv_xcsj_item_qty.Value;
-            if (string.IsNullOrEmpty(loc))
+            if (!ArchiveUtil.ExistArchives(this, ArchiveType.Location, loc))
             {
                 MusicPlayerUtil.MusicPlayError(this);
                 MessageBox.ShowDialogMessage(this, "请先扫描库位");

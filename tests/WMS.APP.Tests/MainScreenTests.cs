@@ -84,5 +84,73 @@ namespace WMS.APP.Tests
             app.Run("back");
             Assert.Null(app.Current);
         }
+    
+        /// <summary>Logged in, archive downloaded, its dialog closed: the main screen as the user sees it.</summary>
+        static AppSession OnMainScreen(string serverData = null)
+        {
+            var app = new AppSession(serverData);
+            app.Login();
+            app.Run("wait 1000", "dialog 确定");
+            return app;
+        }
+
+        [Fact]
+        public void SwitchWarehouseShowsTheChosenWarehouseAndRefusesAListWithoutTheUsers()
+        {
+            using (var app = OnMainScreen())
+            {
+                app.Run("click dbtn_switchwarehouse", "select mysp_ck 1", "click btn_switchwarehouse_sure");
+                Assert.Contains(app.Server.Calls, c => c.Method == "sjapi.iwms.pda.uc.getwarehouse.list" && c.Body.Contains("U01"));
+                Assert.IsType<MainActivity>(app.Current);
+                Assert.Equal("[WH02]二号仓", ((TextView)app.Host.FindView("tv_ckdm")).Text);
+                Assert.Equal("WH02", HomeContext.CurrentUser.WorkWhCode);
+            }
+            using (var app = OnMainScreen(ServerData.With("sjapi.iwms.pda.uc.getwarehouse.list",
+                "{\"flag\":\"success\",\"data\":[{\"whId\":\"WH09\",\"whName\":\"九号仓\",\"isDefault\":false}]}")))
+            {
+                Assert.Contains("请选择仓库!", app.Run("click dbtn_switchwarehouse", "screen"));
+            }
+        }
+
+        [Fact]
+        public void SwitchUserLogsAnotherUserIn()
+        {
+            using var app = OnMainScreen();
+            app.Run("click dbtn_switchuser", "type et_username U02", "type et_password 2", "click btn_login", "wait 1000");
+            Assert.IsType<MainActivity>(app.Current);
+            Assert.Equal("[U02]仓管员U02", ((TextView)app.Host.FindView("tv_username")).Text);
+            Assert.Contains(app.Server.Calls, c => c.Method == "sjapi.iwms.pda.login" && c.Body.Contains("\"userid\":\"U02\""));
+        }
+
+        [Fact]
+        public void SystemSettingConnectsThePairedPrinterOfTheChosenModel()
+        {
+            using var app = OnMainScreen();
+            File.WriteAllText(Path.Combine(AndroidRuntimeHost.DataDirectory, "bluetooth_devices.txt"), "ZH-380|00:11:22:33:44:55\n");
+            app.Run("click dbtn_systemsetting", "dialog item 0", "dialog 选择");
+            Assert.IsType<BluetoothSettingActivity>(app.Current);
+            app.Run("click btn_bluetooth_connect");
+            Assert.Equal("请选择蓝牙打印机", app.Host.Toasts.Last());
+
+            app.Run("item lv_bluetooth_devices 0", "click btn_bluetooth_connect");
+            Assert.Equal(("ZH-380", "00:11:22:33:44:55"), (LocalInfoUtil.GetPrinterModel(), LocalInfoUtil.GetPrintAddress()));
+            Assert.Contains(app.Host.DeviceLog, l => l.Contains("openPort") && l.Contains("00:11:22:33:44:55"));
+        }
+
+        [Fact]
+        public void PrintAddressAndTemplateAreStoredAndTheWarehouseLabelStays()
+        {
+            using var app = OnMainScreen();
+            app.Run("click dbtn_printaddrsetting", "type et_printconfig_address 12-34", "click btn_printconfig_save");
+            Assert.StartsWith("打印地址格式不正确", app.Host.Toasts.Last());
+            app.Run("type et_printconfig_address 00:11:22:AA:BB:CC", "check rb_printconfig_detail", "click btn_printconfig_save");
+            Assert.IsType<MainActivity>(app.Current);
+            Assert.Equal(("00:11:22:AA:BB:CC", "Detail"), (LocalInfoUtil.GetPrintAddress(), LocalInfoUtil.GetPrintTemplate()));
+            Assert.Equal("[WH01]一号仓", ((TextView)app.Host.FindView("tv_ckdm")).Text);
+
+            app.Run("click dbtn_conntactus");
+            Assert.IsType<ContactUsActivity>(app.Current);
+            Assert.Contains("1.0", ((TextView)app.Host.FindView("tv_contactus_version")).Text);
+        }
     }
 }

@@ -138,6 +138,7 @@ namespace Android.Views
                     continue;
                 }
                 View view = Create(child);
+                view.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent); // a child gets layout params from its parent (generateLayoutParams)
                 InflateChildren(child, view);
                 group.AddView(view);
             }

@@ -190,7 +190,7 @@ namespace Android.Widget
                 int count = a?.Count ?? 0;
                 for (int i = 0; i < count; i++)
                 {
-                    View v = GetRow(a, i, i < old.Count ? old[i] : null);
+                    View v = GetRow(a, i, a == drawnAdapter && i < old.Count ? old[i] : null); // a new adapter gets no recycled rows (setAdapter clears the recycler)
                     if (v == null) continue;
                     v.Parent?.RemoveView(v);
                     AddView(v);
