@@ -115,7 +115,6 @@ namespace WMS.APP.And
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            InitView();
             var inten = this.Intent;
             this.dirId = inten.GetStringExtra("DirId");
             this.dirName = inten.GetStringExtra("DirName");
