@@ -1,10 +1,14 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using Android.Widget;
 using Android.App;
 using AndroidHost;
+using Newtonsoft.Json.Linq;
 using WmsServer;
 
 namespace WMS.APP.Tests
@@ -36,6 +40,31 @@ namespace WMS.APP.Tests
             foreach (string command in commands) output.AppendLine(Host.Run(command));
             return output.ToString();
         }
+
+        /// <summary>The text of a view on screen.</summary>
+        public string Text(string id) => ((TextView)Host.FindView(id)).Text;
+
+        /// <summary>How many rows a list on screen draws.</summary>
+        public int Rows(string listId) => ((ListView)Host.FindView(listId)).Adapter?.Count ?? 0;
+
+        /// <summary>The body of the last call of a server method (its name with or without "sjapi.iwms.pda.").</summary>
+        public JObject Body(string method) => JObject.Parse(Server.Calls.Last(c => IsMethod(c, method)).Body);
+
+        /// <summary>How often the server got a method (its name with or without "sjapi.iwms.pda.").</summary>
+        public int Calls(string method) => Server.Calls.Count(c => IsMethod(c, method));
+
+        static bool IsMethod(ReceivedCall call, string method) => call.Method == method || call.Method == "sjapi.iwms.pda." + method;
+
+        /// <summary>Types the text (if any) into the view and presses Enter, a moment after the last scan:
+        /// the scan screens ignore an Enter within 100 ms of the previous one (a scanner's double send).</summary>
+        public string Enter(string id, string text = null)
+        {
+            Thread.Sleep(120);
+            return text == null ? Run("key " + id + " enter") : Run("type " + id + " " + text, "key " + id + " enter");
+        }
+
+        /// <summary>Opens the item screen's menu and presses one of its buttons.</summary>
+        public string Menu(string button) => Run("click iv_item_PopOperation", "click " + button);
 
         /// <summary>Launcher → guide (skipped) → login with the server's address → the main screen.</summary>
         public string Login(string user = "U01", string password = "123")

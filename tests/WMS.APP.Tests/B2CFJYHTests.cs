@@ -13,10 +13,6 @@ namespace WMS.APP.Tests
     {
         const string Open = "start B2CFJYHActivity DirId=A020501 DirName=B2C分拣移货 MenuId=A020501 Params1= Params2= OpType:int=0";
 
-        static string Text(AppSession app, string id) => ((TextView)app.Host.FindView(id)).Text;
-
-        static JObject Body(AppSession app, string method) => JObject.Parse(app.Server.Calls.Last(c => c.Method == method).Body);
-
         static void ScanBill(AppSession app, string billId)
         {
             app.Login();
@@ -30,29 +26,29 @@ namespace WMS.APP.Tests
             ScanBill(app, "JH0001");
 
             Assert.IsType<B2CFJYHItemActivity>(app.Current);
-            var bill = Body(app, "sjapi.iwms.pda.b2cfjyh.doscanbillid");
+            var bill = app.Body("sjapi.iwms.pda.b2cfjyh.doscanbillid");
             Assert.Equal(("WH01", "HZ01", "U01", "JH0001", "PickBillId"), ((string)bill["ckid"], (string)bill["hzid"], (string)bill["userid"], (string)bill["billid"], (string)bill["scanway"]));
-            Assert.Equal("拣货单号：", Text(app, "tv_b2cfjyh_item_billidTitle"));
-            Assert.Equal("JH0001", Text(app, "tv_b2cfjyh_item_pickorwavbillid"));
+            Assert.Equal("拣货单号：", app.Text("tv_b2cfjyh_item_billidTitle"));
+            Assert.Equal("JH0001", app.Text("tv_b2cfjyh_item_pickorwavbillid"));
 
             string output = app.Run("type myet_b2cfjyh_item_sku SKU0001", "key myet_b2cfjyh_item_sku enter");
-            var scan = Body(app, "sjapi.iwms.pda.b2cfjyh.doscansku");
+            var scan = app.Body("sjapi.iwms.pda.b2cfjyh.doscansku");
             Assert.Equal(("SKU0001", "SKU0001", 1, "PJJH0001", "JH0001"), ((string)scan["sku"], (string)scan["origSku"], (int)scan["qty"], (string)scan["distributeBillId"], (string)scan["billid"]));
-            Assert.Equal("3", Text(app, "myet_b2cfjyh_item_cellNum"));
-            Assert.Equal("2", Text(app, "tv_b2cfjyh_item_informtotal"));
-            Assert.Equal("1", Text(app, "tv_b2cfjyh_item_scantotal"));
-            Assert.Equal("SKU0001", Text(app, "tv_b2cfjyh_item_currentsku"));
-            Assert.Equal("请放入SKU0001的格口", Text(app, "tv_b2cfjyh_item_showmsg"));
-            Assert.Equal(("SO0001", "KD0001"), (Text(app, "tv_b2cfjyh_item_wmsbillid"), Text(app, "tv_b2cfjyh_item_kdbillid")));
-            Assert.Equal("", Text(app, "et_myedittext"));
+            Assert.Equal("3", app.Text("myet_b2cfjyh_item_cellNum"));
+            Assert.Equal("2", app.Text("tv_b2cfjyh_item_informtotal"));
+            Assert.Equal("1", app.Text("tv_b2cfjyh_item_scantotal"));
+            Assert.Equal("SKU0001", app.Text("tv_b2cfjyh_item_currentsku"));
+            Assert.Equal("请放入SKU0001的格口", app.Text("tv_b2cfjyh_item_showmsg"));
+            Assert.Equal(("SO0001", "KD0001"), (app.Text("tv_b2cfjyh_item_wmsbillid"), app.Text("tv_b2cfjyh_item_kdbillid")));
+            Assert.Equal("", app.Text("et_myedittext"));
             Assert.Contains("device: MediaPlayer play raw/yp03", output);
 
             app.Run("click iv_item_PopOperation", "click btn_b2cfjyh_item_differences");
             Assert.IsType<B2CFJYHDiffActivity>(app.Current);
-            Assert.Equal("PJJH0001", (string)Body(app, "sjapi.iwms.pda.b2cfjyh.getdifflistinfo")["distributeBillId"]);
-            Assert.Equal(("3", "2", "1"), (Text(app, "tv_chuku_b2cfjyh_diff_qtyplan"), Text(app, "tv_chuku_b2cfjyh_diff_qtyintotal"), Text(app, "tv_chuku_b2cfjyh_diff_qtydifftotal")));
+            Assert.Equal("PJJH0001", (string)app.Body("sjapi.iwms.pda.b2cfjyh.getdifflistinfo")["distributeBillId"]);
+            Assert.Equal(("3", "2", "1"), (app.Text("tv_chuku_b2cfjyh_diff_qtyplan"), app.Text("tv_chuku_b2cfjyh_diff_qtyintotal"), app.Text("tv_chuku_b2cfjyh_diff_qtydifftotal")));
             Assert.Equal(2, ((ListView)app.Host.FindView("lv_chuku_b2cfjyh_diff")).Adapter.Count);
-            Assert.Equal(("SKU0001", "2/1", "3", "A-01-01"), (Text(app, "tv_chuku_b2bfh_diff_sku:0"), Text(app, "tv_chuku_b2bfh_diff_info:0"), Text(app, "tv_b2bfh_diff_cellno:0"), Text(app, "tv_b2bfh_diff_ckkw:0")));
+            Assert.Equal(("SKU0001", "2/1", "3", "A-01-01"), (app.Text("tv_chuku_b2bfh_diff_sku:0"), app.Text("tv_chuku_b2bfh_diff_info:0"), app.Text("tv_b2bfh_diff_cellno:0"), app.Text("tv_b2bfh_diff_ckkw:0")));
 
             // pulling the list down asks the server again
             app.Run("swipe lv_chuku_b2cfjyh_diff down");
@@ -60,7 +56,7 @@ namespace WMS.APP.Tests
 
             app.Run("back", "click iv_item_PopOperation");
             output = app.Run("click btn_b2cfjyh_item_finishbillid", "dialog positive");
-            var finish = Body(app, "sjapi.iwms.pda.b2cfjyh.finishbill");
+            var finish = app.Body("sjapi.iwms.pda.b2cfjyh.finishbill");
             Assert.Equal(("U01", "PJJH0001", "JH0001"), ((string)finish["userid"], (string)finish["distributeBillId"], (string)finish["billid"]));
             Assert.Contains("toast: 单据JH0001已完成", output);
             Assert.Contains("finish: B2CFJYHItemActivity (result Ok)", output);
@@ -88,10 +84,10 @@ namespace WMS.APP.Tests
             app.Login();
             string output = app.Run(Open, "check rb_b2cfjyh_ScanWavBillId", "type myet_chuku_b2cfjyh_et_billid BC9999", "key myet_chuku_b2cfjyh_et_billid enter");
 
-            Assert.Equal("WavBillId", (string)Body(app, "sjapi.iwms.pda.b2cfjyh.doscanbillid")["scanway"]);
+            Assert.Equal("WavBillId", (string)app.Body("sjapi.iwms.pda.b2cfjyh.doscanbillid")["scanway"]);
             Assert.Contains("dialog: [消息] 单据BC9999不存在", output);
             Assert.IsType<B2CFJYHActivity>(app.Current);
-            Assert.Equal("", Text(app, "et_myedittext"));
+            Assert.Equal("", app.Text("et_myedittext"));
         }
 
         [Fact]

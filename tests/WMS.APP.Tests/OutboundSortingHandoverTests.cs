@@ -12,19 +12,6 @@ namespace WMS.APP.Tests
     [Collection("device")]
     public class OutboundSortingHandoverTests
     {
-        static string Text(AppSession app, string id) => ((TextView)app.Host.FindView(id)).Text;
-
-        static JObject Body(AppSession app, string method) => JObject.Parse(app.Server.Calls.Last(c => c.Method == method).Body);
-
-        static int Rows(AppSession app, string list) => ((ListView)app.Host.FindView(list)).Adapter.Count;
-
-        // the item screens ignore an Enter within 100 ms of the last one (BaseItemActivity.CheckReEnter, real time)
-        static string Enter(AppSession app, string id)
-        {
-            Thread.Sleep(110);
-            return app.Run("key " + id + " enter");
-        }
-
         [Fact]
         public void B2BSortingByPickCarShowsTheCellThenTheDifferencesThenFinishes()
         {
@@ -32,24 +19,24 @@ namespace WMS.APP.Tests
             app.Open("ECFJActivity", "A020351", "B2B二次分拣(拣货车)");
             app.Run("type myet_chuku_ecfj_item_pickcarno JHC01", "key myet_chuku_ecfj_item_pickcarno enter");
             Assert.IsType<B2BECFJItemActivity>(app.Current);
-            var car = Body(app, "sjapi.iwms.pda.b2becfj.doscanpickcarno");
+            var car = app.Body("sjapi.iwms.pda.b2becfj.doscanpickcarno");
             Assert.Equal(("JHC01", "1", "WH01", "U01"), ((string)car["pickCarNO"], (string)car["biztype"], (string)car["ckid"], (string)car["userId"]));
-            Assert.Equal("BC0001", Text(app, "tv_ecfj_item_billid"));
+            Assert.Equal("BC0001", app.Text("tv_ecfj_item_billid"));
 
             app.Run("type myet_ecfj_item_sku SKU0001", "key myet_ecfj_item_sku enter");
-            var scan = Body(app, "sjapi.iwms.pda.b2becfj.doscansku");
+            var scan = app.Body("sjapi.iwms.pda.b2becfj.doscansku");
             Assert.Equal(("BC0001", "SKU0001", 1, "1"), ((string)scan["billId"], (string)scan["sku"], (int)scan["qty"], (string)scan["DistributeType"]));
-            Assert.Equal(("2", "3", "1", "[ST001]T恤"), (Text(app, "myet_ecfj_item_cellNum"), Text(app, "tv_ecfj_item_informtotal"), Text(app, "tv_ecfj_item_scantotal"), Text(app, "tv_ecfj_item_style")));
+            Assert.Equal(("2", "3", "1", "[ST001]T恤"), (app.Text("myet_ecfj_item_cellNum"), app.Text("tv_ecfj_item_informtotal"), app.Text("tv_ecfj_item_scantotal"), app.Text("tv_ecfj_item_style")));
 
             app.Run("click iv_item_PopOperation", "click btn_ecfj_item_differences");
             Assert.IsType<B2BECFJDetailActivity>(app.Current);
-            Assert.Equal("BC0001", (string)Body(app, "sjapi.iwms.pda.b2becfj.showdiff.list")["billId"]);
-            Assert.Equal(("4", "2", "2", 2), (Text(app, "tv_QtyPlanTotal"), Text(app, "tv_QtyPickTotal"), Text(app, "tv_QtyDiffTotal"), Rows(app, "layout_chuku_b2becfj_detail_list")));
-            Assert.Equal(("SKU0001", "1/3"), (Text(app, "tv_chuku_b2becfj_detail_sku:0"), Text(app, "tv_chuku_b2becfj_detail_qtyPlan:0")));
+            Assert.Equal("BC0001", (string)app.Body("sjapi.iwms.pda.b2becfj.showdiff.list")["billId"]);
+            Assert.Equal(("4", "2", "2", 2), (app.Text("tv_QtyPlanTotal"), app.Text("tv_QtyPickTotal"), app.Text("tv_QtyDiffTotal"), app.Rows("layout_chuku_b2becfj_detail_list")));
+            Assert.Equal(("SKU0001", "1/3"), (app.Text("tv_chuku_b2becfj_detail_sku:0"), app.Text("tv_chuku_b2becfj_detail_qtyPlan:0")));
 
             app.Run("back", "click iv_item_PopOperation", "click btn_ecfj_item_finishbillid");
             string output = app.Run("dialog positive");
-            Assert.Equal("BC0001", (string)Body(app, "sjapi.iwms.pda.b2becfj.dofinishbillid")["billId"]);
+            Assert.Equal("BC0001", (string)app.Body("sjapi.iwms.pda.b2becfj.dofinishbillid")["billId"]);
             Assert.Contains("finish: B2BECFJItemActivity (result Ok)", output);
             Assert.IsType<ECFJActivity>(app.Current);
             Assert.Empty(app.Host.Errors);
@@ -62,22 +49,22 @@ namespace WMS.APP.Tests
             app.Open("ECFJActivity", "A020505", "B2C二次分拣");
             app.Run("type myEt_ecfj_danhao BC0002", "key myEt_ecfj_danhao enter");
             Assert.IsType<B2CECFJItemActivity>(app.Current);
-            Assert.Equal(("BC0002", "0"), ((string)Body(app, "sjapi.iwms.pda.b2cecfj.doscanbillid")["billid"], (string)Body(app, "sjapi.iwms.pda.b2cecfj.doscanbillid")["biztype"]));
+            Assert.Equal(("BC0002", "0"), ((string)app.Body("sjapi.iwms.pda.b2cecfj.doscanbillid")["billid"], (string)app.Body("sjapi.iwms.pda.b2cecfj.doscanbillid")["biztype"]));
 
             string output = app.Run("type myet_ecfj_item_sku SKU0001", "key myet_ecfj_item_sku enter");
-            var scan = Body(app, "sjapi.iwms.pda.b2cecfj.doscansku");
+            var scan = app.Body("sjapi.iwms.pda.b2cecfj.doscansku");
             Assert.Equal(("FJC0001", "SKU0001", "WH01", "HZ01"), ((string)scan["disBillid"], (string)scan["sku"], (string)scan["ckId"], (string)scan["hzId"]));
-            Assert.Equal(("4", "2", "2"), (Text(app, "myet_ecfj_item_cellNum"), Text(app, "tv_ecfj_item_informtotal"), Text(app, "tv_ecfj_item_scantotal")));
-            Assert.Equal(("SO0003", "A020505"), ((string)Body(app, "sjapi.iwms.pda.b2cecfj.doprintorder")["orderId"], (string)Body(app, "sjapi.iwms.pda.b2cecfj.doprintorder")["dirId"]));
+            Assert.Equal(("4", "2", "2"), (app.Text("myet_ecfj_item_cellNum"), app.Text("tv_ecfj_item_informtotal"), app.Text("tv_ecfj_item_scantotal")));
+            Assert.Equal(("SO0003", "A020505"), ((string)app.Body("sjapi.iwms.pda.b2cecfj.doprintorder")["orderId"], (string)app.Body("sjapi.iwms.pda.b2cecfj.doprintorder")["dirId"]));
             Assert.Contains("toast: 订单SO0003的快递单已打印", output);
 
             output = app.Run("click iv_item_PopOperation", "click btn_b2cecfj_item_differences");
             Assert.Contains("dialog: [计划3 已分2 差异1]", output);
-            Assert.Equal(("SKU0003", "0/1", "A-02-01"), (Text(app, "tv_chuku_b2becfj_detail_sku"), Text(app, "tv_chuku_b2becfj_detail_qtyPlan"), Text(app, "tv_chuku_b2becfj_detail_pickKwId")));
+            Assert.Equal(("SKU0003", "0/1", "A-02-01"), (app.Text("tv_chuku_b2becfj_detail_sku"), app.Text("tv_chuku_b2becfj_detail_qtyPlan"), app.Text("tv_chuku_b2becfj_detail_pickKwId")));
 
             app.Run("dialog positive", "click iv_item_PopOperation", "click btn_b2cecfj_item_finishbillid");
             output = app.Run("dialog positive");
-            Assert.Equal("FJC0001", (string)Body(app, "sjapi.iwms.pda.b2cecfj.dofinishbillid")["disBillId"]);
+            Assert.Equal("FJC0001", (string)app.Body("sjapi.iwms.pda.b2cecfj.dofinishbillid")["disBillId"]);
             Assert.Contains("finish: B2CECFJItemActivity (result Ok)", output);
             Assert.Empty(app.Host.Errors);
         }
@@ -88,18 +75,18 @@ namespace WMS.APP.Tests
             using var app = new AppSession();
             app.Open("ECFJActivity", "A020555", "B2C二次分拣(拣货车)");
             app.Run("type myet_chuku_ecfj_item_pickcarno JHC02", "key myet_chuku_ecfj_item_pickcarno enter");
-            Assert.Equal("BC0002", Text(app, "tv_ecfj_item_billid"));
+            Assert.Equal("BC0002", app.Text("tv_ecfj_item_billid"));
 
             string output = app.Run("click iv_item_PopOperation", "click btn_b2cecfj_item_printorder");
-            Assert.Equal("FJC0001", (string)Body(app, "sjapi.iwms.pda.b2cecfj.doprintorderId")["disBillId"]);
+            Assert.Equal("FJC0001", (string)app.Body("sjapi.iwms.pda.b2cecfj.doprintorderId")["disBillId"]);
             Assert.Contains("items: SO0003 格口4", output);
             Assert.Contains("toast: 订单SO0003的快递单已打印", app.Run("dialog item 0"));
 
             output = app.Run("click iv_item_PopOperation", "click btn_b2cecfj_item_nextpickcar");
-            var next = Body(app, "sjapi.iwms.pda.b2cecfj.donextpickcarno");
+            var next = app.Body("sjapi.iwms.pda.b2cecfj.donextpickcarno");
             Assert.Equal(("JHC02", "A020555", 0), ((string)next["pickCarNO"], (string)next["dirId"], (int)next["billType"]));
             Assert.Contains("finish: B2CECFJItemActivity (result Ok)", output);
-            Assert.Equal("", Text(app, "et_myedittext:1"));
+            Assert.Equal("", app.Text("et_myedittext:1"));
         }
 
         [Fact]
@@ -109,28 +96,28 @@ namespace WMS.APP.Tests
             app.Open("B2CJHListActivity", "A020502", "拣货单拣货");
             app.Run("item lv_chuku_b2cjhlist 0", "dialog positive");
             Assert.IsType<B2CJHItemV2Activity>(app.Current);
-            Assert.Equal("JHD0001", (string)Body(app, "b2capi.iwms.pda.b2cjh.fetchtop2suginfo_jhv2")["billid"]);
-            Assert.Equal(("A-01-01", "SKU0001", "0/2", "A-02-01"), (Text(app, "tv_chuku_b2cjh_item_sugckkw"), Text(app, "tv_chuku_b2cjh_item_sugsku"), Text(app, "tv_chuku_b2cjh_item_sugqty"), Text(app, "tv_chuku_b2cjh_item_nxtsugckkw")));
+            Assert.Equal("JHD0001", (string)app.Body("b2capi.iwms.pda.b2cjh.fetchtop2suginfo_jhv2")["billid"]);
+            Assert.Equal(("A-01-01", "SKU0001", "0/2", "A-02-01"), (app.Text("tv_chuku_b2cjh_item_sugckkw"), app.Text("tv_chuku_b2cjh_item_sugsku"), app.Text("tv_chuku_b2cjh_item_sugqty"), app.Text("tv_chuku_b2cjh_item_nxtsugckkw")));
 
             app.Run("type myet_chuku_b2cjh_item_ckkw A-01-01", "key myet_chuku_b2cjh_item_ckkw enter", "type myet_chuku_b2cjh_item_scansku SKU0001");
-            Enter(app, "myet_chuku_b2cjh_item_scansku");
-            var scan = Body(app, "b2capi.iwms.pda.b2cjh.doscanskubox_jhv2");
+            app.Enter("myet_chuku_b2cjh_item_scansku");
+            var scan = app.Body("b2capi.iwms.pda.b2cjh.doscanskubox_jhv2");
             Assert.Equal(("A-01-01", "A-01-01", "SKU0001", "SO0005", 1), ((string)scan["ckkw"], (string)scan["sugloc"], (string)scan["sku"], (string)scan["orderid"], (int)scan["cellno"]));
-            Assert.Equal(("1/2", "SKU0001"), (Text(app, "tv_chuku_b2cjh_item_sugqty"), Text(app, "tv_chuku_b2cjh_item_prescansku")));
+            Assert.Equal(("1/2", "SKU0001"), (app.Text("tv_chuku_b2cjh_item_sugqty"), app.Text("tv_chuku_b2cjh_item_prescansku")));
 
             string output = app.Run("click iv_item_PopOperation", "click btn_b2cjh_item_differences");
             Assert.Contains("dialog: [计划3 已拣1 挂起0]", output);
-            Assert.Equal("差异数:1", Text(app, "chuku_b2cjh_diffitems_qtydiff"));
+            Assert.Equal("差异数:1", app.Text("chuku_b2cjh_diffitems_qtydiff"));
 
             app.Run("dialog positive", "click iv_item_PopOperation", "click btn_b2cjh_item_nextckkw");
-            Assert.Equal("A-01-01", (string)Body(app, "b2capi.iwms.pda.b2cjh.donextckkwv2")["sugLoc"]);
-            Assert.Equal(("A-02-01", "SKU0003"), (Text(app, "tv_chuku_b2cjh_item_sugckkw"), Text(app, "tv_chuku_b2cjh_item_sugsku")));
+            Assert.Equal("A-01-01", (string)app.Body("b2capi.iwms.pda.b2cjh.donextckkwv2")["sugLoc"]);
+            Assert.Equal(("A-02-01", "SKU0003"), (app.Text("tv_chuku_b2cjh_item_sugckkw"), app.Text("tv_chuku_b2cjh_item_sugsku")));
             output = app.Run("click iv_item_PopOperation", "click btn_b2cjh_item_suspend", "dialog positive");
-            Assert.Equal("SO0006", (string)Body(app, "b2capi.iwms.pda.b2cjh.suspendorderid_jhv2")["orderid"]);
+            Assert.Equal("SO0006", (string)app.Body("b2capi.iwms.pda.b2cjh.suspendorderid_jhv2")["orderid"]);
             Assert.Contains("toast: 订单SO0006已挂起", output);
 
             output = app.Run("click iv_item_PopOperation", "click btn_b2cjh_item_finish", "dialog positive");
-            Assert.Equal("JHD0001", (string)Body(app, "b2capi.iwms.pda.b2cjh.completewavpickbill_jh")["billid"]);
+            Assert.Equal("JHD0001", (string)app.Body("b2capi.iwms.pda.b2cjh.completewavpickbill_jh")["billid"]);
             Assert.Contains("finish: B2CJHItemV2Activity (result Ok)", output);
             Assert.Equal(2, app.Server.Calls.Count(c => c.Method == "b2capi.iwms.pda.b2cjh.getbillwavpicklist_jh"));
             Assert.Empty(app.Host.Errors);
@@ -142,16 +129,16 @@ namespace WMS.APP.Tests
             using var app = new AppSession();
             app.Open("KDJJActivity", "A020601", "快递交接");
             app.Run("select sp_content 1", "type myet_chuku_kdjj_scan SF0001", "key myet_chuku_kdjj_scan enter");
-            var scan = Body(app, "sjapi.iwms.pda.kdjj.doscankdbillid");
+            var scan = app.Body("sjapi.iwms.pda.kdjj.doscankdbillid");
             Assert.Equal(("SF0001", "SF", ""), ((string)scan["kdbillid"], (string)scan["shippingcode"], (string)scan["kdjjbillid"]));
-            Assert.Equal(("KDJJ0001", "1", "杭州市西湖区文三路1号"), (Text(app, "tv_kdjj_labbillid"), Text(app, "tv_chuku_kdjj_billtotalnum"), Text(app, "tv_kdjj_address")));
+            Assert.Equal(("KDJJ0001", "1", "杭州市西湖区文三路1号"), (app.Text("tv_kdjj_labbillid"), app.Text("tv_chuku_kdjj_billtotalnum"), app.Text("tv_kdjj_address")));
             app.Run("click iv_item_PopOperation", "click btn_chuku_kdjj_finishBillId");
-            Assert.Equal(("", "0"), (Text(app, "tv_kdjj_labbillid"), Text(app, "tv_chuku_kdjj_billtotalnum")));
+            Assert.Equal(("", "0"), (app.Text("tv_kdjj_labbillid"), app.Text("tv_chuku_kdjj_billtotalnum")));
 
             app.Run("back", "start KDJJActivity2 DirId=A020602 DirName=快递交接(二)", "type myet_chuku_kdjj_scan SF0002", "key myet_chuku_kdjj_scan enter");
-            Assert.Equal("SF0002", (string)Body(app, "sjapi.iwms.pda.kdjj.doqueryshippingcode")["kdbillid"]);
-            Assert.Equal("SF", (string)Body(app, "sjapi.iwms.pda.kdjj.doscankdbillid2")["shippingcode"]);
-            Assert.Equal(("KDJJ0002", "顺丰速运"), (Text(app, "tv_kdjj_labbillid"), Text(app, "et_myedittext:0")));
+            Assert.Equal("SF0002", (string)app.Body("sjapi.iwms.pda.kdjj.doqueryshippingcode")["kdbillid"]);
+            Assert.Equal("SF", (string)app.Body("sjapi.iwms.pda.kdjj.doscankdbillid2")["shippingcode"]);
+            Assert.Equal(("KDJJ0002", "顺丰速运"), (app.Text("tv_kdjj_labbillid"), app.Text("et_myedittext:0")));
         }
 
         [Fact]
@@ -161,18 +148,18 @@ namespace WMS.APP.Tests
             app.Open("CKJJItemActivity", "A020603", "出库交接");
             app.Run("select sp_content 1", "select sp_content:1 1", "click layout_multispinner", "dialog item 0", "dialog positive");
             string output = app.Run("type txt_chuku_ckjj_item_casecode CASE0001", "key txt_chuku_ckjj_item_casecode enter");
-            var scan = Body(app, "sjapi.iwms.pda.ckjj.dockjjoperation");
+            var scan = app.Body("sjapi.iwms.pda.ckjj.dockjjoperation");
             Assert.Equal(("CASE0001", "L01", "DB", "WH01", true), ((string)scan["caseCode"], (string)scan["lineCode"], (string)scan["shippingCode"], (string)scan["selectCKID"], (bool)scan["scanType"]));
             Assert.Contains("toast: 交接成功!", output);
-            Assert.Equal(("1", 1), (Text(app, "tv_chuku_ckjj_item_qtyTotal"), Rows(app, "lv_ckjj_item_list")));
+            Assert.Equal(("1", 1), (app.Text("tv_chuku_ckjj_item_qtyTotal"), app.Rows("lv_ckjj_item_list")));
 
             app.Run("click iv_item_PopOperation", "click btn_chuku_ckjj_detail");
             Assert.IsType<CKJJDetailActivity>(app.Current);
-            Assert.Equal("JJ0001", (string)Body(app, "sjapi.iwms.pda.ckjj.getdetailoperation")["billId"]);
-            Assert.Equal(("JJ0001", "CASE0001", "SF0001"), (Text(app, "tv_chuku_ckjj_detail_billid"), Text(app, "ckjj_detail_tv_caseCode"), Text(app, "ckjj_detail_tv_kdbillid")));
+            Assert.Equal("JJ0001", (string)app.Body("sjapi.iwms.pda.ckjj.getdetailoperation")["billId"]);
+            Assert.Equal(("JJ0001", "CASE0001", "SF0001"), (app.Text("tv_chuku_ckjj_detail_billid"), app.Text("ckjj_detail_tv_caseCode"), app.Text("ckjj_detail_tv_kdbillid")));
 
             output = app.Run("back", "click iv_item_PopOperation", "click btn_chuku_ckjj_done");
-            Assert.Equal("JJ0001", (string)Body(app, "sjapi.iwms.pda.ckjj.completeoperation")["billId"]);
+            Assert.Equal("JJ0001", (string)app.Body("sjapi.iwms.pda.ckjj.completeoperation")["billId"]);
             Assert.Contains("finish: CKJJItemActivity", output);
             Assert.Empty(app.Host.Errors);
         }
@@ -183,18 +170,18 @@ namespace WMS.APP.Tests
             using var app = new AppSession();
             app.Open("CKJJItem2Activity", "A020604", "出库交接(二)");
             app.Run("select sp_content 1", "select sp_content:1 1", "type me_chuku_ckjj_item_CarNo 浙A12345", "type me_chuku_ckjj_item_CaseCode CASE0001", "key me_chuku_ckjj_item_CaseCode enter");
-            var scan = Body(app, "sjapi.iwms.pda.ckjj.dockjjcasecode");
+            var scan = app.Body("sjapi.iwms.pda.ckjj.dockjjcasecode");
             Assert.Equal(("CASE0001", "浙A12345", "L01", "SF"), ((string)scan["caseCode"], (string)scan["carNo"], (string)scan["lineCode"], (string)scan["shippingCode"]));
-            Assert.Equal(("JJ0002", "CK0001", "3", "1", "星河商贸"), (Text(app, "tv_chuku_ckjj_item_billid"), Text(app, "tv_chuku_ckjj_item_origbillid"), Text(app, "tv_chuku_ckjj_qtytotal"), Text(app, "tv_chuku_ckjj_qtyscan"), Text(app, "tv_chuku_ckjj_item_customer")));
+            Assert.Equal(("JJ0002", "CK0001", "3", "1", "星河商贸"), (app.Text("tv_chuku_ckjj_item_billid"), app.Text("tv_chuku_ckjj_item_origbillid"), app.Text("tv_chuku_ckjj_qtytotal"), app.Text("tv_chuku_ckjj_qtyscan"), app.Text("tv_chuku_ckjj_item_customer")));
             app.Run("click iv_item_PopOperation", "click pda_popupwindow_item1_btn");
             Assert.IsType<CKJJDetailActivity>(app.Current);
-            Assert.Equal("JJ0002", (string)Body(app, "sjapi.iwms.pda.ckjj.getdetailoperation")["billId"]);
+            Assert.Equal("JJ0002", (string)app.Body("sjapi.iwms.pda.ckjj.getdetailoperation")["billId"]);
             Assert.Contains("finish: CKJJItem2Activity", app.Run("back", "click iv_item_PopOperation", "click pda_popupwindow_item2_btn"));
 
             app.Run("start CKJJItem2XCKActivity DirId=A020605 DirName=出库交接(先出库)", "select sp_content 1", "select sp_content:1 1",
                 "type me_chuku_ckjj_item_CarNo 浙A12345", "type me_chuku_ckjj_item_CaseCode CASE0001", "key me_chuku_ckjj_item_CaseCode enter");
-            Assert.Equal("CASE0001", (string)Body(app, "sjapi.iwms.pda.ckjj.dockjjcasecodexck")["caseCode"]);
-            Assert.Equal(("JJ0003", "已交接单数(1)/总出库单数(2)"), (Text(app, "tv_chuku_ckjj_item_billid"), Text(app, "tv_chuku_ckjj_item_customer_Progress")));
+            Assert.Equal("CASE0001", (string)app.Body("sjapi.iwms.pda.ckjj.dockjjcasecodexck")["caseCode"]);
+            Assert.Equal(("JJ0003", "已交接单数(1)/总出库单数(2)"), (app.Text("tv_chuku_ckjj_item_billid"), app.Text("tv_chuku_ckjj_item_customer_Progress")));
         }
 
         [Fact]
@@ -203,9 +190,9 @@ namespace WMS.APP.Tests
             using var app = new AppSession();
             app.Open("CKJJSSActivity", "A020606", "交接");
             string output = app.Run("type et_chuku_ckjj_ss_casecode CASE0001", "key et_chuku_ckjj_ss_casecode enter");
-            Assert.Equal(("CASE0001", "U01"), ((string)Body(app, "sjapi.iwms.pda.ckjjss.dockjjmwcasecode")["caseCode"], (string)Body(app, "sjapi.iwms.pda.ckjjss.dockjjmwcasecode")["userId"]));
+            Assert.Equal(("CASE0001", "U01"), ((string)app.Body("sjapi.iwms.pda.ckjjss.dockjjmwcasecode")["caseCode"], (string)app.Body("sjapi.iwms.pda.ckjjss.dockjjmwcasecode")["userId"]));
             Assert.Contains("toast: 箱CASE0001交接成功", output);
-            Assert.Equal(("1/3", "C001", "SO0008", "顺丰速运"), (Text(app, "tv_chuku_ckjj_ss_jjnum"), Text(app, "tv_chuku_ckjj_ss_customer"), Text(app, "tv_chuku_ckjj_ss_outbillid"), Text(app, "tv_chuku_ckjj_ss_shippingstyle")));
+            Assert.Equal(("1/3", "C001", "SO0008", "顺丰速运"), (app.Text("tv_chuku_ckjj_ss_jjnum"), app.Text("tv_chuku_ckjj_ss_customer"), app.Text("tv_chuku_ckjj_ss_outbillid"), app.Text("tv_chuku_ckjj_ss_shippingstyle")));
         }
 
         [Fact]
@@ -214,20 +201,20 @@ namespace WMS.APP.Tests
             using var app = new AppSession();
             app.Open("ZCJJNewItemActivity", "A020607", "装车交接");
             app.Run("type myet_chuku_zcjj_item_caseCode CASE0001", "key myet_chuku_zcjj_item_caseCode enter", "type myet_zcjj_item_weight 8.5", "key myet_zcjj_item_weight enter");
-            var scan = Body(app, "sjapi.iwms.pda.zcjjnew.scancasecode");
+            var scan = app.Body("sjapi.iwms.pda.zcjjnew.scancasecode");
             Assert.Equal(("CASE0001", 8.5m, "U01"), ((string)scan["caseCode"], (decimal)scan["weight"], (string)scan["userId"]));
-            Assert.Equal(("CASE0001", "12", "8.50", "2", "仓管员U01"), (Text(app, "tv_chuku_zcjjnew_item_lastcase"), Text(app, "tv_chuku_zcjjnew_item_qty"), Text(app, "tv_chuku_zcjjnew_item_weight"), Text(app, "tv_chuku_zcjjnew_item_casesurplus"), Text(app, "tv_chuku_zcjjnew_item_scanemp")));
+            Assert.Equal(("CASE0001", "12", "8.50", "2", "仓管员U01"), (app.Text("tv_chuku_zcjjnew_item_lastcase"), app.Text("tv_chuku_zcjjnew_item_qty"), app.Text("tv_chuku_zcjjnew_item_weight"), app.Text("tv_chuku_zcjjnew_item_casesurplus"), app.Text("tv_chuku_zcjjnew_item_scanemp")));
 
             app.Run("click iv_item_PopOperation", "click btn_chuku_zcjjnew_Diff");
             Assert.IsType<ZCJJNewDiffActivity>(app.Current);
-            Assert.Equal(("3", "2", 2, "CASE0002"), (Text(app, "tv_chuku_zcjjnew_diff_total"), Text(app, "tv_chuku_zcjjnew_diff_surplus"), Rows(app, "lv_chuku_zcjjnew_diff"), Text(app, "chuku_zcjjnew_diff_casecode")));
+            Assert.Equal(("3", "2", 2, "CASE0002"), (app.Text("tv_chuku_zcjjnew_diff_total"), app.Text("tv_chuku_zcjjnew_diff_surplus"), app.Rows("lv_chuku_zcjjnew_diff"), app.Text("chuku_zcjjnew_diff_casecode")));
             app.Run("back", "click iv_item_PopOperation", "click btn_chuku_zcjjnew_Detail");
             Assert.IsType<ZCJJNewDetailActivity>(app.Current);
             Assert.Equal(new[] { "0", "1" }, app.Server.Calls.Where(c => c.Method == "sjapi.iwms.pda.zcjjnew.scandetail").Select(c => (string)JObject.Parse(c.Body)["type"]));
-            Assert.Equal(("CASE0001", "8.50", "ZC0001"), (Text(app, "chuku_zcjjnew_detail_casecode"), Text(app, "chuku_zcjjnew_detail_weight"), Text(app, "chuku_zcjjnew_detail_jjBillId")));
+            Assert.Equal(("CASE0001", "8.50", "ZC0001"), (app.Text("chuku_zcjjnew_detail_casecode"), app.Text("chuku_zcjjnew_detail_weight"), app.Text("chuku_zcjjnew_detail_jjBillId")));
 
             string output = app.Run("back", "click iv_item_PopOperation", "click btn_chuku_zcjjnew_Done", "dialog positive");
-            Assert.Equal("U01", (string)Body(app, "sjapi.iwms.pda.zcjjnew.finish")["userId"]);
+            Assert.Equal("U01", (string)app.Body("sjapi.iwms.pda.zcjjnew.finish")["userId"]);
             Assert.Contains("toast: 完成交接单成功.", output);
             Assert.Contains("finish: ZCJJNewItemActivity", output);
             Assert.Empty(app.Host.Errors);
@@ -238,9 +225,9 @@ namespace WMS.APP.Tests
         {
             using var app = new AppSession();
             app.Open("ZDXJDiffActivity", "A020303", "指导下架差异");
-            Assert.Equal("U01", (string)Body(app, "sjapi.iwms.pda.zdxj.getdiffsku.list")["userid"]);
-            Assert.Equal(("5", "3", "2", 2), (Text(app, "layout_kunei_zdxj_diff_qtyplantotal"), Text(app, "layout_kunei_zdxj_diff_qtyintotal"), Text(app, "layout_kunei_zdxj_diff_qtydifftotal"), Rows(app, "layout_kunei_zdxj_diff_list")));
-            Assert.Equal(("SKU0001", "[ST001]T恤"), (Text(app, "kunei_zdxj_diff_sku"), Text(app, "kunei_zdxj_diff_style")));
+            Assert.Equal("U01", (string)app.Body("sjapi.iwms.pda.zdxj.getdiffsku.list")["userid"]);
+            Assert.Equal(("5", "3", "2", 2), (app.Text("layout_kunei_zdxj_diff_qtyplantotal"), app.Text("layout_kunei_zdxj_diff_qtyintotal"), app.Text("layout_kunei_zdxj_diff_qtydifftotal"), app.Rows("layout_kunei_zdxj_diff_list")));
+            Assert.Equal(("SKU0001", "[ST001]T恤"), (app.Text("kunei_zdxj_diff_sku"), app.Text("kunei_zdxj_diff_style")));
         }
 
         [Fact]
@@ -248,9 +235,9 @@ namespace WMS.APP.Tests
         {
             using var app = new AppSession();
             app.Open("B2BXJECFJZXDetailActivity", "A020608", "B2B小件复检装箱明细");
-            Assert.Equal("U01", (string)Body(app, "sjapi.iwms.pda.b2bxjecfjzx.showdiff.list")["userId"]);
-            Assert.Equal(("3", "2", "1", 1), (Text(app, "tv_QtyPlanTotal"), Text(app, "tv_QtyPickTotal"), Text(app, "tv_QtyDiffTotal"), Rows(app, "layout_chuku_b2bxjecfjzx_detail_list")));
-            Assert.Equal(("SKU0002", "2/3", "K01"), (Text(app, "tv_chuku_b2becfjzx_detail_sku"), Text(app, "tv_chuku_b2becfjzx_detail_qtyPlan"), Text(app, "tv_chuku_b2becfjzx_detail_customerCellNo")));
+            Assert.Equal("U01", (string)app.Body("sjapi.iwms.pda.b2bxjecfjzx.showdiff.list")["userId"]);
+            Assert.Equal(("3", "2", "1", 1), (app.Text("tv_QtyPlanTotal"), app.Text("tv_QtyPickTotal"), app.Text("tv_QtyDiffTotal"), app.Rows("layout_chuku_b2bxjecfjzx_detail_list")));
+            Assert.Equal(("SKU0002", "2/3", "K01"), (app.Text("tv_chuku_b2becfjzx_detail_sku"), app.Text("tv_chuku_b2becfjzx_detail_qtyPlan"), app.Text("tv_chuku_b2becfjzx_detail_customerCellNo")));
         }
 
         [Fact]
@@ -260,13 +247,13 @@ namespace WMS.APP.Tests
             app.Open("ECFJActivity", "A020301", "B2B二次分拣");
             Assert.Contains("dialog: [消息] 请扫描单号.", app.Run("key myEt_ecfj_danhao enter", "dialog positive"));
             app.Run("type myEt_ecfj_danhao BC0001", "key myEt_ecfj_danhao enter");
-            Assert.Contains("dialog: [消息] 扫描的Sku不能为空", Enter(app, "myet_ecfj_item_sku"));
+            Assert.Contains("dialog: [消息] 扫描的Sku不能为空", app.Enter("myet_ecfj_item_sku"));
             app.Run("dialog positive", "click btn_subnum", "type myet_ecfj_item_sku SKU0001");
-            Assert.Contains("dialog: [消息] 扫描的数量不能小于1", Enter(app, "myet_ecfj_item_sku"));
+            Assert.Contains("dialog: [消息] 扫描的数量不能小于1", app.Enter("myet_ecfj_item_sku"));
             Assert.DoesNotContain(app.Server.Calls, c => c.Method == "sjapi.iwms.pda.b2becfj.doscansku");
 
             app.Run("dialog positive", "start B2CJHItemV2Activity DirId=A020502 wavPickBillId=JHD0001");
-            Assert.Contains("dialog: [消息] 请扫描库位", Enter(app, "myet_chuku_b2cjh_item_ckkw"));
+            Assert.Contains("dialog: [消息] 请扫描库位", app.Enter("myet_chuku_b2cjh_item_ckkw"));
             app.Run("dialog positive", "start ZCJJNewItemActivity DirId=A020607 DirName=装车交接");
             Assert.Contains("dialog: [消息] 箱码不能为空!", app.Run("key myet_chuku_zcjj_item_caseCode enter"));
             app.Run("dialog positive", "start KDJJActivity DirId=A020601 DirName=快递交接");
@@ -295,7 +282,7 @@ namespace WMS.APP.Tests
             string output = app.Run("type myEt_ecfj_danhao BC9999", "key myEt_ecfj_danhao enter");
             Assert.Contains("dialog: [消息] 单据BC9999不存在", output);
             Assert.IsType<ECFJActivity>(app.Current);
-            Assert.Equal("", Text(app, "et_myedittext"));
+            Assert.Equal("", app.Text("et_myedittext"));
         }
     }
 }

@@ -20,10 +20,6 @@ namespace WMS.APP.Tests
     [Collection("device")]
     public class QueriesAndPrintTests
     {
-        static string Text(AppSession app, string id) => ((TextView)app.Host.FindView(id)).Text;
-
-        static JObject Body(AppSession app, string method) => JObject.Parse(app.Server.Calls.Last(c => c.Method == method).Body);
-
         /// <summary>Runs code on the device's UI loop, as a screen's click handler; returns what happened.</summary>
         static string OnDevice(AppSession app, Action<Activity> action)
         {
@@ -50,16 +46,16 @@ namespace WMS.APP.Tests
         {
             using var app = new AppSession();
             Assert.Contains("toast: 请扫描条码", app.Open("StockForSearchActivity", "A040103", "库位查询"));
-            Assert.Equal("库位查询-商品库存", Text(app, "tv_activity_layout_title"));
+            Assert.Equal("库位查询-商品库存", app.Text("tv_activity_layout_title"));
 
             app.Run("type txtSku SKU0001", "key txtSku enter");
 
-            var body = Body(app, "sjapi.iwms.pda.kwcx.getaccstockbysku.list");
+            var body = app.Body("sjapi.iwms.pda.kwcx.getaccstockbysku.list");
             Assert.Equal(("WH01", "HZ01", "U01", "SKU0001"), ((string)body["ckid"], (string)body["hzid"], (string)body["userid"], (string)body["sku"]));
-            Assert.Equal(("15", "12"), (Text(app, "txtQtyTotal"), Text(app, "txtQtyValidTotal")));
+            Assert.Equal(("15", "12"), (app.Text("txtQtyTotal"), app.Text("txtQtyValidTotal")));
             Assert.Equal(2, ((ListView)app.Host.FindView("lv_stocksearch")).Adapter.Count);
-            Assert.Equal(("[A-01-01]A区01排01位", "[ST001]T恤", "可用数:8"), (Text(app, "tv_stocksearch_location:0"), Text(app, "tv_stocksearch_style:0"), Text(app, "tv_stocksearch_availablenum:0")));
-            Assert.Equal("[B-02-03]B区02排03位", Text(app, "tv_stocksearch_location:1"));
+            Assert.Equal(("[A-01-01]A区01排01位", "[ST001]T恤", "可用数:8"), (app.Text("tv_stocksearch_location:0"), app.Text("tv_stocksearch_style:0"), app.Text("tv_stocksearch_availablenum:0")));
+            Assert.Equal("[B-02-03]B区02排03位", app.Text("tv_stocksearch_location:1"));
             Assert.Contains("finish: StockForSearchActivity", app.Run("item lv_stocksearch 1"));
             Assert.Empty(app.Host.Errors);
         }
@@ -73,7 +69,7 @@ namespace WMS.APP.Tests
             var caller = (LocationCaller)app.Current;
             OnDevice(app, a => a.StartActivityForResult(new Intent(a, typeof(StockForSearchActivity)).PutExtra("DirName", "上架").PutExtra("Sku", "SKU0002"), 1));
 
-            Assert.Equal("SKU0002", (string)Body(app, "sjapi.iwms.pda.kwcx.getaccstockbysku.list")["sku"]);
+            Assert.Equal("SKU0002", (string)app.Body("sjapi.iwms.pda.kwcx.getaccstockbysku.list")["sku"]);
             app.Run("item lv_stocksearch 1");
             Assert.Equal("B-02-03", caller.Ckkw);
             Assert.Same(caller, app.Current);
@@ -136,7 +132,7 @@ namespace WMS.APP.Tests
 
             OnDevice(app, a => new AlbeLorPrintUtil(a, connection.Service).Print("SUG0001", "LOC0001", "CASE0001", "1"));
 
-            var body = Body(app, "sjapi.iwms.pda.uc.albelor.dogetcaseinfo");
+            var body = app.Body("sjapi.iwms.pda.uc.albelor.dogetcaseinfo");
             Assert.Equal(("SUG0001", "LOC0001", "CASE0001", "U01"), ((string)body["billid"], (string)body["stockbillid"], (string)body["casecode"], (string)body["userid"]));
             var label = app.Host.DeviceLog.Where(l => l.StartsWith("jni: com/galrobex/command/TscCommand.")).ToList();
             Assert.Contains(label, l => l.Contains(".addSize(II)V 80, 120"));
@@ -157,7 +153,7 @@ namespace WMS.APP.Tests
 
             OnDevice(app, a => new LANRANIAPrintUtil(a, null).Print("OUT0001", "CASE0001", "1"));
 
-            var body = Body(app, "sjapi.iwms.pda.uc.lanrania.dogetcaseinfo");
+            var body = app.Body("sjapi.iwms.pda.uc.lanrania.dogetcaseinfo");
             Assert.Equal(("OUT0001", "CASE0001", "U01"), ((string)body["billid"], (string)body["casecode"], (string)body["userid"]));
             var printer = app.Host.DeviceLog.Where(l => l.StartsWith("jni: zpSDK/zpSDK/zpBluetoothPrinter.")).ToList();
             Assert.Contains(printer, l => l.Contains(".connect(") && l.EndsWith(" \"00:11:22:33:44:55\""));

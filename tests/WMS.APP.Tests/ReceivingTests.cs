@@ -12,21 +12,6 @@ namespace WMS.APP.Tests
     [Collection("device")]
     public class ReceivingTests
     {
-        static string Text(AppSession app, string id) => ((TextView)app.Host.FindView(id)).Text;
-
-        static JObject Body(AppSession app, string method) => JObject.Parse(app.Server.Calls.Last(c => c.Method == "sjapi.iwms.pda." + method).Body);
-
-        static int Rows(AppSession app, string id) => ((ListView)app.Host.FindView(id)).Adapter.Count;
-
-        // the scan screens ignore a second Enter within 100 ms (a scanner's double send), so a user's next scan comes later
-        static string Scan(AppSession app, string id, string code)
-        {
-            Thread.Sleep(120);
-            return app.Run("type " + id + " " + code, "key " + id + " enter");
-        }
-
-        static string Menu(AppSession app, string button) => app.Run("click iv_item_PopOperation", "click " + button);
-
         [Fact]
         public void DJSH_SkuScannedIntoTheBillThenDifferencesThenFinished()
         {
@@ -34,20 +19,20 @@ namespace WMS.APP.Tests
             app.Open("DJSHActivity", "A010101", "单据收货");
             app.Run("item layout_goodwarehouse_due_list 0");
             Assert.IsType<DJSHItemActivity>(app.Current);
-            Assert.Equal("TZ0001", (string)Body(app, "uc.getshzckw.list")["noteBillId"]);
+            Assert.Equal("TZ0001", (string)app.Body("uc.getshzckw.list")["noteBillId"]);
 
-            Scan(app, "myet_djsh_item_sku", "SKU0001");
-            var scan = Body(app, "djsh.doscanbyskubox");
+            app.Enter("myet_djsh_item_sku", "SKU0001");
+            var scan = app.Body("djsh.doscanbyskubox");
             Assert.Equal(("RK0001", "SH-01", "SKU0001", "", 1), ((string)scan["billid"], (string)scan["shkw"], (string)scan["sku"], (string)scan["casecode"], (int)scan["qty"]));
-            Assert.Equal(("30/1", "10/1", "SKU0001"), (Text(app, "tv_djsh_item_qtytotal"), Text(app, "tv_djsh_item_skuqty"), Text(app, "tv_djsh_item_lastsku")));
+            Assert.Equal(("30/1", "10/1", "SKU0001"), (app.Text("tv_djsh_item_qtytotal"), app.Text("tv_djsh_item_skuqty"), app.Text("tv_djsh_item_lastsku")));
 
-            Menu(app, "btn_djsh_item_differences");
+            app.Menu("btn_djsh_item_differences");
             Assert.IsType<DJSHDiffActivity>(app.Current);
-            Assert.Equal(2, Rows(app, "layout_goodwarehouse_diff_list"));
+            Assert.Equal(2, app.Rows("layout_goodwarehouse_diff_list"));
 
             app.Run("back");
-            string output = Menu(app, "btn_djsh_item_finishbillid") + app.Run("dialog positive");
-            Assert.Equal("RK0001", (string)Body(app, "djsh.finishbillid")["billid"]);
+            string output = app.Menu("btn_djsh_item_finishbillid") + app.Run("dialog positive");
+            Assert.Equal("RK0001", (string)app.Body("djsh.finishbillid")["billid"]);
             Assert.Contains("finish: DJSHItemActivity (result Ok)", output);
             Assert.IsType<DJSHActivity>(app.Current);
             Assert.Empty(app.Host.Errors);
@@ -60,16 +45,16 @@ namespace WMS.APP.Tests
             app.Login();
             app.Run("check tb_verifySku", "start DJSHActivity DirId=A010101 DirName=单据收货", "item layout_goodwarehouse_due_list 0");
 
-            Assert.Contains("dialog: [消息] 请扫描条码", Scan(app, "myet_djsh_item_sku", ""));
+            Assert.Contains("dialog: [消息] 请扫描条码", app.Enter("myet_djsh_item_sku", ""));
             app.Run("dialog positive", "type et_number 0");
-            Assert.Contains("dialog: [消息] 请输入正数!", Scan(app, "myet_djsh_item_sku", "SKU0001"));
+            Assert.Contains("dialog: [消息] 请输入正数!", app.Enter("myet_djsh_item_sku", "SKU0001"));
             app.Run("dialog positive", "type et_number 1");
-            Assert.Contains("dialog: [消息] 条码NOSUCHSKU不存在", Scan(app, "myet_djsh_item_sku", "NOSUCHSKU"));
+            Assert.Contains("dialog: [消息] 条码NOSUCHSKU不存在", app.Enter("myet_djsh_item_sku", "NOSUCHSKU"));
             Assert.DoesNotContain(app.Server.Calls, c => c.Method == "sjapi.iwms.pda.djsh.doscanbyskubox");
 
             app.Run("dialog positive", "check cb_djsh_item_scanbox");
-            Assert.Contains("dialog: [消息] 箱XH9999不在入库单RK0001中", Scan(app, "myet_djsh_item_sku", "XH9999"));
-            Assert.Equal("", Text(app, "tv_djsh_item_qtytotal"));
+            Assert.Contains("dialog: [消息] 箱XH9999不在入库单RK0001中", app.Enter("myet_djsh_item_sku", "XH9999"));
+            Assert.Equal("", app.Text("tv_djsh_item_qtytotal"));
         }
 
         [Fact]
@@ -79,16 +64,16 @@ namespace WMS.APP.Tests
             app.Open("DJSHActivity", "A010102", "收货入库");
             app.Run("item layout_goodwarehouse_due_list 0");
             Assert.IsType<SHRKItemActivity>(app.Current);
-            Assert.Equal(2, Rows(app, "lv_shrk_item_list"));
+            Assert.Equal(2, app.Rows("lv_shrk_item_list"));
 
             app.Run("type et_number:0 10", "type et_number:1 25");
-            string output = Menu(app, "btn_shrk_item_finishbillid") + app.Run("dialog positive");
+            string output = app.Menu("btn_shrk_item_finishbillid") + app.Run("dialog positive");
             Assert.Contains("dialog: [消息] SKU0002收货数量不能大于计划数量20!", output);
             Assert.DoesNotContain(app.Server.Calls, c => c.Method == "sjapi.iwms.pda.shrk.finishbillid");
 
             app.Run("dialog positive", "type et_number:1 20", "type myet_shrk_item_memo 到货破损2箱");
-            output = Menu(app, "btn_shrk_item_finishbillid") + app.Run("dialog positive");
-            var finish = Body(app, "shrk.finishbillid");
+            output = app.Menu("btn_shrk_item_finishbillid") + app.Run("dialog positive");
+            var finish = app.Body("shrk.finishbillid");
             Assert.Equal(("SH-01", "RK0001", "到货破损2箱"), ((string)finish["shkw"], (string)finish["billid"], (string)finish["memo"]));
             Assert.Equal(new[] { "10", "20" }, finish["difflist"].Select(d => (string)d["qtyin"]));
             Assert.Contains("finish: SHRKItemActivity (result Ok)", output);
@@ -111,27 +96,27 @@ namespace WMS.APP.Tests
             app.Run("item lv_mpsh_list 0");
             Assert.IsType<MPSHItemActivity>(app.Current);
 
-            Assert.Contains("dialog: [消息] 请先扫描托盘!", Scan(app, "myet_mpsh_item_sku", "SKU0001"));
+            Assert.Contains("dialog: [消息] 请先扫描托盘!", app.Enter("myet_mpsh_item_sku", "SKU0001"));
             app.Run("dialog positive");
-            Scan(app, "myet_mpsh_item_tpId", "TP0001");
-            Assert.Equal(("MPSH0001", "TP0001", "SH-01"), ((string)Body(app, "mpsh.checktpskustatus.list")["stockBillId"], (string)Body(app, "mpsh.checktpskustatus.list")["tpId"], (string)Body(app, "mpsh.checktpskustatus.list")["shkw"]));
-            Assert.Equal("GZ-TP0001", Text(app, "et_myedittext:1"));
+            app.Enter("myet_mpsh_item_tpId", "TP0001");
+            Assert.Equal(("MPSH0001", "TP0001", "SH-01"), ((string)app.Body("mpsh.checktpskustatus.list")["stockBillId"], (string)app.Body("mpsh.checktpskustatus.list")["tpId"], (string)app.Body("mpsh.checktpskustatus.list")["shkw"]));
+            Assert.Equal("GZ-TP0001", app.Text("et_myedittext:1"));
 
-            Scan(app, "myet_mpsh_item_sku", "SKU0001");
-            var scan = Body(app, "mpsh.doscanbyskubox");
+            app.Enter("myet_mpsh_item_sku", "SKU0001");
+            var scan = app.Body("mpsh.doscanbyskubox");
             Assert.Equal(("MP0001", "MPSH0001", "TP0001", "GZ-TP0001", "SKU0001"), ((string)scan["billid"], (string)scan["stockbillid"], (string)scan["tpId"], (string)scan["gzId"], (string)scan["sku"]));
-            Assert.Equal(("30/1", "10/1"), (Text(app, "tv_mpsh_item_qtytotal"), Text(app, "tv_mpsh_item_skuqty")));
+            Assert.Equal(("30/1", "10/1"), (app.Text("tv_mpsh_item_qtytotal"), app.Text("tv_mpsh_item_skuqty")));
 
-            Menu(app, "btn_mpsh_item_nexttp");
-            Assert.True((bool)Body(app, "mpsh.getPalletCode")["isNext"]);
-            Assert.Equal(("", "GZ-NEXT"), (Text(app, "et_myedittext:0"), Text(app, "et_myedittext:1")));
+            app.Menu("btn_mpsh_item_nexttp");
+            Assert.True((bool)app.Body("mpsh.getPalletCode")["isNext"]);
+            Assert.Equal(("", "GZ-NEXT"), (app.Text("et_myedittext:0"), app.Text("et_myedittext:1")));
 
-            Menu(app, "btn_mpsh_item_differences");
+            app.Menu("btn_mpsh_item_differences");
             Assert.IsType<MPSHDiffActivity>(app.Current);
-            Assert.Equal(2, Rows(app, "layout_shouhuo_mpsh_diff_list"));
+            Assert.Equal(2, app.Rows("layout_shouhuo_mpsh_diff_list"));
             app.Run("back");
-            string output = Menu(app, "btn_mpsh_item_finishbillid") + app.Run("dialog positive");
-            Assert.Equal("MPSH0001", (string)Body(app, "mpsh.finishbillid")["stockbillid"]);
+            string output = app.Menu("btn_mpsh_item_finishbillid") + app.Run("dialog positive");
+            Assert.Equal("MPSH0001", (string)app.Body("mpsh.finishbillid")["stockbillid"]);
             Assert.Contains("finish: MPSHItemActivity (result Ok)", output);
         }
 
@@ -143,15 +128,15 @@ namespace WMS.APP.Tests
             app.Run("item lv_mpsh_list 0");
             Assert.IsType<MPSHItem2Activity>(app.Current);
 
-            Scan(app, "myet_mpsh_item_tpId", "TP0001");
-            Scan(app, "myet_mpsh_item_sku", "SKU0001");
-            Assert.Equal("TP0001", (string)Body(app, "mpsh.handScanBySkuBox")["tpId"]);
-            Assert.Equal(("1", "XH0001"), (Text(app, "tv_mpsh_item_casenum"), Text(app, "tv_shouhuo_item_casecode:0")));
+            app.Enter("myet_mpsh_item_tpId", "TP0001");
+            app.Enter("myet_mpsh_item_sku", "SKU0001");
+            Assert.Equal("TP0001", (string)app.Body("mpsh.handScanBySkuBox")["tpId"]);
+            Assert.Equal(("1", "XH0001"), (app.Text("tv_mpsh_item_casenum"), app.Text("tv_shouhuo_item_casecode:0")));
 
             app.Run("longclick lv_mpsh_item_tplist 0", "dialog positive");
-            var delete = Body(app, "mpsh.deleteCaseCode");
+            var delete = app.Body("mpsh.deleteCaseCode");
             Assert.Equal(("XH0001", "GZ-TP0001", "MPSH0001"), ((string)delete["casecode"], (string)delete["tracId"], (string)delete["stockbillid"]));
-            Assert.Equal(0, Rows(app, "lv_mpsh_item_tplist"));
+            Assert.Equal(0, app.Rows("lv_mpsh_item_tplist"));
         }
 
         [Fact]
@@ -162,25 +147,25 @@ namespace WMS.APP.Tests
             app.Run("item lv_bcmpsh_list 0");
             Assert.IsType<BCMPSHItemActivity>(app.Current);
 
-            Scan(app, "myet_shouhuo_bcmpsh_tpId", "TP0001");
+            app.Enter("myet_shouhuo_bcmpsh_tpId", "TP0001");
             Assert.Contains(app.Server.Calls, c => c.Method == "sjapi.iwms.pda.bcmpsh.checktpskustatus.list" && c.Body.Contains("\"tpId\":\"TP0001\"") && c.Body.Contains("\"shkw\":\"SH-01\""));
-            Scan(app, "myet_shouhuo_bcmpsh_sku", "SKU0001");
-            var scan = Body(app, "bcmpsh.doscanbyskubox");
+            app.Enter("myet_shouhuo_bcmpsh_sku", "SKU0001");
+            var scan = app.Body("bcmpsh.doscanbyskubox");
             Assert.Equal(("BCSH0001", "TP0001", "GZ-TP0001", "SKU0001"), ((string)scan["stockbillid"], (string)scan["tpId"], (string)scan["gzId"], (string)scan["sku"]));
-            Assert.Equal(("SKU0001", "1"), (Text(app, "tv_bcmpsh_scan_lastsku"), Text(app, "tv_bcmpsh_scan_skuscanqty")));
+            Assert.Equal(("SKU0001", "1"), (app.Text("tv_bcmpsh_scan_lastsku"), app.Text("tv_bcmpsh_scan_skuscanqty")));
 
-            Menu(app, "btn_bcmpsh_item_tpdetail");
+            app.Menu("btn_bcmpsh_item_tpdetail");
             Assert.IsType<BCMPSHShowTPDetailActivity>(app.Current);
-            Assert.Equal("BCSH0001", (string)Body(app, "bcmpsh.showtpdetailinfo.list")["billid"]);
+            Assert.Equal("BCSH0001", (string)app.Body("bcmpsh.showtpdetailinfo.list")["billid"]);
             Assert.Contains("dialog: [消息] 请选择要删除的明细!", app.Run("click btn_bcmpsh_showtpdetail_delete", "dialog positive"));
             app.Run("dialog positive", "check cb_stockbill_item", "click btn_bcmpsh_showtpdetail_delete", "dialog positive");
-            Assert.Equal("TP0001", (string)Body(app, "bcmpsh.dodeletetpdetail.list")["detailList"][0]["casecode"]);
+            Assert.Equal("TP0001", (string)app.Body("bcmpsh.dodeletetpdetail.list")["detailList"][0]["casecode"]);
 
             int checks = app.Server.Calls.Count(c => c.Method == "sjapi.iwms.pda.bcmpsh.checktpskustatus.list");
             app.Run("back");
             Assert.Equal(checks + 1, app.Server.Calls.Count(c => c.Method == "sjapi.iwms.pda.bcmpsh.checktpskustatus.list"));
-            string output = Menu(app, "btn_bcmpsh_item_finishbillid") + app.Run("dialog positive");
-            Assert.Equal("BCSH0001", (string)Body(app, "bcmpsh.finishbillid")["stockbillid"]);
+            string output = app.Menu("btn_bcmpsh_item_finishbillid") + app.Run("dialog positive");
+            Assert.Equal("BCSH0001", (string)app.Body("bcmpsh.finishbillid")["stockbillid"]);
             Assert.Contains("finish: BCMPSHItemActivity (result Ok)", output);
             Assert.Empty(app.Host.Errors);
         }
@@ -192,17 +177,17 @@ namespace WMS.APP.Tests
             app.Open("SMSHActivity", "A010106", "散码收货");
             app.Run("item lv_smsh_list 0", "dialog 选择");
             Assert.IsType<SMSHItemActivity>(app.Current);
-            Assert.Equal(("SMSH0001", "30/5"), (Text(app, "tv_smsh_item_stockbillid"), Text(app, "tv_smsh_item_qtytotal")));
+            Assert.Equal(("SMSH0001", "30/5"), (app.Text("tv_smsh_item_stockbillid"), app.Text("tv_smsh_item_qtytotal")));
 
-            Scan(app, "myet_smsh_item_sku", "SKU0001");
-            Assert.Equal(("SMSH0001", "SKU0001", "SH-01"), ((string)Body(app, "smsh.doscanbyskubox")["stockbillid"], (string)Body(app, "smsh.doscanbyskubox")["sku"], (string)Body(app, "smsh.doscanbyskubox")["shkw"]));
+            app.Enter("myet_smsh_item_sku", "SKU0001");
+            Assert.Equal(("SMSH0001", "SKU0001", "SH-01"), ((string)app.Body("smsh.doscanbyskubox")["stockbillid"], (string)app.Body("smsh.doscanbyskubox")["sku"], (string)app.Body("smsh.doscanbyskubox")["shkw"]));
             app.Run("check cb_smsh_item_scanbox");
-            Scan(app, "myet_smsh_item_sku", "XH0009");
-            Assert.Equal("XH0009", (string)Body(app, "smsh.doscancasecode.list")["caseCode"]);
-            Assert.Equal("SKU0001", Text(app, "tv_smsh_item_lastsku"));
+            app.Enter("myet_smsh_item_sku", "XH0009");
+            Assert.Equal("XH0009", (string)app.Body("smsh.doscancasecode.list")["caseCode"]);
+            Assert.Equal("SKU0001", app.Text("tv_smsh_item_lastsku"));
 
-            string output = Menu(app, "btn_smsh_item_finishbillid") + app.Run("dialog positive");
-            Assert.Equal(("SMSH0001", "SM0001"), ((string)Body(app, "smsh.finishbillid")["stockbillid"], (string)Body(app, "smsh.finishbillid")["billid"]));
+            string output = app.Menu("btn_smsh_item_finishbillid") + app.Run("dialog positive");
+            Assert.Equal(("SMSH0001", "SM0001"), ((string)app.Body("smsh.finishbillid")["stockbillid"], (string)app.Body("smsh.finishbillid")["billid"]));
             Assert.Contains("finish: SMSHItemActivity (result Ok)", output);
         }
     }
