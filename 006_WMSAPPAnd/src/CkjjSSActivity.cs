@@ -87,7 +87,7 @@ namespace WMS.APP.And
             var request = new CKJJSSWebClient();
             var requestEntity = new CKJJSSDoScanCaseCodeRequest()
             {
-                ckid = HomeContext.CurrentUser.UserID,
+                ckid = HomeContext.CurrentUser.WorkWhCode,
                 hzid = HomeContext.CurrentUser.HZID,
                 deviceid = HomeContext.DeviceId,
                 caseCode = caseCode,

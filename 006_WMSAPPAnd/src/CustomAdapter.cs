@@ -539,7 +539,7 @@ namespace WMS.APP.And
             }
 
             holder.tv_ckjj_lastDetail_caseCode.Text = list[position].caseCode;
-            holder.tv_ckjj_lastDetail_customerName.Text = list[position].addUserName.ToString();
+            holder.tv_ckjj_lastDetail_customerName.Text = list[position].cutomerName.ToString();
             holder.tv_ckjj_lastDetail_addUserName.Text = list[position].addUserName;
             holder.tv_ckjj_lastDetail_addTime.Text = list[position].addTime;
 

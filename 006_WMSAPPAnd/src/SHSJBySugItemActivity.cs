@@ -139,7 +139,7 @@ namespace WMS.APP.And
                     tv_shsjbysug_scan_skuname.Text = response.skuname; //品名 
                     tv_shsjbysug_scan_skuhh.Text = response.skuhh; //货号 
                     tv_shsjbysug_scan_qty.Text = ObjectExtensions.ConvertString(response.qty); //箱数
-                    tv_shsjbysug_scan_gg1.Text = response.gg2; //主规格
+                    tv_shsjbysug_scan_gg1.Text = response.gg1; //主规格
                     tv_shsjbysug_scan_gg2.Text = response.gg2; //副规格
                     tv_shsjbysug_scan_sugBillId.Text = response.sugBillId; //建议单号 
                     tv_shsjbysug_scan_LocBillId.Text = response.locBillId; //明细号  

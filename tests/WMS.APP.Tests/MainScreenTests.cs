@@ -77,8 +77,7 @@ namespace WMS.APP.Tests
             app.Run("wait 1000", "dialog 确定", "click btn_logout");
             Assert.IsType<LoginActivity>(app.Current);
 
-            app.Run("type et_username U01", "type et_password 1", "click btn_login", "wait 1000");
-            System.Threading.Thread.Sleep(2100);                                                    // no earlier tap counts as the first press
+            app.Run("type et_username U01", "type et_password 1", "click btn_login", "wait 2100");  // no earlier tap counts as the first press
             app.Run("back");
             Assert.Equal("再按一次退出程序！", app.Host.Toasts.Last());
             app.Run("back");

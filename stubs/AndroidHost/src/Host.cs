@@ -97,9 +97,9 @@ namespace AndroidHost
                     }
                 case "key":
                     {
-                        if (arg1 == null) throw new ArgumentException("usage: key <id> enter|del|back");
+                        if (arg1 == null) throw new ArgumentException("usage: key [<id>] enter|del|back");
                         Android.Views.View target = rest == null ? null : Find(arg1) ?? throw NotOnScreen(arg1);
-                        target = Descendants(target).FirstOrDefault(v => v is EditText) ?? target;
+                        if (target != null) target = Descendants(target).FirstOrDefault(v => v is EditText) ?? target;   // else the focused view
                         var code = ParseKey(rest ?? arg1);
                         return Step(() =>
                         {
@@ -143,8 +143,9 @@ namespace AndroidHost
                 case "back": return Step(Back);
                 case "wait":
                     {
+                        // real time passes (the app's guards read the real clock), and with it the loop's clock
                         int ms = int.Parse(arg1 ?? "0", CultureInfo.InvariantCulture);
-                        AndroidRuntimeHost.AdvanceClock(ms);
+                        System.Threading.Thread.Sleep(ms);
                         return Step(null);
                     }
                 case "start":

@@ -23,7 +23,7 @@ namespace AndroidHost
                     case "--help":
                         Console.WriteLine("usage: AndroidHost [--data <dir>] [--app <app.dll>] [--timeout <ms>] [command-file]");
                         Console.WriteLine("<id>: a view's id name (name:n = n-th match), or \"its text\" in double quotes");
-                        Console.WriteLine("commands: screen | type <id> <text> | key <id> enter|del|back | click <id> | longclick <id> [row] | swipe <id> down|up |");
+                        Console.WriteLine("commands: screen | type <id> <text> | key [<id>] enter|del|back | click <id> | longclick <id> [row] | swipe <id> down|up |");
                         Console.WriteLine("          item <list-id> <n> | select <spinner-id> <n> | check <id> | dialog <button-text|positive|negative|neutral|item n> | scan <text> |");
                         Console.WriteLine("          back | wait <ms> | start <ActivityClass> [name=value name:int=1 ...] | quit");
                         return 0;

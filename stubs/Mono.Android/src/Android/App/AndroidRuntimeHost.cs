@@ -104,8 +104,8 @@ namespace Android.App
 
         internal static long Now => clock.ElapsedMilliseconds + Interlocked.Read(ref clockOffset);
 
-        /// <summary>Moves the loop's clock on (the host's wait command): delayed work falls due sooner.</summary>
-        public static void AdvanceClock(long ms) => Interlocked.Add(ref clockOffset, ms);
+        /// <summary>Moves the loop's clock on: delayed work falls due sooner.</summary>
+        private static void AdvanceClock(long ms) => Interlocked.Add(ref clockOffset, ms);
 
         internal static bool OnUiThread => Thread.CurrentThread == uiThread;
 
