@@ -18,6 +18,8 @@ namespace Velderex.ComService
 		public static string GetQueryStringValue(string url, string key)
 		{
 			int startIndex = url.IndexOf(key + "=", StringComparison.OrdinalIgnoreCase);
+			while (startIndex > 0 && url[startIndex - 1] != '?' && url[startIndex - 1] != '&')
+				startIndex = url.IndexOf(key + "=", startIndex + 1, StringComparison.OrdinalIgnoreCase);
 			if (startIndex < 0) return string.Empty;
 
 			startIndex = url.IndexOf('=', startIndex);
@@ -65,7 +67,7 @@ namespace Velderex.ComService
 					}
 					content.Append(key);
 					content.Append("=");
-					content.Append(Uri.EscapeUriString(value));
+					content.Append(Uri.EscapeDataString(value));
 					existPair = true;
 				}
 			}
