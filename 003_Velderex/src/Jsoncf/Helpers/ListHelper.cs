@@ -35,7 +35,7 @@ namespace Velderex.Jsoncf.Helpers
                 return (IList)Activator.CreateInstance(listType);
             }
 
-            if (_IReadonlyGenericType.IsAssignableFrom(listType.GetGenericTypeDefinition()))
+            if (listType.IsGenericType && _IReadonlyGenericType.IsAssignableFrom(listType.GetGenericTypeDefinition()))
             {
                 isReadOnly = true;
                 return (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(listItemType));
