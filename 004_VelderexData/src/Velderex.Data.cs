@@ -95,7 +95,10 @@ namespace Velderex.Data {
                 {
                     cmdPre.ExecuteNonQuery();
                 }
-                adapter.Update(false);
+                if (!adapter.Update(false))
+                {
+                    throw new System.Exception(adapter.UpdatedDataTable.TableName + "更新失败.");
+                }
                 if (null != cmdAfter)
                 {
                     cmdAfter.ExecuteNonQuery();
@@ -309,7 +312,7 @@ namespace Velderex.Data {
                     dbType = DbType.Decimal;
                     break;
                 case SqlDbType.Float:
-                    dbType = DbType.Single;
+                    dbType = DbType.Double;
                     break;
                 case SqlDbType.Image:
                     dbType = DbType.Binary;
@@ -749,7 +752,7 @@ namespace Velderex.Data {
         /// <param name="parms">Set of DbParameters</param>
         public DbDataReader ExecuteReader(string cmdtext, CommandType cmdtype, params DbParameter[] parms)
         {
-            using (DbConnection conn = CreateConnection())
+            DbConnection conn = CreateConnection();
             {
                 conn.ConnectionString = this.DbInfo.ConnectionString;
                 DbCommand cmd = conn.CreateCommand();
@@ -765,13 +768,7 @@ namespace Velderex.Data {
 
                     conn.Open();
 
-                    trans = conn.BeginTransaction();
-
-                    cmd.Transaction = trans;
-
                     rtnReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-
-                    trans.Commit();
                 }
                 catch (Exception ex)
                 {
@@ -780,6 +777,7 @@ namespace Velderex.Data {
                         trans.Rollback();
                     }
                     LogUtil.WriteError(ex.Message,ex, cmdtext);
+                    conn.Dispose();
                 }
 
                 return rtnReader;
