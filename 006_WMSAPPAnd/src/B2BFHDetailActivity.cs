@@ -113,7 +113,7 @@ namespace WMS.APP.And
 
             rl_b2bfh_detail_list.SetOnPullListener(this);
 
-            GetData();
+            new Thread(() => GetData()).Start();
         }
         #endregion
 
@@ -136,14 +136,17 @@ namespace WMS.APP.And
 
             if (string.Equals(result.flag, wc.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                adapter = new B2BFHDetailListViewAdapter(this, result.scanList);
-                lv_chuku_b2bfh_detail.Adapter = adapter;
                 refreshSuccess = true;
+                RunOnUiThread(() =>
+                {
+                    adapter = new B2BFHDetailListViewAdapter(this, result.scanList);
+                    lv_chuku_b2bfh_detail.Adapter = adapter;
+                });
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取B2B发货明细失败.");
                 refreshSuccess = false;
+                RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取B2B发货明细失败."));
             }
         }
 
@@ -155,10 +158,7 @@ namespace WMS.APP.And
         {
             new Thread(() =>
             {
-                RunOnUiThread(() =>
-                {
-                    GetData();
-                });
+                GetData();
                 handler.SendEmptyMessage(1);
             }).Start();
         }
