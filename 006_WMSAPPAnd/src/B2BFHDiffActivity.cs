@@ -130,7 +130,7 @@ namespace WMS.APP.And
 
             rl_b2bfh_diff_list.SetOnPullListener(this);
 
-            GetData();
+            new Thread(() => GetData()).Start();
         }
         #endregion
 
@@ -152,22 +152,25 @@ namespace WMS.APP.And
 
             var result = wc.Execute(request);
 
-            if (string.Equals(result.flag, wc.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            RunOnUiThread(() =>
             {
-                adapter = new B2BFHDiffListViewAdapter(this, result.diffList);
-                lv_chuku_b2bfh_diff.Adapter = adapter;
+                if (string.Equals(result.flag, wc.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                {
+                    adapter = new B2BFHDiffListViewAdapter(this, result.diffList);
+                    lv_chuku_b2bfh_diff.Adapter = adapter;
 
-                tv_chuku_b2bfh_diff_qtyplan.Text = result.diffList.Sum(p => p.QtyPlan).ToString();
-                tv_chuku_b2bfh_diff_qtyintotal.Text = result.diffList.Sum(p => p.QtyIn).ToString();
-                tv_chuku_b2bfh_diff_qtydifftotal.Text = result.diffList.Sum(p => p.DIFFCOUNT).ToString();
+                    tv_chuku_b2bfh_diff_qtyplan.Text = result.diffList.Sum(p => p.QtyPlan).ToString();
+                    tv_chuku_b2bfh_diff_qtyintotal.Text = result.diffList.Sum(p => p.QtyIn).ToString();
+                    tv_chuku_b2bfh_diff_qtydifftotal.Text = result.diffList.Sum(p => p.DIFFCOUNT).ToString();
 
-                refreshSuccess = true;
-            }
-            else
-            {
-                MessageBox.ShowDialogMessage(this, "获取B2B发货差异失败.");
-                refreshSuccess = false;
-            }
+                    refreshSuccess = true;
+                }
+                else
+                {
+                    MessageBox.ShowDialogMessage(this, "获取B2B发货差异失败.");
+                    refreshSuccess = false;
+                }
+            });
         }
 
 
@@ -178,10 +181,7 @@ namespace WMS.APP.And
         {
             new Thread(() =>
             {
-                RunOnUiThread(() =>
-                {
-                    GetData();
-                });
+                GetData();
                 handler.SendEmptyMessage(1);
             }).Start();
         }
