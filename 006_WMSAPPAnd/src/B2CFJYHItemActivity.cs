@@ -357,18 +357,43 @@ namespace WMS.APP.And
                 distributeBillId=this.distributeBillId
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            if (this.dialog == null)
+                this.dialog = new MyDialog(this);
+            this.dialog.ShowDialog();
+            Task.Factory.StartNew(() => request.Execute(requestEntity)).ContinueWith(task =>
             {
-                this.myet_b2cfjyh_item_sku.Content_text = string.Empty;
-                MessageBox.ShowToastMessage(this, response.message);
-                base.BackToLast();
-            }
-            else
-            {
-                this.myet_b2cfjyh_item_sku.Content_text = string.Empty;
-                MessageBox.ShowDialogMessage(this, response.message);
-            }
+                this.RunOnUiThread(() =>
+                {
+                    try
+                    {
+                        var response = task.Result;
+                        if (response == null)
+                        {
+                            MessageBox.ShowToastMessage(this, "请求响应失败");
+                            return;
+                        }
+                        if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                        {
+                            this.myet_b2cfjyh_item_sku.Content_text = string.Empty;
+                            MessageBox.ShowToastMessage(this, response.message);
+                            base.BackToLast();
+                        }
+                        else
+                        {
+                            this.myet_b2cfjyh_item_sku.Content_text = string.Empty;
+                            MessageBox.ShowDialogMessage(this, response.message);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.ShowDialogMessage(this, $"操作失败：{ex.ToString()}");
+                    }
+                    finally
+                    {
+                        this.dialog.CloseDialog();
+                    }
+                });
+            });
         }
         #endregion
 
