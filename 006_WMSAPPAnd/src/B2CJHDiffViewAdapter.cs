@@ -76,6 +76,10 @@ namespace WMS.APP.And
 			{
 				holder.layout_chuku_b2cjh_diffitems_parent.SetBackgroundColor(Color.Green);
 			}
+			else
+			{
+				holder.layout_chuku_b2cjh_diffitems_parent.SetBackgroundColor(Color.Transparent);
+			}
 
 			return convertView;
 		}
