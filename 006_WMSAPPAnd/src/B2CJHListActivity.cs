@@ -307,7 +307,7 @@ namespace WMS.APP.And
                     list.Clear();
                     for (var i = 0; i < oldList.Count; i++)
                     {
-                        if (oldList[i].billid.Contains(myEt_chuku_b2cjh_danhao.Content_text.ToString()))
+                        if (oldList[i].billid != null && oldList[i].billid.Contains(myEt_chuku_b2cjh_danhao.Content_text.ToString()))
                         {
                             list.Add(oldList[i]);
                         }
