@@ -217,6 +217,11 @@ namespace WMS.APP.And
             IWebClient webClient = WebClientUtil.CreateDefaultWebClient();
             BCMPSHDoSelectWavBillIdRequest conStockRequest = bcmpshDoSelectWavBillIdRequest;
             BCMPSHDoSelectWavBillIdResponse response = await webClient.ExecuteAsync<BCMPSHDoSelectWavBillIdResponse, BCMPSHDoSelectWavBillIdRequest>(BCMPSHMethodEnum.ZXDoSelectBillId, conStockRequest);
+            if (response == null)
+            {
+                MessageBox.ShowToastMessage(this, "请求响应失败", ToastLength.Short);
+                return;
+            }
             if (string.Equals(response.flag, "success", StringComparison.OrdinalIgnoreCase))
             {
                 WHlocationCode = response.WHlocationCode;
@@ -293,6 +298,11 @@ namespace WMS.APP.And
                     IWebClient webClient = WebClientUtil.CreateDefaultWebClient();
                     BCMPSHDoCreateNewStockBillIdRequest conStockRequest = bcmpshDoCreateNewStockBillIdRequest;
                     BCMPSHDoCreateNewStockBillIdResponse response = await webClient.ExecuteAsync<BCMPSHDoCreateNewStockBillIdResponse, BCMPSHDoCreateNewStockBillIdRequest>(BCMPSHMethodEnum.ZXDoCreateNewStockBillId, conStockRequest);
+                    if (response == null)
+                    {
+                        MessageBox.ShowToastMessage(this, "请求响应失败", ToastLength.Short);
+                        return;
+                    }
                     if (string.Equals(response.flag, "success", StringComparison.OrdinalIgnoreCase))
                     {
                         Intent intent = new Intent();
