@@ -49,6 +49,8 @@ namespace WMS.APP.And
 
         private bool isOrigCKID = ParamUtil.WS9007;
 
+        private bool isTpUnfinished = false;
+
 
         MySpinner mysp_shouhuo_bcmpsh_shkw = null;
         MyBatchView txtBatchCode = null;
@@ -731,9 +733,13 @@ namespace WMS.APP.And
             }
         }
 
-        public override void BackToLast()
+        public override async void BackToLast()
         {
-            CheckTpIsFinish();
+            await CheckTpIsFinish();
+            if (isTpUnfinished)
+            {
+                return;
+            }
             base.BackToLast();
         }
 
@@ -742,6 +748,7 @@ namespace WMS.APP.And
         /// </summary>
         protected async Task CheckTpIsFinish()
         {
+            isTpUnfinished = false;
             string casecode = myet_shouhuo_bcmpsh_tpId.Content_text.Trim();
             if (!string.IsNullOrEmpty(casecode))
             {
@@ -757,6 +764,7 @@ namespace WMS.APP.And
 
                 if (!string.Equals(response.flag, "success", StringComparison.CurrentCultureIgnoreCase))
                 {
+                    isTpUnfinished = true;
                     MessageBox.ShowDialogMessage(this, response.message);
                 }
             }
