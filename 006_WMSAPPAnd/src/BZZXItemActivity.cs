@@ -241,7 +241,7 @@ namespace WMS.APP.And
             var requestEntity = new BZZXShowDiffListRequest { billid = billId, userid = HomeContext.CurrentUser.UserID };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
             var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            if (response != null && string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
                 var listView = new ListView(this) { Adapter = new BZZXDiffListViewAdapter(this, response.difflist ?? new List<BZZXShowDiffInfo>()) };
                 new AlertDialog.Builder(this)
@@ -265,6 +265,11 @@ namespace WMS.APP.And
             var requestEntity = new BZZXFinishBillIdRequest { stockbillid = stockBillId, billid = billId, userid = HomeContext.CurrentUser.UserID };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
             var response = request.Execute(requestEntity);
+            if (response == null)
+            {
+                MessageBox.ShowToastMessage(this, "请求响应失败");
+                return;
+            }
             if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.ShowToastMessage(this, $"单据{billId}已完成");
