@@ -289,11 +289,12 @@ namespace WMS.APP.And
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity); //请求包体json格式的字符串
             try
             {
-                System.Threading.Tasks.Task.Factory.StartNew(() =>
+                var task = System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
                     TaskCenterIsExistIsReceivedResponse result = request.Execute(requestEntity);
                     return result;
-                }).ContinueWith(task =>
+                });
+                task.Wait();
                 {
                     this.RunOnUiThread(() =>
                     {
@@ -335,7 +336,7 @@ namespace WMS.APP.And
                             dialog.CloseDialog();
                         }
                     });
-                });
+                }
             }
             catch (Exception ex)
             { 
