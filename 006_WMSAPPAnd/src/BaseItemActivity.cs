@@ -268,14 +268,13 @@ namespace WMS.APP.And
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
             try
             {
-                Task.Factory.StartNew<TaskCenterDataEntity.TaskCenterIsExistIsReceivedResponse>(() =>
+                var task = Task.Factory.StartNew<TaskCenterDataEntity.TaskCenterIsExistIsReceivedResponse>(() =>
                 {
                     var response = request.Execute(requestEntity);
 
                     return response;
-                }).ContinueWith(task =>
+                });
                 {
-                    this.RunOnUiThread(() =>
                     {
                         try
                         {
@@ -315,8 +314,8 @@ namespace WMS.APP.And
                             //防止内存泄露
                             dialog.CloseDialog();
                         }
-                    });
-                });
+                    }
+                }
             }
             catch (System.Exception ex)
             {
