@@ -169,7 +169,7 @@ namespace WMS.APP.And
                         userid = HomeContext.CurrentUser.UserID,
                         pandType = pandType,
                         pandWay = pandWay,
-                        hzid = HomeContext.CurrentUser.HZID,
+                        hzid = hzid,
                         serialNum = serialNum,
                         serialName = serialName,
                         memo = memo

@@ -67,6 +67,17 @@ namespace WMS.APP.Tests
         }
 
         [Fact]
+        public void CKPDCreatesTheNewBillForTheChosenOwner()
+        {
+            using var app = new AppSession(ServerData.With("sjapi.iwms.pda.uc.gethz.list", "{\"flag\":\"success\",\"code\":\"0\",\"message\":\"\",\"data\":[{\"hzId\":\"HZ01\",\"hzName\":\"一号货主\",\"isDefault\":true},{\"hzId\":\"HZ02\",\"hzName\":\"二号货主\",\"isDefault\":false}]}"));
+            app.Login();
+            app.Run("start CKPDActivity DirId=A030101 DirName=仓库盘点");
+            app.Menu("btn_ckpd_addBill");
+            app.Run("select sp_content:2 1", "type myet_ckpd_addbill_operatename 一组", "click btn_kunei_ckpd_sureAddBill", "dialog positive");
+            Assert.Equal("HZ02", (string)app.Body("sjapi.iwms.pda.ckpd.addbill")["hzid"]);
+        }
+
+        [Fact]
         public void PDDAnalysesCreatesABillThenAGroupCountsAndTheBillIsFinished()
         {
             using var app = new AppSession();
