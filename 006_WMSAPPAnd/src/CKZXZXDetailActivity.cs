@@ -120,7 +120,7 @@ namespace WMS.APP.And
             layout_chuku_ckzx_diff_Refresh = FindViewById<RefreshLayout>(Resource.Id.layout_chuku_ckzx_diff_Refresh);
             layout_chuku_ckzx_diff_Refresh.SetOnPullListener(this);
 
-            GetData(type);
+            new Java.Lang.Thread(new Action(() => GetData(type))).Start();
         }
 
         /// <summary>
@@ -139,6 +139,8 @@ namespace WMS.APP.And
             request.InnerBody = JsonConvert.SerializeObject(request);
             var response = client.Execute(request);
 
+            RunOnUiThread(new Action(() =>
+            {
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.CurrentCultureIgnoreCase))
             {
                 zxadapter = new CKZXZXDetailListViewAdapter(this, response.zxlist);
@@ -156,6 +158,7 @@ namespace WMS.APP.And
                 refreshSuccess = false;
 
             }
+            }));
         }
 
         /// <summary>
@@ -165,10 +168,7 @@ namespace WMS.APP.And
         {
             new Java.Lang.Thread(new Action(() =>
             {
-                RunOnUiThread(new Action(() =>
-                {
-                    GetData(type);
-                }));
+                GetData(type);
                 handler.SendEmptyMessage(1);
             })).Start();
         }
