@@ -260,31 +260,53 @@ namespace WMS.APP.And
                         userid = HomeContext.CurrentUser.UserID
                     };
                     requestEntity.InnerBody = Newtonsoft.Json.JsonConvert.SerializeObject(requestEntity);
-                    DJSHShowDiffListResponse response = request.Execute(requestEntity);
-                    if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                    dialog.ShowDialog();
+                    Task<DJSHShowDiffListResponse>.Factory.StartNew(() => request.Execute(requestEntity)).ContinueWith(task =>
                     {
-                        //如果是开始入库后的单据-跳转到入库差异表
-                        foreach (DJSHShowDiffInfo item in response.difflist)
+                        RunOnUiThread(() =>
                         {
-                            if (item.qtyin.ConvertInt32() != 0)
+                            try
                             {
-                                MessageBox.ShowDialogMessage(this, "该入库单已开始入库");
-                                return;
-                            }
-                        }
+                                DJSHShowDiffListResponse response = task.Result;
+                                if (response != null && string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                                {
+                                    //如果是开始入库后的单据-跳转到入库差异表
+                                    foreach (DJSHShowDiffInfo item in response.difflist)
+                                    {
+                                        if (item.qtyin.ConvertInt32() != 0)
+                                        {
+                                            MessageBox.ShowDialogMessage(this, "该入库单已开始入库");
+                                            return;
+                                        }
+                                    }
 
-                        Intent itemIntent = new Intent(this, typeof(SHRKItemActivity));
-                        itemIntent.PutExtra("BillId", billId);
-                        itemIntent.PutExtra("DirName", dirName);
-                        itemIntent.PutExtra("Memo", memo);
-                        itemIntent.PutExtra("NoteBillId", noteBillId);
-                        StartActivityForResult(itemIntent, 1);
-                    }
-                    else
-                    {
-                        MessageBox.ShowDialogMessage(this, "获取入库单失败.");
-                        return;
-                    }
+                                    Intent itemIntent = new Intent(this, typeof(SHRKItemActivity));
+                                    itemIntent.PutExtra("BillId", billId);
+                                    itemIntent.PutExtra("DirName", dirName);
+                                    itemIntent.PutExtra("Memo", memo);
+                                    itemIntent.PutExtra("NoteBillId", noteBillId);
+                                    StartActivityForResult(itemIntent, 1);
+                                    if (FromTaskCenter)
+                                    {
+                                        this.Finish();
+                                    }
+                                }
+                                else
+                                {
+                                    MessageBox.ShowDialogMessage(this, "获取入库单失败.");
+                                }
+                            }
+                            catch (Exception)
+                            {
+                                MessageBox.ShowDialogMessage(this, "操作失败!");
+                            }
+                            finally
+                            {
+                                dialog.CloseDialog();
+                            }
+                        });
+                    });
+                    return;
                 }
 
                 if (FromTaskCenter)
