@@ -60,7 +60,7 @@ namespace WMS.APP.And
             layout_goodwarehouse_diff_qtydifftotal = FindViewById<TextView>(Resource.Id.layout_goodwarehouse_diff_qtydifftotal);
             layout_goodwarehouse_diff_Refresh = FindViewById<RefreshLayout>(Resource.Id.layout_goodwarehouse_diff_Refresh);
             layout_goodwarehouse_diff_Refresh.SetOnPullListener(this);
-            GetData();
+            new System.Threading.Thread(new ThreadStart(GetData)).Start();
         }
 
         void GetData()
@@ -69,6 +69,8 @@ namespace WMS.APP.And
             DJSHShowDiffListRequest requestEntity = new DJSHShowDiffListRequest() { billid = billId ,userid=HomeContext.CurrentUser.UserID};
             requestEntity.InnerBody = Newtonsoft.Json.JsonConvert.SerializeObject(requestEntity);
             DJSHShowDiffListResponse response = request.Execute(requestEntity);
+            RunOnUiThread(() =>
+            {
             if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
                 adapter = new DJSHDiffListViewAdapter(this, response.difflist);
@@ -85,6 +87,7 @@ namespace WMS.APP.And
                 MessageBox.ShowDialogMessage(this, "获取入库单失败.");
                 refreshSuccess = false;
             }
+            });
         }
 
         #region 上拉下拉
@@ -93,10 +96,7 @@ namespace WMS.APP.And
         {
             new System.Threading.Thread(new ThreadStart(delegate
             {
-                RunOnUiThread(() =>
-                {
-                    GetData();
-                });
+                GetData();
                 handler.SendEmptyMessage(1);
             })).Start();
         }
