@@ -76,7 +76,7 @@ namespace WMS.APP.And
             layout_chuku_djth_diff_Refresh = FindViewById<RefreshLayout>(Resource.Id.layout_chuku_djth_diff_Refresh);
             layout_chuku_djth_diff_Refresh.SetOnPullListener(this);
 
-            GetData();
+            new System.Threading.Thread(new System.Threading.ThreadStart(GetData)).Start();
         }
 
         private void GetData()
@@ -92,18 +92,24 @@ namespace WMS.APP.And
             var response = request.Execute(requestEntity);
             if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                this.adapter = new DJTHDiffListViewAdapter(this, response.difflist);
-                layout_chuku_djth_diff_list.Adapter = adapter;
+                this.RunOnUiThread(new Action(() =>
+                {
+                    this.adapter = new DJTHDiffListViewAdapter(this, response.difflist);
+                    layout_chuku_djth_diff_list.Adapter = adapter;
 
-                layout_chuku_djth_diff_qtyplantotal.Text = response.qtyplantotal.ToString();
-                layout_chuku_djth_diff_qtyintotal.Text = response.qtyouttotal.ToString();
-                layout_chuku_djth_diff_qtydifftotal.Text = response.qtydifftotal.ToString();
+                    layout_chuku_djth_diff_qtyplantotal.Text = response.qtyplantotal.ToString();
+                    layout_chuku_djth_diff_qtyintotal.Text = response.qtyouttotal.ToString();
+                    layout_chuku_djth_diff_qtydifftotal.Text = response.qtydifftotal.ToString();
+                }));
 
                 this.refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取出库单失败.");
+                this.RunOnUiThread(new Action(() =>
+                {
+                    MessageBox.ShowDialogMessage(this, "获取出库单失败.");
+                }));
                 this.refreshSuccess = false;
             }
         }
@@ -112,10 +118,7 @@ namespace WMS.APP.And
         {
             new System.Threading.Thread(new System.Threading.ThreadStart(() =>
             {
-                this.RunOnUiThread(new Action(() =>
-                {
-                    GetData();
-                }));
+                GetData();
                 this.handler.SendEmptyMessage(1);
             })).Start();
         }
