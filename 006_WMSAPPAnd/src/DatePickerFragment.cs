@@ -37,7 +37,9 @@ namespace WMS.APP.And
 
             dialog.SetButton((int)DialogButtonType.Positive, "完成", (sender, args) =>
             {
-                
+                DatePicker picker = dialog.DatePicker;
+                picker.ClearFocus();
+                OnDateSet(picker, picker.Year, picker.Month, picker.DayOfMonth);
             });
 
             return dialog;

@@ -170,8 +170,11 @@ namespace Android.App
     {
         public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base(context)
         {
-            CustomView = new DatePicker(context);
+            CustomView = DatePicker = new DatePicker(context);
+            DatePicker.UpdateDate(year, month, dayOfMonth);
         }
+
+        public DatePicker DatePicker { get; }
 
         public interface IOnDateSetListener
         {

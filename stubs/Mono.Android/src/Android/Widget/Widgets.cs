@@ -65,6 +65,10 @@ namespace Android.Widget
     {
         public DatePicker(Context context) : base(context) { }
         public DatePicker(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public int Year { get; private set; }
+        public int Month { get; private set; }
+        public int DayOfMonth { get; private set; }
+        public void UpdateDate(int year, int month, int dayOfMonth) { Year = year; Month = month; DayOfMonth = dayOfMonth; }
     }
 
     // ---- adapters
