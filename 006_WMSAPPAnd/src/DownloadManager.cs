@@ -258,6 +258,8 @@ namespace WMS.APP.And
             }
             catch (System.Exception ex)
             {
+                new File(Path.Combine(HomeContext.DBToken.LocalDBFilePath, HomeContext.DBToken.ZipFileName)).Delete();
+                SetProgressText("下载失败.", true, "确定");
             }
         }
 
@@ -409,6 +411,7 @@ namespace WMS.APP.And
                             int num = 0;
                             foreach (var item in response.warehouselist)
                             {
+                                insertCommand.Parameters.Clear();
                                 insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@WHID", System.Data.DbType.String));
                                 insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@WHName", System.Data.DbType.String));
                                 insertCommand.Parameters["@WHID"].Value = item.whId;
@@ -474,6 +477,7 @@ namespace WMS.APP.And
                             int num = 0;
                             foreach (var item in response.hzlist)
                             {
+                                insertCommand.Parameters.Clear();
                                 insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@HZID", System.Data.DbType.String));
                                 insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@HZName", System.Data.DbType.String));
                                 insertCommand.Parameters["@HZID"].Value = item.hzId;
@@ -540,6 +544,7 @@ namespace WMS.APP.And
                             int num = 0;
                             foreach (var item in response.skuparselist)
                             {
+                                insertCommand.Parameters.Clear();
                                 insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@SParseId", System.Data.DbType.String));
                                 insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@SParseName", System.Data.DbType.String));
                                 insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@SParseType", System.Data.DbType.Int32));
@@ -697,6 +702,7 @@ namespace WMS.APP.And
                                 for (int i = (onenum * x); i < response.skulist.Count; i++)
                                 {
                                     var item = response.skulist[i];
+                                    insertCommand.Parameters.Clear();
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@skuCode", System.Data.DbType.String));
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@skuName", System.Data.DbType.String));
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@skuSerial", System.Data.DbType.String));
@@ -778,6 +784,7 @@ namespace WMS.APP.And
                                 for (int i = (onenum * x); i < (onenum * (x + 1)); i++)
                                 {
                                     var item = response.skulist[i];
+                                    insertCommand.Parameters.Clear();
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@skuCode", System.Data.DbType.String));
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@skuName", System.Data.DbType.String));
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@skuSerial", System.Data.DbType.String));
@@ -943,6 +950,7 @@ namespace WMS.APP.And
                                 for (int i = (onenum * x); i < response.ckkwlist.Count; i++)
                                 {
                                     var item = response.ckkwlist[i];
+                                    insertCommand.Parameters.Clear();
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@LocSku", System.Data.DbType.String));
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@LocName", System.Data.DbType.String));
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@WHID", System.Data.DbType.String));
@@ -992,6 +1000,7 @@ namespace WMS.APP.And
                                 for (int i = (onenum * x); i < (onenum * (x + 1)); i++)
                                 {
                                     var item = response.ckkwlist[i];
+                                    insertCommand.Parameters.Clear();
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@LocSku", System.Data.DbType.String));
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@LocName", System.Data.DbType.String));
                                     insertCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@WHID", System.Data.DbType.String));
