@@ -134,6 +134,7 @@ namespace WMS.APP.And
                     if (Bimp.TempSelectBitmap[Position].isChoose == false)
                     {
                         list.RemoveAt(Position);
+                        Bimp.TempSelectBitmap.RemoveAt(Position);
                         adapter.NotifyDataSetChanged();//刷新adapter
                     }
                     else
