@@ -166,8 +166,10 @@ namespace WMS.APP.And
                     return base.OnKeyUp(keyCode, e);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MusicPlayerUtil.MusicPlay(this, "error");
+                MessageBox.ShowErrorDialogMessage(this, ex.Message);
             }
             return base.OnKeyUp(keyCode, e);
         }
