@@ -213,6 +213,10 @@ namespace WMS.APP.And
             {
                 request.kdjjbillid = dicBill[shippingcode.ToLower()];
             }
+            else
+            {
+                request.kdjjbillid = string.Empty;
+            }
 
             request.shippingcode = shippingcode;
             request.InnerBody = JsonConvert.SerializeObject(request);
@@ -233,7 +237,7 @@ namespace WMS.APP.And
                 if (!string.IsNullOrEmpty(response.shippingcode.ConvertString(string.Empty)))
                 {
                     var sc = response.shippingcode.ConvertString(string.Empty).ToLower();
-                    myet_chuku_kdjj_shippingcode.Content_text = list.Find(bu => bu.code.Equals(sc, StringComparison.CurrentCultureIgnoreCase)).text;
+                    myet_chuku_kdjj_shippingcode.Content_text = list.Find(bu => bu.code.Equals(sc, StringComparison.CurrentCultureIgnoreCase))?.text ?? sc;
                     MusicPlayerUtil.MusicPlayShippingCode(this, sc);
                 }
                

@@ -142,6 +142,19 @@ namespace WMS.APP.Tests
         }
 
         [Fact]
+        public void ExpressHandoverTwoPutsAnotherCouriersParcelOnANewBill()
+        {
+            using var app = new AppSession(ServerData.With("sjapi.iwms.pda.kdjj.doqueryshippingcode", "{\"flag\":\"success\",\"code\":\"0\",\"message\":\"\",\"shippingcode\":\"{{req.kdbillid}}\"}"));
+            app.Login();
+            app.Run("start KDJJActivity2 DirId=A020602 DirName=快递交接(二)");
+            app.Enter("myet_chuku_kdjj_scan", "SF");
+            Assert.Equal("KDJJ0002", app.Text("tv_kdjj_labbillid"));
+            app.Enter("myet_chuku_kdjj_scan", "YTO");
+            Assert.Equal(("YTO", ""), ((string)app.Body("sjapi.iwms.pda.kdjj.doscankdbillid2")["shippingcode"], (string)app.Body("sjapi.iwms.pda.kdjj.doscankdbillid2")["kdjjbillid"]));
+            Assert.Empty(app.Host.Errors);
+        }
+
+        [Fact]
         public void OutboundHandoverScansACaseIntoTheBillShowsItsDetailAndCompletes()
         {
             using var app = new AppSession();
