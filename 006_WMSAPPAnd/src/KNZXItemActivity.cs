@@ -364,15 +364,33 @@ namespace WMS.APP.And
             var request = new KNZXWebClient();
             var requestEntity = new KNZXShowDiffInfoRequest { zxBillId = zxBillId };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            dialog.ShowDialog();
+            Task.Factory.StartNew(() => request.Execute(requestEntity)).ContinueWith(task =>
             {
-                lv_knzx_item_diff.Adapter = new KNZXDiffListViewAdapter(this, response.difflist ?? new List<KNZXDiffInfo>());
-            }
-            else
-            {
-                MessageBox.ShowDialogMessage(this, "获取装箱差异失败.");
-            }
+                RunOnUiThread(() =>
+                {
+                    try
+                    {
+                        var response = task.Result;
+                        if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                        {
+                            lv_knzx_item_diff.Adapter = new KNZXDiffListViewAdapter(this, response.difflist ?? new List<KNZXDiffInfo>());
+                        }
+                        else
+                        {
+                            MessageBox.ShowDialogMessage(this, "获取装箱差异失败.");
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.ShowDialogMessage(this, "获取装箱差异失败.");
+                    }
+                    finally
+                    {
+                        dialog.CloseDialog();
+                    }
+                });
+            });
         }
 
         /// <summary>
@@ -391,16 +409,34 @@ namespace WMS.APP.And
                 packType = packType
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            dialog.ShowDialog();
+            Task.Factory.StartNew(() => request.Execute(requestEntity)).ContinueWith(task =>
             {
-                MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", zxBillId));
-                base.BackToLast();
-            }
-            else
-            {
-                MessageBox.ShowDialogMessage(this, response.message);
-            }
+                RunOnUiThread(() =>
+                {
+                    try
+                    {
+                        var response = task.Result;
+                        if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                        {
+                            MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", zxBillId));
+                            base.BackToLast();
+                        }
+                        else
+                        {
+                            MessageBox.ShowDialogMessage(this, response.message);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.ShowDialogMessage(this, "操作失败!");
+                    }
+                    finally
+                    {
+                        dialog.CloseDialog();
+                    }
+                });
+            });
         }
         #endregion
     }
