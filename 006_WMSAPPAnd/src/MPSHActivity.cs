@@ -262,7 +262,8 @@ namespace WMS.APP.And
 
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
 
-            var response = request.Execute(requestEntity);
+            Task.Factory.StartNew(() => request.Execute(requestEntity)).ContinueWith((task) => RunOnUiThread(() => {
+            var response = task.Result;
 
             if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.CurrentCultureIgnoreCase))
             {
@@ -296,6 +297,7 @@ namespace WMS.APP.And
             {
                 MessageBox.ShowDialogMessage(this, response.message);
             }
+            }));
         }
 
         public override bool OnKeyUp([GeneratedEnum] Keycode keyCode, KeyEvent e)
@@ -359,7 +361,8 @@ namespace WMS.APP.And
 
                 requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
 
-                var response = request.Execute(requestEntity);
+                Task.Factory.StartNew(() => request.Execute(requestEntity)).ContinueWith((task) => RunOnUiThread(() => {
+                var response = task.Result;
                 if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.CurrentCultureIgnoreCase))
                 {
                     Intent intent = new Intent();
@@ -383,6 +386,7 @@ namespace WMS.APP.And
                 {
                     MessageBox.ShowDialogMessage(this, response.message);
                 }
+                }));
             }
             else
             {
