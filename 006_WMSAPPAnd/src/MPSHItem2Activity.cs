@@ -112,17 +112,26 @@ namespace WMS.APP.And
                 casecode = casecode
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            MPSHDeleteCaseCodeResponse response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            Task.Factory.StartNew(() =>
             {
-                ShowTPInfo(response.qtyCaseNum, response.list);
-                MessageBox.ShowToastMessage(this, "删除成功.");
-            }
-            else
+                return request.Execute(requestEntity);
+            }).ContinueWith(task =>
             {
-                MusicPlayerUtil.MusicPlay(this, "error");
-                MessageBox.ShowDialogMessage(this, response.message);
-            }
+                RunOnUiThread(() =>
+                {
+                    MPSHDeleteCaseCodeResponse response = task.Result;
+                    if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                    {
+                        ShowTPInfo(response.qtyCaseNum, response.list);
+                        MessageBox.ShowToastMessage(this, "删除成功.");
+                    }
+                    else
+                    {
+                        MusicPlayerUtil.MusicPlay(this, "error");
+                        MessageBox.ShowDialogMessage(this, response.message);
+                    }
+                });
+            });
         }
     }
 }
