@@ -75,7 +75,7 @@ namespace WMS.APP.And
         /// </summary>
         public bool IsReadOnly
         {
-            get { return et_myedittext.Enabled; }
+            get { return !et_myedittext.Enabled; }
             set
             {
                 et_myedittext.Enabled = !value;
@@ -246,7 +246,7 @@ namespace WMS.APP.And
 
                 }
 
-                for (int i = e.Editable.ToString().Length; i > 0; i--)
+                for (int i = e.Editable.ToString().Length; i > 0; i = Math.Min(i - 1, e.Editable.ToString().Length))
                 {
                     if (e.Editable.SubSequence(i - 1, i).ToString().Equals("\n"))
                     {
@@ -525,6 +525,7 @@ namespace WMS.APP.And
                 }
 
                 index = index >= Adapter.list.Count ? 0 : index;
+                sp_content.SetSelection(index);
             }
         }
 
