@@ -105,14 +105,16 @@ namespace WMS.APP.And
                     sArray.Add(list[i].text);
                 }
 
+                List<MySpinnerConver> tempList = new List<MySpinnerConver>(selectedList);
                 new AlertDialog.Builder(context).SetMultiChoiceItems(sArray.ToArray(), checkedItems.ToArray(), (sender1, e1) =>
                 {
                     if (e1.IsChecked == true)
-                        this.selectedList.Add(list[e1.Which]);
+                        tempList.Add(list[e1.Which]);
                     else
-                        this.selectedList.Remove(list[e1.Which]);
+                        tempList.Remove(list[e1.Which]);
                 }).SetTitle("选择").SetPositiveButton("确定", (sender1, e1) =>
                   {
+                      this.selectedList = tempList;
                       var txt = string.Empty;
                       List<string> selectvalue = new List<string>();
                       foreach (var item in selectedList)
