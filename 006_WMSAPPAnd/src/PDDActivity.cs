@@ -130,7 +130,7 @@ namespace WMS.APP.And
             var item = this.list[e.Position];
             this.tv_pdd_selectbillid.Text = item.billid;
             this.selectBillId = item.billid;
-            this.longTouchPW.ShowAtLocation(longTouchView, GravityFlags.NoGravity, this.scrollX, this.scrollY);
+            this.longTouchPW.ShowAtLocation(this.lv_kunei_pddlist, GravityFlags.NoGravity, this.scrollX, this.scrollY);
         }
         public override void OnWindowFocusChanged(bool hasFocus)
         {
