@@ -271,7 +271,7 @@ namespace WMS.APP.And
                               if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
                               {
                                   List<CKPDSelectBillInfo> selectBillInfos = response.selectlist;
-                                  int count = selectBillInfos.Count;
+                                  int count = selectBillInfos == null ? 0 : selectBillInfos.Count;
                                   string serialNum = string.Empty;
                                   string serialName = string.Empty;
                                   if (count >= 1)
