@@ -345,7 +345,7 @@ namespace WMS.APP.And
                        .Show();
                     myEt_rkzj_dialog_danhao.Et_myedittext.EditorAction += (sender, e) =>
                     {
-                        if (e.Event.KeyCode == Keycode.Enter && e.Event.Action == KeyEventActions.Up)
+                        if (e.Event == null || (e.Event.KeyCode == Keycode.Enter && e.Event.Action == KeyEventActions.Up))
                         {
                             string origBillId = myEt_rkzj_dialog_danhao.Content_text;
                             string checkType = "0";
