@@ -64,6 +64,16 @@ namespace WMS.APP.And
             base.AddView(child, ChildCount - 1);
         }
 
+        public override void AddView(View child, int index, ViewGroup.LayoutParams @params)
+        {
+            if (child == tv_pull_header || child == tv_pull_footer)
+            {
+                base.AddView(child, index, @params);
+                return;
+            }
+            base.AddView(child, ChildCount - 1, @params);
+        }
+
         /// <summary>
         /// 设置下拉刷新/上拉加载的监听
         /// </summary>
@@ -100,7 +110,15 @@ namespace WMS.APP.And
                 downY = ev.GetY();
                 return false;
             }
-            return ev.Action == MotionEventActions.Move && System.Math.Abs(ev.GetY() - downY) > Threshold / 4;
+            float dy = ev.GetY() - downY;
+            View content = ChildCount > 2 ? GetChildAt(1) : null;
+            bool intercept = ev.Action == MotionEventActions.Move && System.Math.Abs(dy) > Threshold / 4
+                && (content == null || !content.CanScrollVertically(dy > 0 ? -1 : 1));
+            if (intercept)
+            {
+                isDragging = true;
+            }
+            return intercept;
         }
 
         public override bool OnTouchEvent(MotionEvent e)

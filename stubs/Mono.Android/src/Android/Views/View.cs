@@ -123,6 +123,9 @@ namespace Android.Views
         }
         public void ClearFocus() { var r = Root; if (r.FocusOwner == this) r.FocusOwner = null; }
 
+        // the host lays every row out at once, so no view has anything left to scroll
+        public bool CanScrollVertically(int direction) => false;
+
         // a window that gains focus with no focused view focuses its first view that takes focus in touch mode (an EditText)
         internal static void FocusFirst(View root)
         {
@@ -171,7 +174,9 @@ namespace Android.Views
         public virtual int ChildCount => Children.Count;
         public virtual View GetChildAt(int index) => index >= 0 && index < Children.Count ? Children[index] : null;
         public virtual void AddView(View child) => AddView(child, -1);
-        public virtual void AddView(View child, int index)
+        public virtual void AddView(View child, int index) => AddView(child, index, child.LayoutParameters);
+        // every AddView ends here, as on Android
+        public virtual void AddView(View child, int index, LayoutParams @params)
         {
             if (child.Parent != null) throw new Java.Lang.IllegalStateException("The specified child already has a parent. You must call removeView() on the child's parent first.");
             child.Parent = this;
