@@ -73,12 +73,16 @@ namespace  WMS.APP.And
             holder.tv_shrk_count.TitleVisibility = ViewStates.Gone;
             holder.tv_shrk_qtypick.Text = strList[position];
             var data = list[position].qtyin.ConvertInt32();
+            holder.binding = true;
             holder.tv_shrk_count.Value = data;
             holder.tv_shrk_count.UpperValue = list[position].qtyplan.ConvertInt32();
             holder.tv_shrk_count.LowerValue = 0;
+            holder.binding = false;
 
-            holder.tv_shrk_count.et_number.AfterTextChanged += delegate (object sender, Android.Text.AfterTextChangedEventArgs e)
+            holder.tv_shrk_count.et_number.AfterTextChanged -= holder.textHandler;
+            holder.textHandler = delegate (object sender, Android.Text.AfterTextChangedEventArgs e)
             {
+                if (holder.binding) return;
                 var index = (int)holder.tv_shrk_count.Tag;
                 if (e.Editable.ToString().Length >= 7)
                 {
@@ -100,6 +104,7 @@ namespace  WMS.APP.And
                 strList[index] = qtt.ToString() ?? "";
                 NotifyDataSetChanged();
             };
+            holder.tv_shrk_count.et_number.AfterTextChanged += holder.textHandler;
             holder.tv_shrk_count.et_number.SetCursorVisible(true);
             return convertView;
         }
@@ -110,6 +115,8 @@ namespace  WMS.APP.And
             public TextView tv_shrk_qtyplan;
             public TextView tv_shrk_qtypick;
             public MyNumberView tv_shrk_count;
+            public bool binding;
+            public System.EventHandler<Android.Text.AfterTextChangedEventArgs> textHandler;
         }
     }
 }
