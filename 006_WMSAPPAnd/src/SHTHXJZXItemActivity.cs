@@ -422,16 +422,50 @@ namespace WMS.APP.And
                 WS9003 = WS9003
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var r = request.Execute(requestEntity);
-            if (string.Equals(r.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            try
             {
-                myet_xjzx_item_loc.Content_text = string.Empty;
-                myet_xjzx_item_loc.RequestFocus();
-                ShowSug(r.locBillId, r.nextLoc, r.sugSku, r.sugBatchCode, r.qtyPlan, r.xjSkuQty, r.qtyPlanTotal, r.xjQtyTotal, r.styleName, r.clrName, r.sizeName, r.isFinished);
+                dialog.ShowDialog();
+                Task.Factory.StartNew(() =>
+                {
+                    return request.Execute(requestEntity);
+                }).ContinueWith(task =>
+                {
+                    RunOnUiThread(() =>
+                    {
+                        try
+                        {
+                            var r = task.Result;
+                            if (r == null)
+                            {
+                                MessageBox.ShowToastMessage(this, "请求响应失败");
+                                return;
+                            }
+                            if (string.Equals(r.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                            {
+                                myet_xjzx_item_loc.Content_text = string.Empty;
+                                myet_xjzx_item_loc.RequestFocus();
+                                ShowSug(r.locBillId, r.nextLoc, r.sugSku, r.sugBatchCode, r.qtyPlan, r.xjSkuQty, r.qtyPlanTotal, r.xjQtyTotal, r.styleName, r.clrName, r.sizeName, r.isFinished);
+                            }
+                            else
+                            {
+                                MessageBox.ShowDialogMessage(this, r.message);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.ShowDialogMessage(this, "操作失败!");
+                        }
+                        finally
+                        {
+                            dialog.CloseDialog();
+                        }
+                    });
+                });
             }
-            else
+            catch (Exception ex)
             {
-                MessageBox.ShowDialogMessage(this, r.message);
+                MessageBox.ShowDialogMessage(this, "操作失败!");
+                dialog.CloseDialog();
             }
         }
 
@@ -449,15 +483,49 @@ namespace WMS.APP.And
                 origBillId = this.origBillId
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            try
             {
-                MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", sugBillId));
-                base.BackToLast();
+                dialog.ShowDialog();
+                Task.Factory.StartNew(() =>
+                {
+                    return request.Execute(requestEntity);
+                }).ContinueWith(task =>
+                {
+                    RunOnUiThread(() =>
+                    {
+                        try
+                        {
+                            var response = task.Result;
+                            if (response == null)
+                            {
+                                MessageBox.ShowToastMessage(this, "请求响应失败");
+                                return;
+                            }
+                            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                            {
+                                MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", sugBillId));
+                                base.BackToLast();
+                            }
+                            else
+                            {
+                                MessageBox.ShowDialogMessage(this, response.message);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.ShowDialogMessage(this, "操作失败!");
+                        }
+                        finally
+                        {
+                            dialog.CloseDialog();
+                        }
+                    });
+                });
             }
-            else
+            catch (Exception ex)
             {
-                MessageBox.ShowDialogMessage(this, response.message);
+                MessageBox.ShowDialogMessage(this, "操作失败!");
+                dialog.CloseDialog();
             }
         }
         #endregion
