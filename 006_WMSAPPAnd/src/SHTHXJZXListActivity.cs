@@ -103,6 +103,7 @@ namespace WMS.APP.And
                 this.selectedXJBillId = temmpInfo.locBillId;
                 this.selectedShippingName = temmpInfo.shippingName;
                 this.selectedCustomerId = temmpInfo.providerId;
+                this.selectedOrigBillId = temmpInfo.origBillId;
                 DoSelect(selectedSugBillId, selectedXJBillId, selectedCustomerId, selectedShippingName);
             }
         }

@@ -156,6 +156,10 @@ namespace WMS.APP.Tests
             Assert.Equal(("XJL0001", "RT-0001"), ((string)app.Body("sjapi.iwms.pda.shthxjzx.finishbill")["locBillId"], (string)app.Body("sjapi.iwms.pda.shthxjzx.finishbill")["origBillId"]));
             Assert.IsType<SHTHXJZXListActivity>(app.Current);
             Assert.Empty(app.Host.Errors);
+
+            // a bill handed on by the task centre carries its original bill as well
+            app.Run("start SHTHXJZXListActivity DirId=A010118 DirName=收货退货下架装箱 FromTaskCenter:bool=true OrigBillId=XJ0001", "dialog positive");
+            Assert.Equal("RT-0001", ((SHTHXJZXItemActivity)app.Current).origBillId);
         }
 
         [Fact]
