@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 using Android.Content;
 using Android.OS;
@@ -217,17 +218,23 @@ namespace WMS.APP.And
                             }
                             //3.当前sku是批次，取批次列表，list大于1选择批次，list等于1直接执行HandSkuBatchCode；list等于0错误提示
                             this.txtBatchCode.Sku = this.OptValue;
-                            if (GetBatchList())
+                            Task.Run(() =>
                             {
-                                this.txtBatchCode.BatchCodes = batchList;
-                                this.txtBatchCode.iv_SelectBatch.CallOnClick();
-                                return true;
-                            }
-                            else
-                            {
-                                MessageBox.ShowDialogMessage(context, "获取批次信息失败!");
-                                return true;
-                            }
+                                var gotBatchList = GetBatchList();
+                                this.Post(() =>
+                                {
+                                    if (gotBatchList)
+                                    {
+                                        this.txtBatchCode.BatchCodes = batchList;
+                                        this.txtBatchCode.iv_SelectBatch.CallOnClick();
+                                    }
+                                    else
+                                    {
+                                        MessageBox.ShowDialogMessage(context, "获取批次信息失败!");
+                                    }
+                                });
+                            });
+                            return true;
                         }
                         else
                         {
