@@ -145,7 +145,7 @@ namespace WMS.APP.And
                       {
                           adapter = new StockForSearchListViewAdapter(this, response.accstocklist);
                           lv_stocksearch.Adapter = adapter;
-                          if (response.accstocklist.Count > 0)
+                          if (response.accstocklist != null && response.accstocklist.Count > 0)
                           {
                               txtQtyTotal.Text = response.accstocklist[0].qtytotal.ToString();
                               txtQtyValidTotal.Text = response.accstocklist[0].qtyvalidtotal.ToString();
