@@ -424,15 +424,49 @@ namespace WMS.APP.And
                 userid = HomeContext.CurrentUser.UserID
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            try
             {
-                MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", stockBillId));
-                base.BackToLast();
+                dialog.ShowDialog();
+                Task.Factory.StartNew(() =>
+                {
+                    return request.Execute(requestEntity);
+                }).ContinueWith(task =>
+                {
+                    RunOnUiThread(() =>
+                    {
+                        try
+                        {
+                            var response = task.Result;
+                            if (response == null)
+                            {
+                                MessageBox.ShowToastMessage(this, "请求响应失败");
+                                return;
+                            }
+                            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                            {
+                                MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", stockBillId));
+                                base.BackToLast();
+                            }
+                            else
+                            {
+                                MessageBox.ShowDialogMessage(this, response.message);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.ShowDialogMessage(this, "操作失败!");
+                        }
+                        finally
+                        {
+                            dialog.CloseDialog();
+                        }
+                    });
+                });
             }
-            else
+            catch (Exception ex)
             {
-                MessageBox.ShowDialogMessage(this, response.message);
+                MessageBox.ShowDialogMessage(this, "操作失败!");
+                dialog.CloseDialog();
             }
         }
         #endregion
