@@ -134,7 +134,7 @@ namespace WMS.APP.And
                 int reads = 0;
                 while ((reads = inStream.Read(buffer, 0, 1024)) > 0)
                 {
-                    result += new Java.Lang.String(buffer).ConvertString("");
+                    result += new Java.Lang.String(buffer, 0, reads).ConvertString("");
                 }
                 inStream.Close();
                 JSONArray jsonArray = new JSONArray(result);
@@ -226,7 +226,7 @@ namespace WMS.APP.And
         {
             Thread thread = new Thread(() =>
             {
-                var basicAddress = LocalInfoUtil.GetServerAddress().Substring(0, LocalInfoUtil.GetServerAddress().LastIndexOf('/') + 1);
+                var basicAddress = LocalInfoUtil.GetServerAddress().Substring(0, LocalInfoUtil.GetServerAddress().TrimEnd('/').LastIndexOf('/') + 1);
                 var finalAddress = System.IO.Path.Combine(basicAddress, HomeContext.DBToken.ServerAPKPath + appname + ".zip");
                 var localPath = System.IO.Path.Combine(HomeContext.DBToken.LocalDBFilePath, appname + ".zip");
                 try
@@ -290,6 +290,11 @@ namespace WMS.APP.And
                 while (enumeration.HasMoreElements)
                 {
                     zipEntry = (ZipEntry)enumeration.NextElement();
+                    string entryPath = new Java.IO.File(System.IO.Path.Combine(HomeContext.DBToken.LocalDBFilePath, zipEntry.Name)).CanonicalPath;
+                    if (!entryPath.StartsWith(new Java.IO.File(HomeContext.DBToken.LocalDBFilePath).CanonicalPath + Java.IO.File.Separator, StringComparison.Ordinal))
+                    {
+                        continue;
+                    }
                     if (zipEntry.IsDirectory)
                     {
                         //创建文件夹

@@ -67,6 +67,7 @@ namespace Java.Lang
         private readonly string value;
         public String(string value) { this.value = value ?? ""; }
         public String(byte[] data) { value = Encoding.UTF8.GetString(data); }
+        public String(byte[] data, int offset, int byteCount) { value = Encoding.UTF8.GetString(data, offset, byteCount); }
         public char CharAt(int index) => value[index];
         public int Length() => value.Length;
         public IEnumerator<char> GetEnumerator() => value.GetEnumerator();
