@@ -325,19 +325,37 @@ namespace WMS.APP.And
                 billType = params1
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            dialog.ShowDialog();
+            Task.Factory.StartNew(() => request.Execute(requestEntity)).ContinueWith(task =>
             {
-                MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", locBillId));
-                Intent data = new Intent();
-                data.PutExtra("BillId", locBillId);
-                SetResult(Result.Ok, data);
-                Finish();
-            }
-            else
-            {
-                MessageBox.ShowDialogMessage(this, response.message);
-            }
+                RunOnUiThread(() =>
+                {
+                    try
+                    {
+                        var response = task.Result;
+                        if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                        {
+                            MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", locBillId));
+                            Intent data = new Intent();
+                            data.PutExtra("BillId", locBillId);
+                            SetResult(Result.Ok, data);
+                            Finish();
+                        }
+                        else
+                        {
+                            MessageBox.ShowDialogMessage(this, response.message);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.ShowDialogMessage(this, "操作失败!");
+                    }
+                    finally
+                    {
+                        dialog.CloseDialog();
+                    }
+                });
+            });
         }
         #endregion
     }
