@@ -274,6 +274,11 @@ namespace WMS.APP.And
             };
             request.InnerBody = JsonConvert.SerializeObject(request);
             var response = client.Execute(request);
+            if (response == null)
+            {
+                MessageBox.ShowToastMessage(this, "请求响应失败");
+                return;
+            }
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.ShowDialogMessage(this, $"箱标签：{response.CaseBarcode} 第{response.CaseNo}箱 {response.QtyPack}件\n{response.CustomerName} {response.ReceiveName} {response.Tel}\n{response.Province}{response.ReceiveAddress1}");
@@ -298,6 +303,11 @@ namespace WMS.APP.And
             };
             request.InnerBody = JsonConvert.SerializeObject(request);
             var response = client.Execute(request);
+            if (response == null)
+            {
+                MessageBox.ShowToastMessage(this, "请求响应失败");
+                return;
+            }
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
                 this.myet_ykfjzx_item_casecode.Clear();
@@ -322,6 +332,11 @@ namespace WMS.APP.And
             };
             request.InnerBody = JsonConvert.SerializeObject(request);
             var response = client.Execute(request);
+            if (response == null)
+            {
+                MessageBox.ShowToastMessage(this, "请求响应失败");
+                return;
+            }
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.ShowToastMessage(this, $"单据{this.disBillId}已完成");
