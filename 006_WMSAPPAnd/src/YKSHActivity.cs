@@ -67,7 +67,7 @@ namespace WMS.APP.And
 			lv_goodshelves.ItemClick += Lv_goodshelves_ItemClick;
 			this.myEt_danhao.Et_myedittext.AfterTextChanged += (sender, e) =>
 			{
-				if (this.list != null && !string.IsNullOrEmpty(e.Editable.ToString()))
+				if (this.list != null)
 				{
 					this.list.Clear();
 					for (int i = 0; i < this.oldList.Count; i++)
