@@ -13,6 +13,7 @@ namespace WMS.APP.And
 		string dirname = string.Empty;
 		private Handler handler;
 		private bool refreshSuccess = false;
+		private bool pullRefreshing = false;
 		private YKSHDiffListViewAdapter adapter;
 		private ListView layout_shouhuo_yksh_diff_list;
 		private RefreshLayout layout_shuhuo_yksh_diff_Refresh;
@@ -63,8 +64,12 @@ namespace WMS.APP.And
 				userid = WMS.APP.Core.HomeContext.CurrentUser.UserID,
 			};
 			requestEntity.InnerBody = Newtonsoft.Json.JsonConvert.SerializeObject(requestEntity);
+			new System.Threading.Thread(new System.Threading.ThreadStart(() =>
+			{
 			var responseEntity = request.Execute(requestEntity);
-			if (string.Equals(responseEntity.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.CurrentCultureIgnoreCase))
+			this.RunOnUiThread(() =>
+			{
+			if (responseEntity != null && string.Equals(responseEntity.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.CurrentCultureIgnoreCase))
 			{
 				this.adapter = new YKSHDiffListViewAdapter(this, responseEntity.difflist);
 				this.layout_shouhuo_yksh_diff_list.Adapter = this.adapter;
@@ -78,6 +83,13 @@ namespace WMS.APP.And
 				MessageBox.ShowDialogMessage(this, "获取差异信息失败.");
 				refreshSuccess = false;
 			}
+			if (this.pullRefreshing)
+			{
+				this.pullRefreshing = false;
+				this.handler.SendEmptyMessage(1);
+			}
+			});
+			})).Start();
 		}
 
 		public void OnRefresh()
@@ -86,9 +98,9 @@ namespace WMS.APP.And
 			{
 				this.RunOnUiThread(() =>
 				{
+					this.pullRefreshing = true;
 					this.GetData();
 				});
-				this.handler.SendEmptyMessage(1);
 			})).Start();
 		}
 
