@@ -243,16 +243,42 @@ namespace WMS.APP.And
             var request = new YKSHWebClient();
             var requestEntity = new YKSHFinishBillIdRequest { ykshbillid = ykshBillId, billid = noteBillId, userid = HomeContext.CurrentUser.UserID };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            dialog.ShowDialog();
+            Task.Factory.StartNew(() =>
             {
-                MessageBox.ShowToastMessage(this, $"单据{ykshBillId}已完成");
-                BackToLast();
-            }
-            else
+                return request.Execute(requestEntity);
+            }).ContinueWith(task =>
             {
-                MessageBox.ShowDialogMessage(this, response.message);
-            }
+                RunOnUiThread(() =>
+                {
+                    try
+                    {
+                        var response = task.Result;
+                        if (response == null)
+                        {
+                            MessageBox.ShowToastMessage(this, "请求响应失败");
+                            return;
+                        }
+                        if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                        {
+                            MessageBox.ShowToastMessage(this, $"单据{ykshBillId}已完成");
+                            BackToLast();
+                        }
+                        else
+                        {
+                            MessageBox.ShowDialogMessage(this, response.message);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.ShowDialogMessage(this, "操作失败!");
+                    }
+                    finally
+                    {
+                        dialog.CloseDialog();
+                    }
+                });
+            });
         }
     }
 }
