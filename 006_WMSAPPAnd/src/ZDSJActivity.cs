@@ -351,7 +351,7 @@ namespace WMS.APP.And
                             }
                             else if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.CurrentCultureIgnoreCase))
                             {
-                                list = listOnlyMe ? response.sugbilllist.Where(item => string.Equals(item.PickEmp, HomeContext.CurrentUser.UserID) || string.Equals(item.PickEmp, HomeContext.CurrentUser.StaffId)).ToList() : response.sugbilllist;
+                                list = listOnlyMe && response.sugbilllist != null ? response.sugbilllist.Where(item => string.Equals(item.PickEmp, HomeContext.CurrentUser.UserID) || string.Equals(item.PickEmp, HomeContext.CurrentUser.StaffId)).ToList() : response.sugbilllist;
                                 if (null == list)
                                 {
                                     list = new List<ZDSJSuggestBillListInfo>();
