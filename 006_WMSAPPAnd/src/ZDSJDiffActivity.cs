@@ -58,7 +58,7 @@ namespace WMS.APP.And
             TextView sku = (TextView)this.layout_kunei_zdsj_diff_sku.Et_myedittext;
             sku.AfterTextChanged += (v, el) =>
             {
-                if (this.list != null && !string.IsNullOrEmpty("" + el.Editable))
+                if (this.list != null)
                 {
                     this.list.Clear();
                     for (int i = 0; i < oldList.Count; i++)
