@@ -351,8 +351,7 @@ namespace WMS.APP.And
                 MusicPlayerUtil.MusicPlayError(this);
                 MessageBox.ShowConfirmMessage(this, "提示", string.Format("扫描库位{0}不是建议库位{1}，是否更换建议库位？", ckkw, tv_zdsj_item_sugckkw.Text), "确定", (sender1, e1) =>
                 {
-                    if (ChangeSugLoc(ckkw))
-                        ScanKwbySkuBox(ckkw);
+                    ChangeSugLoc(ckkw);
                 }, "取消", (sender, e) =>
                 {
                     myet_zdsj_item_ckkw.SelectAll();
@@ -377,15 +376,45 @@ namespace WMS.APP.And
                 sugLoc = tv_zdsj_item_sugckkw.Text
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            dialog.ShowDialog();
+            Task.Factory.StartNew(() =>
             {
-                tv_zdsj_item_sugckkw.Text = ckkw;
-                return true;
-            }
-            MessageBox.ShowDialogMessage(this, response.message);
-            myet_zdsj_item_ckkw.SelectAll();
-            return false;
+                return request.Execute(requestEntity);
+            }).ContinueWith(task =>
+            {
+                RunOnUiThread(() =>
+                {
+                    bool changed = false;
+                    try
+                    {
+                        var response = task.Result;
+                        if (response == null)
+                        {
+                            MessageBox.ShowToastMessage(this, "请求响应失败");
+                            return;
+                        }
+                        if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                        {
+                            tv_zdsj_item_sugckkw.Text = ckkw;
+                            changed = true;
+                            return;
+                        }
+                        MessageBox.ShowDialogMessage(this, response.message);
+                        myet_zdsj_item_ckkw.SelectAll();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.ShowDialogMessage(this, "操作失败!");
+                    }
+                    finally
+                    {
+                        dialog.CloseDialog();
+                        if (changed)
+                            ScanKwbySkuBox(ckkw);
+                    }
+                });
+            });
+            return true;
         }
 
         /// <summary>
@@ -484,16 +513,42 @@ namespace WMS.APP.And
                 userid = HomeContext.CurrentUser.UserID
             };
             requestEntity.InnerBody = JsonConvert.SerializeObject(requestEntity);
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            dialog.ShowDialog();
+            Task.Factory.StartNew(() =>
             {
-                MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", sugBillId));
-                base.BackToLast();
-            }
-            else
+                return request.Execute(requestEntity);
+            }).ContinueWith(task =>
             {
-                MessageBox.ShowDialogMessage(this, response.message);
-            }
+                RunOnUiThread(() =>
+                {
+                    try
+                    {
+                        var response = task.Result;
+                        if (response == null)
+                        {
+                            MessageBox.ShowToastMessage(this, "请求响应失败");
+                            return;
+                        }
+                        if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                        {
+                            MessageBox.ShowToastMessage(this, string.Format("单据{0}已完成", sugBillId));
+                            base.BackToLast();
+                        }
+                        else
+                        {
+                            MessageBox.ShowDialogMessage(this, response.message);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.ShowDialogMessage(this, "操作失败!");
+                    }
+                    finally
+                    {
+                        dialog.CloseDialog();
+                    }
+                });
+            });
         }
         #endregion
     }
