@@ -13,6 +13,7 @@ namespace WMS.APP.And
     {
         private Handler handler;
         bool refreshSuccess = false;
+        bool pullRefreshing = false;
         private ZDXJDiffListViewAdapter adapter;
         private ListView layout_kunei_zdxj_diff_list;
         private RefreshLayout layout_kunei_zdxj_diff_Refresh;
@@ -69,21 +70,32 @@ namespace WMS.APP.And
             };
             requestEntity.InnerBody = Newtonsoft.Json.JsonConvert.SerializeObject(requestEntity);
 
-            var response = request.Execute(requestEntity);
-            if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+            new Java.Lang.Thread(() =>
             {
-                this.adapter = new ZDXJDiffListViewAdapter(this, response.difflist);
-                this.layout_kunei_zdxj_diff_list.Adapter = this.adapter;
-                this.layout_kunei_zdxj_diff_qtyplantotal.Text = response.planqtytotalcount;
-                this.layout_kunei_zdxj_diff_qtyintotal.Text = response.finishtotalcount;
-                this.layout_kunei_zdxj_diff_qtydifftotal.Text = response.difftotalcount;
-                refreshSuccess = true;
-            }
-            else
-            {
-                MessageBox.ShowDialogMessage(this, "获取下架差异失败.");
-                refreshSuccess = false;
-            }
+                var response = request.Execute(requestEntity);
+                RunOnUiThread(() =>
+                {
+                    if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
+                    {
+                        this.adapter = new ZDXJDiffListViewAdapter(this, response.difflist);
+                        this.layout_kunei_zdxj_diff_list.Adapter = this.adapter;
+                        this.layout_kunei_zdxj_diff_qtyplantotal.Text = response.planqtytotalcount;
+                        this.layout_kunei_zdxj_diff_qtyintotal.Text = response.finishtotalcount;
+                        this.layout_kunei_zdxj_diff_qtydifftotal.Text = response.difftotalcount;
+                        refreshSuccess = true;
+                    }
+                    else
+                    {
+                        MessageBox.ShowDialogMessage(this, "获取下架差异失败.");
+                        refreshSuccess = false;
+                    }
+                    if (pullRefreshing)
+                    {
+                        pullRefreshing = false;
+                        handler.SendEmptyMessage(1);
+                    }
+                });
+            }).Start();
         }
 
         //下拉刷新
@@ -93,9 +105,9 @@ namespace WMS.APP.And
             {
                 RunOnUiThread(() =>
                 {
+                    pullRefreshing = true;
                     GetData();
                 });
-                handler.SendEmptyMessage(1);
             }).Start();
         }
 
