@@ -332,6 +332,7 @@ namespace WMS.APP.And
                 cmbKQXZ.SetContentText(kqxzs.TrimEnd(','));
 
                 kqList = new List<MySpinnerConver>();
+                selectedKQ = new List<string>();
                 foreach (var item in response.kqList)
                 {
                     kqList.Add(item.kq);
@@ -513,6 +514,7 @@ namespace WMS.APP.And
                 }
                 else
                 {
+                    oldList.Clear();
                     adapter = new ZTSJYuYueKuWeiViewAdapter(this, response.GoodsList);
                     lv_ztsj_list.Adapter = adapter;
                     refreshSuccess = true;
@@ -634,7 +636,7 @@ namespace WMS.APP.And
             var dialog = new AlertDialog.Builder(this).SetView(view).SetTitle("请输入建议库位").SetIcon(Android.Resource.Drawable.IcDialogAlert).Show();
             view.Et_myedittext.EditorAction += (sender, e) =>
             {
-                if (e.Event.KeyCode == Keycode.Enter && e.Event.Action == KeyEventActions.Up)
+                if (e.Event == null || (e.Event.KeyCode == Keycode.Enter && e.Event.Action == KeyEventActions.Up))
                 {
                     var inLoc = view.Content_text;
                     var loc = ArchiveUtil.ExistArchives(this, ArchiveType.货位, inLoc);
