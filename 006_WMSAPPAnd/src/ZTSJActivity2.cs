@@ -221,6 +221,8 @@ namespace WMS.APP.And
             }
             else
             {
+                this.list = null;
+                this.tracId = null;
                 MessageBox.ShowDialogMessage(this, response.message);
                 this.txtCasecode.SelectAll();
             }
@@ -250,6 +252,12 @@ namespace WMS.APP.And
             }
 
 
+            if (this.list == null)
+            {
+                MessageBox.ShowDialogMessage(this, "请先获取托盘信息.");
+                this.txtCasecode.SelectAll();
+                return;
+            }
             foreach (var item in this.list)
             {
                 item.JYSL = item.QTYPLAN;
@@ -271,6 +279,8 @@ namespace WMS.APP.And
             if (String.Equals(response.flag, webClient.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
                 MusicPlayerUtil.MusicPlayOK(this);
+                this.list = null;
+                this.tracId = null;
                 this.txtLoc.Clear();
                 this.txtCasecode.Clear();
                 this.txtCasecode.SelectAll();
