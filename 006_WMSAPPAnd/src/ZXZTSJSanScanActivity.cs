@@ -486,7 +486,7 @@ namespace WMS.APP.And
                 });
                 if (response == null || !string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
                 {
-                    MessageBox.ShowErrorDialogMessage(this, response.message);
+                    MessageBox.ShowErrorDialogMessage(this, response?.message ?? "请求失败");
                     return;
                 }
                 //成功
@@ -520,8 +520,9 @@ namespace WMS.APP.And
                 }
                 GetBillInfo(lastSku);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.ShowToastMessage(this, ex.ToString());
             }
             finally
             {
@@ -544,7 +545,7 @@ namespace WMS.APP.And
             });
             if (response == null || !string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                MessageBox.ShowErrorDialogMessage(this, response.message);
+                MessageBox.ShowErrorDialogMessage(this, response?.message ?? "请求失败");
                 return;
             }
             //性能优化
@@ -593,7 +594,7 @@ namespace WMS.APP.And
                 });
                 if (response == null || !string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
                 {
-                    MessageBox.ShowErrorDialogMessage(this, response.message);
+                    MessageBox.ShowErrorDialogMessage(this, response?.message ?? "请求失败");
                     return;
                 }
                 //成功
