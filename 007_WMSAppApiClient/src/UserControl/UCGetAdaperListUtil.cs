@@ -108,7 +108,7 @@ namespace WMS.App.ApiClient.UserControl {
                 } else {
                     result.Add(new MySpinnerConver {
                         code = ckId,
-                        text = response.warehouselist.FirstOrDefault(x => x.whId.Equals(ckId, StringComparison.InvariantCultureIgnoreCase)).whName
+                        text = response.warehouselist.FirstOrDefault(x => x.whId.Equals(ckId, StringComparison.InvariantCultureIgnoreCase))?.whName ?? ckId
                     });
                     foreach (var item in response.warehouselist.OrderByDescending(bu => bu.isDefault)) {
                         if (!item.whId.Equals(ckId, StringComparison.InvariantCultureIgnoreCase)) {
