@@ -43,13 +43,13 @@ namespace WMS.APP.SQLDAL
 
         public DataTable QueryPage(string tableName, string columns, int pageSize, int currentPageIndex)
         {
-            string commandText = string.Format("select {0} from {1} limit {2}, {3}", new object[] { columns, tableName, (currentPageIndex * pageSize).ToString(), pageSize.ToString() });
+            string commandText = string.Format("select {0} from {1} limit {2}, {3}", new object[] { columns, tableName, ((currentPageIndex - 1) * pageSize).ToString(), pageSize.ToString() });
             return this.Query(commandText).Tables[0];
         }
 
         public DataTable QueryPage(string tableName, string columns, int pageSize, int currentPageIndex, string condition)
         {
-            string commandText = string.Format("select {0} from {1} {4} limit {2}, {3} ", new object[] { columns, tableName, (currentPageIndex * pageSize).ToString(), pageSize.ToString(), condition });
+            string commandText = string.Format("select {0} from {1} {4} limit {2}, {3} ", new object[] { columns, tableName, ((currentPageIndex - 1) * pageSize).ToString(), pageSize.ToString(), condition });
             return this.Query(commandText).Tables[0];
         }
 

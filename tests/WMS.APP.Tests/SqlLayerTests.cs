@@ -36,8 +36,8 @@ namespace WMS.APP.Tests
             DataTable all = db.Query("SELECT LocSku, LocName FROM PDA_TDefWHLocation ORDER BY LocSku").Tables[0];
             Assert.Equal(new[] { "A-01", "A-02", "B-01" }, new[] { all.Rows[0][0], all.Rows[1][0], all.Rows[2][0] });
 
-            // page index is 0-based in SQLDALTool: page 1 of size 2 holds the third row
-            DataTable page = db.QueryPage("PDA_TDefWHLocation", "LocSku", 2, 1, "ORDER BY LocSku");
+            // page numbers start at 1 (BLLHelper): page 2 of size 2 holds the third row
+            DataTable page = db.QueryPage("PDA_TDefWHLocation", "LocSku", 2, 2, "ORDER BY LocSku");
             Assert.Single(page.Rows);
             Assert.Equal("B-01", page.Rows[0]["LocSku"]);
         }
