@@ -219,7 +219,7 @@ namespace WMS.APP.And
         {
             try
             {
-                string dir = LocalInfoUtil.GetServerAddress().Substring(0, LocalInfoUtil.GetServerAddress().LastIndexOf('/') + 1);//下载地址
+                string dir = LocalInfoUtil.GetServerAddress().Substring(0, LocalInfoUtil.GetServerAddress().TrimEnd('/').LastIndexOf('/') + 1);//下载地址
                 string url = Path.Combine(dir, HomeContext.DBToken.ServerZipPath);
                 URL myURL = new URL(url);
                 HttpURLConnection conn = (HttpURLConnection)myURL.OpenConnection();
