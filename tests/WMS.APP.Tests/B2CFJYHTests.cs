@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WMS.APP.Tests
 {
-    // O7 B2C分拣移货 (B2CFJYH): scan the pick bill, scan SKUs into their cells, look at the differences, finish the bill.
+    // B2C分拣移货 (B2CFJYH): scan the pick bill, scan SKUs into their cells, look at the differences, finish the bill.
     [Collection("device")]
     public class B2CFJYHTests
     {

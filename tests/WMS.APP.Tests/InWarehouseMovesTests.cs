@@ -7,8 +7,8 @@ using Xunit;
 
 namespace WMS.APP.Tests
 {
-    // In-warehouse moves and collection (issue 13): K4 KNZX case packing, K5 KNLH diff, K7 SJTZ put-away notice,
-    // K8 XCSJ on-site put-away/take-down, K9 JHSJ relocation put-away, K10 LXCJ offline collection, K11 ZJYW detail;
+    // In-warehouse moves and collection: KNZX case packing, KNLH diff, SJTZ put-away notice,
+    // XCSJ on-site put-away/take-down, JHSJ relocation put-away, LXCJ offline collection, ZJYW detail;
     // each opened as its menu tile opens it.
     [Collection("device")]
     public class InWarehouseMovesTests

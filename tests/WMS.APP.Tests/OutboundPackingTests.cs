@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WMS.APP.Tests
 {
-    // Outbound packing and shipping: O1 到仓退货出库 (DJTH), O2 出库装箱 (CKZX), O3 唯品会出库装箱 (CKZXVIP), O4 B2B发货 (B2BFH).
+    // Outbound packing and shipping: 到仓退货出库 (DJTH), 出库装箱 (CKZX), 唯品会出库装箱 (CKZXVIP), B2B发货 (B2BFH).
     // Each: pick the bill from the list, scan into it on the item screen, look at the diff/detail screens, finish.
     [Collection("device")]
     public class OutboundPackingTests

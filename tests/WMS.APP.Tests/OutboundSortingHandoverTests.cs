@@ -7,8 +7,8 @@ using Xunit;
 
 namespace WMS.APP.Tests
 {
-    // Outbound sorting, picking and handover: O5/O6 二次分拣 (ECFJ B2B/B2C), O8 拣货单拣货 (B2CJH), O10 快递交接 (KDJJ),
-    // O11 出库交接 (CKJJ), O12 交接 (CKJJSS), O14 装车交接 (ZCJJNew), O16 指导下架差异 (ZDXJ), O19 B2B小件复检装箱明细.
+    // Outbound sorting, picking and handover: 二次分拣 (ECFJ B2B/B2C), 拣货单拣货 (B2CJH), 快递交接 (KDJJ),
+    // 出库交接 (CKJJ), 交接 (CKJJSS), 装车交接 (ZCJJNew), 指导下架差异 (ZDXJ), B2B小件复检装箱明细.
     [Collection("device")]
     public class OutboundSortingHandoverTests
     {

@@ -7,8 +7,8 @@ using Xunit;
 
 namespace WMS.APP.Tests
 {
-    // Put-away (issue 9): R11 THSJ, R14 ZTSJ/ZTSJ2, R15 ZXZTSJ, R16 SHSJ by suggestion, R17 ZDSJ, R18 SHTHXJZX,
-    // R19 TBSHRK reservation, R21 B2BTHRK diff, R27 ZuPan/YWSJ/JiePan; each opened as its menu tile opens it.
+    // Put-away: THSJ, ZTSJ/ZTSJ2, ZXZTSJ, SHSJ by suggestion, ZDSJ, SHTHXJZX,
+    // TBSHRK reservation, B2BTHRK diff, ZuPan/YWSJ/JiePan; each opened as its menu tile opens it.
     [Collection("device")]
     public class PutAwayTests
     {

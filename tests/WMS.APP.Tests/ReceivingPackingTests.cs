@@ -7,8 +7,8 @@ using Xunit;
 
 namespace WMS.APP.Tests
 {
-    // Receiving with packing, cross-dock and inspection: R6 标准装箱 (BZZX), R7 浮动装箱 (GARBEFEN), R8 越库收货 (YKSH),
-    // R9 越库分拣装箱 (YKFJZX), R12 入库质检 (RKZJ), R13 采购入库交接 (CGRKJJ).
+    // Receiving with packing, cross-dock and inspection: 标准装箱 (BZZX), 浮动装箱 (GARBEFEN), 越库收货 (YKSH),
+    // 越库分拣装箱 (YKFJZX), 入库质检 (RKZJ), 采购入库交接 (CGRKJJ).
     [Collection("device")]
     public class ReceivingPackingTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WMS.APP.Tests
 {
-    // Receiving against bills (R1–R5): 单据收货 DJSH, 收货入库 SHRK, 码盘收货 MPSH, 波次收货码盘 BCMPSH, 散码收货 SMSH —
+    // Receiving against bills: 单据收货 DJSH, 收货入库 SHRK, 码盘收货 MPSH, 波次收货码盘 BCMPSH, 散码收货 SMSH —
     // pick the bill, scan into the receiving location (SH-01, the first one the server offers), look at the differences, finish.
     [Collection("device")]
     public class ReceivingTests

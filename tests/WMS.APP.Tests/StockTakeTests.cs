@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WMS.APP.Tests
 {
-    // Stock-takes: K1 仓库盘点 (CKPD), K2 盘点单 and its work groups (PDD/PDWork), K3 装箱盘点 (PDZX).
+    // Stock-takes: 仓库盘点 (CKPD), 盘点单 and its work groups (PDD/PDWork), 装箱盘点 (PDZX).
     // Each: pick the bill from the list (or create it), count on the scan screen, look at the differences, finish.
     [Collection("device")]
     public class StockTakeTests

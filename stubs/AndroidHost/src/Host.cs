@@ -1,4 +1,4 @@
-// The host of the Android stand-in (shared/PLAN.md §2): loads the app, starts its launcher activity and runs the
+// The host of the Android stand-in: loads the app, starts its launcher activity and runs the
 // user's commands on the device's UI loop, printing what happened. Used by Program (console) and by tests in-process.
 using System;
 using System.Collections.Generic;

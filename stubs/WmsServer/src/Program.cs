@@ -1,4 +1,4 @@
-// Stand-in for the real WMS server (shared/PLAN.md §2): command-line entry.
+// Stand-in for the real WMS server: command-line entry.
 // Usage: WmsServer [port=18080] [dataDir] [staticDir]. Runs until killed, Ctrl+C, or stdin is closed
 // (stdin that is /dev/null from the start, as for a background job, does not stop it).
 using System;

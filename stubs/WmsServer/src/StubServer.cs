@@ -1,4 +1,4 @@
-// Stand-in for the real WMS server (shared/PLAN.md §2, shared/notes/server-protocol.md).
+// Stand-in for the real WMS server.
 // POST <any path>?method=<name>  -> data/<name>.json with {{req.<field>}} filled from the JSON body,
 //                                   else {"flag":"success","code":"0","message":""}.
 // GET <path>                     -> the file under static/ (full path, else just the file name), else 404.
