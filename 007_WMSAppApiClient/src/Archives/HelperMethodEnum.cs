@@ -1,74 +1,31 @@
-using System.Xml.Serialization;
+using System.ComponentModel;
 
 namespace WMS.App.ApiClient.Archives
 {
-    #region 获取系统+档案数据库地址
-    [XmlRoot("request")]
-    public class HomeDbRequest : BaseRequest
+    /// <summary>
+    /// 档案统一枚举(收货、装箱、快递交接、出库中心、海外退货、要客、点仓退货、入库上架等使用)
+    /// </summary>
+    public enum HelperMethodEnum
     {
-        public string ckid { get; set; }
-
-        public string hzid { get; set; }
-
-        public string sysdbversion { get; set; }
-
-        public string bizdbversion { get; set; }
-
-        public string dbtype { get; set; }
-
+        /// <summary>
+        /// 获取数据库
+        /// </summary>
+        [Description("sjapi.iwms.pda.getdb")]
+        GetDataBase,
+        /// <summary>
+        /// 获取品牌SKU列表（按标准条码查询）
+        /// </summary>
+        [Description("sjapi.iwms.pda.getskuinfo.list")]
+        GetSkuInfo,
+        /// <summary>
+        /// 获取库位信息
+        /// </summary>
+        [Description("sjapi.iwms.pda.getckkwinfo.list")]
+        GetCkkwInfo,
+        /// <summary>
+        /// 获取箱码信息
+        /// </summary>
+        [Description("sjapi.iwms.pda.getcaseinfo.list")]
+        GetCaseInfo
     }
-    #endregion
-
-    #region 获取档案SKU信息
-    [XmlRoot("request")]
-    public class HomeSkuListRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string hzid { get; set; }
-
-        public long timestamp { get; set; }
-
-        public int pagesize { get; set; }
-
-        public int pageindex { get; set; }
-
-    }
-    #endregion
-
-    #region 获取档案拣货库位信息
-    [XmlRoot("request")]
-    public class HomeCKKWListRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string hzid { get; set; }
-        public string userid { get; set; }
-
-        public long timestamp { get; set; }
-
-        public int pagesize { get; set; }
-
-        public int pageindex { get; set; }
-
-    }
-    #endregion
-
-    #region 获取档案箱码档案
-    [XmlRoot("request")]
-    public class HomeCaseListRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string hzid { get; set; }
-        public string userid { get; set; }
-
-        public long timestamp { get; set; }
-
-        public int pagesize { get; set; }
-
-        public int pageindex { get; set; }
-
-    }
-    #endregion
 }

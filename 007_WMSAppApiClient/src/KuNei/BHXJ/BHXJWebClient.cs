@@ -1,205 +1,269 @@
-using System.Collections.Generic;
-using System.Xml.Serialization;
+using System;
+using Newtonsoft;
+using Newtonsoft.Json;
+using WMS.APP.Core;
 
 namespace WMS.App.ApiClient.KuNei.BHXJ
 {
-    #region 01获取建议单单据清单
-    [XmlRoot("request")]
-    public class BHXJSuggestBillListRequest : BaseRequest
+    public class BHXJWebClient : BaseWebClient<BHXJWebClient>
     {
-        public string ckid { get; set; }
-        public string hzid { get; set; }
-        public string userid { get; set; }
-        public string billtype { get; set; }
-    }
+        public BHXJSuggestBillListResponse Execute(BHXJSuggestBillListRequest request)
+        {
+            BHXJSuggestBillListResponse response = null;
 
-    [XmlRoot("response")]
-    public class BHXJSuggestBillListResponse : BaseResponse
-    {
-        public string billcounttotal { get; set; }
-        public string skucounttotal { get; set; }
-        public List<BHXJSuggestBillListInfo> sugbilllist { get; set; }
-    }
+            HttpOperateResult result = WebClientPost(BHXJMethodEnum.GetSuggestBillIdList, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHXJSuggestBillListResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new BHXJSuggestBillListResponse();
+                    response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHXJSuggestBillListResponse();
+                response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
 
-    public class BHXJSuggestBillListInfo
-    {
-        public string billid { get; set; }
-        public string origbillid { get; set; }
-        public string billdate { get; set; }
-        public string createdate { get; set; }
-        public string createemp { get; set; }
-        public string ckid { get; set; }
-        public string ckname { get; set; }
-        public string hzid { get; set; }
-        public string hzname { get; set; }
-        public string memo { get; set; }
-        public string locBillId { get; set; }
-        public int sugtotalnum { get; set; }
-        public string providerId { get; set; }
-        public string providerName { get; set; }
-        public string WHOutCode { get; set; }
-        public string customerCode { get; set; }
-        public string customerName { get; set; }
-    }
-    #endregion
+            return response;
+        }
+        public BHXJGetSugInfoResponse Execute(BHXJGetSugInfoRequest request)
+        {
+            BHXJGetSugInfoResponse response = null;
 
-    #region 02双扫自动换箱操作
-    [XmlRoot("request")]
-    public class BHXJDoScanbySkuBoxRequest : BaseRequest
-    {
-        public string billid { get; set; }
-        public string locbillid { get; set; }
-        public string userid { get; set; }
-        public string sku { get; set; }
-        public string jhkw { get; set; }
-        public string destkw { get; set; }
-        public string casecode { get; set; }
-        public string batchcode { get; set; }
-        public int qty { get; set; }
-        public string sugsku { get; set; }
-    }
+            HttpOperateResult result = WebClientPost(BHXJMethodEnum.GetSugInfo, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHXJGetSugInfoResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new BHXJGetSugInfoResponse();
+                    response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHXJGetSugInfoResponse();
+                response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
 
-    [XmlRoot("response")]
-    public class BHXJDoScanbySkuBoxResponse : BaseResponse
-    {
-        public string locbillid { get; set; }
-        public string sugsku { get; set; }
-        public string qtyplan { get; set; }
-        public string qtyloc { get; set; }
-        public string qtylocSku { get; set; }
-        public string nextckkw { get; set; }
-        public bool isGuaQiGoods { get; set; }
-    }
-    #endregion
+            return response;
+        }
+        public BHXJDoScanbySkuBoxResponse Execute(BHXJDoScanbySkuBoxRequest request)
+        {
+            BHXJDoScanbySkuBoxResponse response = null;
 
-    #region 03单据拣货完成操作
-    [XmlRoot("request")]
-    public class BHXJFinishBillIdRequest : BaseRequest
-    {
-        public string billid { get; set; }
-        public string locbillid { get; set; }
-        public string userid { get; set; }
-    }
+            HttpOperateResult result = WebClientPost(BHXJMethodEnum.ScanKwbySkuBox, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHXJDoScanbySkuBoxResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new BHXJDoScanbySkuBoxResponse();
+                    response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHXJDoScanbySkuBoxResponse();
+                response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
 
-    [XmlRoot("response")]
-    public class BHXJFinishBillIdResponse : BaseResponse
-    {
-    }
-    #endregion
+            return response;
+        }
+        public BHXJFinishBillIdResponse Execute(BHXJFinishBillIdRequest request)
+        {
+            BHXJFinishBillIdResponse response = null;
 
-    #region 04查看拣货完成明细
-    [XmlRoot("request")]
-    public class BHXJShowDiffListRequest : BaseRequest
-    {
-        public string billid { get; set; }
-        public string userid { get; set; }
-    }
+            HttpOperateResult result = WebClientPost(BHXJMethodEnum.FinishBillId, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHXJFinishBillIdResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new BHXJFinishBillIdResponse();
+                    response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHXJFinishBillIdResponse();
+                response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
 
-    [XmlRoot("response")]
-    public class BHXJShowDiffListResponse : BaseResponse
-    {
-        public string finishtotalcount { get; set; }
-        public string planqtytotalcount { get; set; }
-        public string difftotalcount { get; set; }
-        public List<BHXJDiffInfoList> difflist { get; set; }
-    }
+            return response;
+        }
 
-    public class BHXJDiffInfoList
-    {
-        public string sku { get; set; }
-        public string batchcode { get; set; }
-        public string qtyplan { get; set; }
-        public string locqty { get; set; }
-        public string diffqty { get; set; }
-        public string clr { get; set; }
-        public string clrname { get; set; }
-        public string size { get; set; }
-        public string sizename { get; set; }
-        public string style { get; set; }
-        public string stylename { get; set; }
-    }
-    #endregion
 
-    #region 05 GetSugInfo
-    [XmlRoot("request")]
-    public class BHXJGetSugInfoRequest : BaseRequest
-    {
-        public string billid { get; set; }
-        public string jhkw { get; set; }
-    }
+        public BHXJShowDiffListResponse Execute(BHXJShowDiffListRequest request)
+        {
+            BHXJShowDiffListResponse response = null;
 
-    [XmlRoot("response")]
-    public class BHXJGetSugInfoResponse : BaseResponse
-    {
-        public string sugsku { get; set; }
-        public string clr { get; set; }
-        public string clrname { get; set; }
-        public string size { get; set; }
-        public string sizename { get; set; }
-        public string style { get; set; }
-        public string stylename { get; set; }
-        public string qtyplan { get; set; }
-        public string qtyloc { get; set; }
-        public string nextckkw { get; set; }
-        public string locbillId { get; set; }
-        public bool isGuaQiGoods { get; set; }
-    }
-    #endregion
+            HttpOperateResult result = WebClientPost(BHXJMethodEnum.ShowDiffList, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHXJShowDiffListResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new BHXJShowDiffListResponse();
+                    response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHXJShowDiffListResponse();
+                response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
 
-    #region 06执行上架
-    [XmlRoot("request")]
-    public class BHXJPickBillRequest : BaseRequest
-    {
-        public string billId { get; set; }
-        public string userId { get; set; }
-    }
+            return response;
+        }
+        public BHXJPickBillResponse Execute(BHXJPickBillRequest request)
+        {
+            BHXJPickBillResponse response = null;
 
-    [XmlRoot("response")]
-    public class BHXJPickBillResponse : BaseResponse
-    {
-    }
-    #endregion
+            HttpOperateResult result = WebClientPost(BHXJMethodEnum.PickBill, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHXJPickBillResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new BHXJPickBillResponse();
+                    response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHXJPickBillResponse();
+                response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
 
-    #region 07点击收入挂起库位
-    [XmlRoot("request")]
-    public class BHXJGuaQiGoodsRequest : BaseRequest
-    {
-        public string billId { get; set; }
-        public string sugLoc { get; set; }
-        public string sugSku { get; set; }
-        public string sugBatchCode { get; set; }
-        public string userId { get; set; }
-    }
+            return response;
+        }
+        public BHXJGuaQiGoodsResponse Execute(BHXJGuaQiGoodsRequest request)
+        {
+            BHXJGuaQiGoodsResponse response = null;
 
-    [XmlRoot("response")]
-    public class BHXJGuaQiGoodsResponse : BaseResponse
-    {
-        public string sugsku { get; set; }
-        public string qtyplan { get; set; }
-        public string qtyloc { get; set; }
-        public string nextckkw { get; set; }
-        public string locbillId { get; set; }
-        public bool isGuaQiGoods { get; set; }
-    }
-    #endregion
+            HttpOperateResult result = WebClientPost(BHXJMethodEnum.GuaQiGoods, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHXJGuaQiGoodsResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new BHXJGuaQiGoodsResponse();
+                    response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHXJGuaQiGoodsResponse();
+                response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
 
-    #region 08下一步库位
-    [XmlRoot("request")]
-    public class BHXJNextLocRequest : BaseRequest
-    {
-        public string billId { get; set; }
-        public string sugLoc { get; set; }
-        public string userId { get; set; }
-    }
+            return response;
+        }
+        public BHXJNextLocResponse Execute(BHXJNextLocRequest request)
+        {
+            BHXJNextLocResponse response = null;
 
-    [XmlRoot("response")]
-    public class BHXJNextLocResponse : BaseResponse
-    {
-        public string sugsku { get; set; }
-        public string qtyplan { get; set; }
-        public string qtyloc { get; set; }
-        public string nextckkw { get; set; }
-        public string locbillId { get; set; }
+            HttpOperateResult result = WebClientPost(BHXJMethodEnum.NextLoc, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHXJNextLocResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new BHXJNextLocResponse();
+                    response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHXJNextLocResponse();
+                response.flag = BaseWebClient<BHXJWebClient>.RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+
+            return response;
+        }
     }
-    #endregion
 }

@@ -1,411 +1,617 @@
 using System;
-using System.Collections.Generic;
-using WMS.APP.Core;
-using WMS.App.ApiClient.KuNei.CKPD;
+using System.Linq;
+using System.Xml.Serialization;
+using Velderex.ComService.Cache;
 using Newtonsoft.Json;
+using WMS.APP.Core;
 
 namespace WMS.App.ApiClient.KuNei.CKPD
 {
-    public class CKPDBillListRequest : BaseRequest
+    /// <summary>
+    /// 此类为客户端连接服务端口端
+    /// </summary>
+    public class CKPDWebClient : BaseWebClient<CKPDWebClient>
     {
-        public string ckid { get; set; }
+        #region 01单据清单查询
 
-        public string userid { get; set; }
-
-        public CKPDBillListRequest() { }
-    }
-
-    public class CKPDBillListResponse : BaseResponse
-    {
-        public List<CKPDBillListInfo> billlist { get; set; }
-
-        public CKPDBillListResponse() { }
-
-    }
-
-    public class CKPDBillListInfo
-    {
-        public string billid { get; set; }
-
-        public string type { get; set; }
-
-        public string remark { get; set; }
-
-        public string pandTypeDt { get; set; }
-
-        public string pickEmp { get; set; }
-
-        public Int32 pandWay { get; set; }
-
-        public CKPDBillListInfo() { }
-    }
-
-    public class CKPDDoSelectBillIdRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string userid { get; set; }
-
-        public string billid { get; set; }
-
-        public CKPDDoSelectBillIdRequest() { }
-    }
-
-    public class CKPDDoSelectBillIdResponse : BaseResponse
-    {
-        public string PandWay { get; set; }
-        public List<CKPDSelectBillInfo> selectlist { get; set; }
-        public CKPDDoSelectBillIdResponse() { }
-    }
-
-    public class CKPDSelectBillInfo
-    {
-        public string serialnum { get; set; }
-        public string serialname { get; set; }
-        public CKPDSelectBillInfo() { }
-    }
-
-    public class CKPDAddBillRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string userid { get; set; }
-        public string pandType { get; set; }
-
-        public string pandWay { get; set; }
-
-        public string hzid { get; set; }
-
-        public string serialNum { get; set; }
-
-        public string serialName { get; set; }
-
-        public string memo { get; set; }
-
-        public CKPDAddBillRequest() { }
-    }
-
-    public class CKPDAddBillResponse : BaseResponse
-    {
-        public string billid { get; set; }
-
-        public CKPDAddBillResponse() { }
-    }
-
-    public class CKPDScanKwbySkuBoxRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-        public string userid { get; set; }
-        public string billId { get; set; }
-        public string loc { get; set; }
-        public string sku { get; set; }
-        public bool isScanBox { get; set; }
-        public string batchCode { get; set; }
-        public int qtyscan { get; set; }
-        public string serialNum { get; set; }
-        public string serialName { get; set; }
-        public string inputSku { get; set; }
-        public bool isUnicode { get; set; }
-
-        public bool isFollowUnicode { get; set; }
-
-        private bool _isweekbatch_notexisted;
-        public bool isweekbatch_notexisted
+        /// <summary>
+        /// 单据清单查询
+        /// </summary>
+        /// <param name="request"></param>
+        public CKPDBillListResponse Execute(CKPDBillListRequest request)
         {
-            get { return _isweekbatch_notexisted; }
-            set { _isweekbatch_notexisted = value; }
+            CKPDBillListResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.GetBillList, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDBillListResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    
+                    response = new CKPDBillListResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDBillListResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
         }
-        
-      
-        public CKPDScanKwbySkuBoxRequest() { }
-    }
+        #endregion
 
-    public class CKPDScanKwbySkuBoxResponse : BaseResponse
-    {
-        public int curqtysku { get; set; }
-        public int curqtyloc { get; set; }
-        public int curqtyskuloc { get; set; }
-        public int curqty { get; set; }
-        public string lastsku { get; set; }
+        #region 02指定单据
 
-        private bool _isweekbatch_notexisted;
-        public bool isweekbatch_notexisted
+        /// <summary>
+        /// 指定单据
+        /// </summary>
+        /// <param name="request"></param>
+        public CKPDDoSelectBillIdResponse Execute(CKPDDoSelectBillIdRequest request)
         {
-            get { return _isweekbatch_notexisted; }
-            set { _isweekbatch_notexisted = value; }
+            CKPDDoSelectBillIdResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.DoSelectBillId, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDDoSelectBillIdResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDDoSelectBillIdResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDDoSelectBillIdResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+
+        #region 03AddBill
+        /// <summary>
+        /// 新建单据
+        /// </summary>
+        /// <param name="request"></param>
+        public CKPDAddBillResponse Execute(CKPDAddBillRequest request)
+        {
+            CKPDAddBillResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.AddBill, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDAddBillResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDAddBillResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDAddBillResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+
+        #region 04ScanKwbySkuBox
+        /// <summary>
+        /// 扫描库位或sku或箱号
+        /// </summary>
+        /// <param name="request"></param>
+        public CKPDScanKwbySkuBoxResponse Execute(CKPDScanKwbySkuBoxRequest request)
+        {
+            CKPDScanKwbySkuBoxResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.ScanKwbySkuBox, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDScanKwbySkuBoxResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDScanKwbySkuBoxResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                if (operateResult.Content.Contains("timed out"))
+                {
+                    operateResult.Content = "请求超时，请检查网络";
+                  
+                }
+                response = new CKPDScanKwbySkuBoxResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+
+        #region 05ChkExistsCKKW
+        /// <summary>
+        /// 检测库位分配是否不重复
+        /// </summary>
+        /// <param name="request"></param>
+        public CKPDChkExistsCKKWResponse Execute(CKPDChkExistsCKKWRequest request)
+        {
+            CKPDChkExistsCKKWResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.ChkExistsCKKW, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDChkExistsCKKWResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDChkExistsCKKWResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDChkExistsCKKWResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
         }
 
-        public CKPDScanKwbySkuBoxResponse() { }
-    }
-
-    public class CKPDChkExistsCKKWRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string userid { get; set; }
-
-        public string billId { get; set; }
-
-        public string loc { get; set; }
-
-        public CKPDChkExistsCKKWRequest() { }
-    }
-
-    public class CKPDChkExistsCKKWResponse : BaseResponse
-    {
-        public CKPDChkExistsCKKWResponse() { }
-    }
-
-    public class CKPDChkCKKWKWSKUKCRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string userid { get; set; }
-
-        public string billId { get; set; }
-
-        public string loc { get; set; }
-
-        public CKPDChkCKKWKWSKUKCRequest() { }
-    }
-
-    public class CKPDChkCKKWSKUKCResponse : BaseResponse
-    {
-        public List<KwSkuKc> list { get; set; }
-
-        public CKPDChkCKKWSKUKCResponse() { }
-    }
-
-    public class KwSkuKc
-    {
-        public string sku { get; set; }
-        public string ClrSizeName { get; set; }
-        public string StyleName { get; set; }
-        public string Qty { get; set; }
-
-        public KwSkuKc() { }
-    }
-
-    public class CKPDGetCKKWKWSKUKCRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string userid { get; set; }
-
-        public string billId { get; set; }
-
-        public string loc { get; set; }
-
-        public string type { get; set; }
-
-        public CKPDGetCKKWKWSKUKCRequest() { }
-    }
-
-    public class CKPDGetCKKWSKUKCResponse : BaseResponse
-    {
-        public List<KwSkuKc> list { get; set; }
-
-        public CKPDGetCKKWSKUKCResponse() { }
-    }
-
-    public class CKPDDelExistsCkkwRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string userid { get; set; }
-
-        public string billId { get; set; }
-
-        public string loc { get; set; }
-
-        public CKPDDelExistsCkkwRequest() { }
-    }
-
-    public class CKPDDelExistsCkkwResponse : BaseResponse
-    {
-        public CKPDDelExistsCkkwResponse() { }
-    }
-
-    public class CKPDShowDiffInfoRequest : BaseRequest
-    {
-        public string ckid { get; set; }
-
-        public string userid { get; set; }
-
-        public string billId { get; set; }
-
-        public CKPDShowDiffInfoRequest() { }
-    }
-
-    public class CKPDShowDiffInfoResponse : BaseResponse
-    {
-        public string billid { get; set; }
-
-        public int status { get; set; }
-
-        public int DocQty { get; set; }
-
-        public int Qty { get; set; }
-
-        public int QtyAdj { get; set; }
-
-        public List<CKPDDiffInfo> difflist { get; set; }
-
-        public CKPDShowDiffInfoResponse() { }
-    }
-
-    public class CKPDDiffInfo
-    {
-        public string billid { get; set; }
-
-        public string loc { get; set; }
-
-        public string sku { get; set; }
-
-        public string batchcode { get; set; }
-
-        public string serialnum { get; set; }
-
-        public int qty { get; set; }
-
-        public string staffname { get; set; }
-
-        public string wHlocationName { get; set; }
-
-        public CKPDDiffInfo() { }
-    }
-
-    public class CKPDUnPickRequest : BaseRequest
-    {
-        public string userid { get; set; }
-
-        public string billId { get; set; }
-
-        public CKPDUnPickRequest() { }
-    }
-
-    public class CKPDUnPickResponse : BaseResponse
-    {
-        public CKPDUnPickResponse() { }
-    }
-
-    public class CKPDGetPandDiffRequest : BaseRequest
-    {
-        public string userid { get; set; }
-        public string billId { get; set; }
-        public CKPDGetPandDiffRequest() { }
-    }
-    public class CKPDGetPandDiffResponse : BaseResponse
-    {
-        public List<CKPDPandDiffInfo> pandDiffList { get; set; }
-        public CKPDGetPandDiffResponse() { }
-    }
-    public class CKPDPandDiffInfo
-    {
-        public Int32 CasecodeFlag { get; set; }
-        public string Sku { get; set; }
-        public string Loc { get; set; }
-        public Int32 DocQty { get; set; }
-        public Int32 Qty { get; set; }
-        public Int32 QtyAdj { get; set; }
-        public string BatchCode { get; set; }
-    }
-
-    public class CKPDIsExistStockRequest : BaseRequest
-    {
-         public string ckid { get; set; }
-
-        public string ckkw { get; set; }
-
-        public string hzid { get; set; }
-
-        public string sku { get; set; }
-
-        public CKPDIsExistStockRequest() { }
-    }
-
-    public class CKPDIsExistStockResponse : BaseResponse
-    {
-        public Int32 curstockqty { get; set; }
-        public CKPDIsExistStockResponse() { }
-    }
-
-    public class CKPDDeletePanDDtBySerialNameRequest : BaseRequest
-    {
-        public string billId { get; set; }
-        public string serialName { get; set; }
-        public CKPDDeletePanDDtBySerialNameRequest() { }
-    }
-
-    public class CKPDDeletePanDDtBySerialNameResponse : BaseResponse
-    {
-        public CKPDDeletePanDDtBySerialNameResponse() { }
-    }
-
-    public class CKPDGetCpDetListRequest : BaseRequest
-    {
-        public bool isFirst { get; set; }
-        public string ckkw { get; set; }
-        public string sku { get; set; }
-        public string serialNum { get; set; }
-        public string billId { get; set; }
-        public CKPDGetCpDetListRequest() { }    
-    }
-
-    public class CKPDGetCpDetListResponse : BaseResponse
-    {
-        public string sugCkkw{ get; set; }
-        public string sugSku { get; set; }
-        public string lastSugCkkw { get; set; }
-        public string lastSugSku { get; set; }
-        public List<SuggestLocSku> list { get; set; }
-        public CKPDGetCpDetListResponse() { }
-    }
-
-    public class SuggestLocSku
-    {
-        public string suggestLoc { get; set; }
-        public string suggestSku { get; set; }
-    }
-
-    public class CKPDPickBillIdRequest : BaseRequest
-    {
-        public string billId { get; set; }
-        public string userId { get; set; }
-        public CKPDPickBillIdRequest() { }
-    }
-
-    public class CKPDPickBillIdResponse : BaseResponse
-    {
-        public CKPDPickBillIdResponse()
-        { 
+        public CKPDChkCKKWSKUKCResponse Execute(CKPDChkCKKWKWSKUKCRequest request)
+        {
+            CKPDChkCKKWSKUKCResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.ChkSkuKwCKKW, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDChkCKKWSKUKCResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDChkCKKWSKUKCResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDChkCKKWSKUKCResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+
+        #region  GetSkuKwCKKW
+        public CKPDGetCKKWSKUKCResponse Execute(CKPDGetCKKWKWSKUKCRequest request)
+        {
+            CKPDGetCKKWSKUKCResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.GetSkuKwCKKW, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDGetCKKWSKUKCResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDGetCKKWSKUKCResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDGetCKKWSKUKCResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+
+        #region 08DelExistsCkkw
+        /// <summary>
+        /// 取消重复库位分配
+        /// </summary>
+        /// <param name="request"></param>
+        public CKPDDelExistsCkkwResponse Execute(CKPDDelExistsCkkwRequest request)
+        {
+            CKPDDelExistsCkkwResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.DelExistsCkkw, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDDelExistsCkkwResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDDelExistsCkkwResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDDelExistsCkkwResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
         
+        #region 09ShowDiffInfo
+        /// <summary>
+        /// 查看库存盘点差异
+        /// </summary>
+        /// <param name="request"></param>
+        public CKPDShowDiffInfoResponse Execute(CKPDShowDiffInfoRequest request)
+        {
+            CKPDShowDiffInfoResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.ShowDiffInfo, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDShowDiffInfoResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDShowDiffInfoResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDShowDiffInfoResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
         }
-    }
+        #endregion
 
-    public class CKPDChargeBillRequest : BaseRequest
-    {
-        public string userid { get; set; }
-
-        public string billId { get; set; }
-
-        public CKPDChargeBillRequest() { }
-    }
-
-    public class CKPDChargeBillResponse : BaseResponse
-    {
-        public CKPDChargeBillResponse() { }
-    }
-
-    public class CKPDCheckBillRequest : BaseRequest
-    {
-        public string billId { get; set; }
-
-        public CKPDCheckBillRequest() { }
-    }
-
-    public class CKPDCheckBillResponse : BaseResponse
-    {
-        public CKPDCheckBillResponse() { }
+        #region 10 单据拣货弃拣操作
+        /// <summary>
+        /// 单据拣货弃拣操作
+        /// </summary>
+        /// <param name="request"></param>
+        public CKPDUnPickResponse Execute(CKPDUnPickRequest request)
+        {
+            CKPDUnPickResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.UnPick, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDUnPickResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDUnPickResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDUnPickResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+        #region 11 GetPandDiff
+        public CKPDGetPandDiffResponse Execute(CKPDGetPandDiffRequest request)
+        {
+            CKPDGetPandDiffResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.GetPandDiff, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDGetPandDiffResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDGetPandDiffResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDGetPandDiffResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+        #region 12 IsExistStock
+        public CKPDIsExistStockResponse Execute(CKPDIsExistStockRequest request)
+        {
+            CKPDIsExistStockResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.IsExistStock, request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDIsExistStockResponse>(operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDIsExistStockResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDIsExistStockResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+        #region 13 DeletePanDDtBySerialName
+        public CKPDDeletePanDDtBySerialNameResponse Execute(CKPDDeletePanDDtBySerialNameRequest request)
+        {
+            CKPDDeletePanDDtBySerialNameResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.DeletePanDDtBySerialName, 
+                request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDDeletePanDDtBySerialNameResponse>(
+                        operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDDeletePanDDtBySerialNameResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDDeletePanDDtBySerialNameResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+        #region 14 GetCpDetList
+        public CKPDGetCpDetListResponse Execute(CKPDGetCpDetListRequest request)
+        {
+            CKPDGetCpDetListResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.GetCpDetList,
+                request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDGetCpDetListResponse>(
+                        operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDGetCpDetListResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDGetCpDetListResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+        #region 15 PickBillId
+        public CKPDPickBillIdResponse Execute(CKPDPickBillIdRequest request)
+        {
+            CKPDPickBillIdResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.PickBillId,
+                request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDPickBillIdResponse>(
+                        operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDPickBillIdResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDPickBillIdResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+        #region 16 ChargeBillId
+        public CKPDChargeBillResponse Execute(CKPDChargeBillRequest request)
+        {
+            CKPDChargeBillResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.ChargeBillId,
+                request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDChargeBillResponse>(
+                        operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDChargeBillResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDChargeBillResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
+        #region 17 CheckBillId
+        public CKPDCheckBillResponse Execute(CKPDCheckBillRequest request)
+        {
+            CKPDCheckBillResponse response = null;
+            HttpOperateResult operateResult = WebClientPost(CKPDMethodEnum.CheckBillId,
+                request.InnerBody);
+            if (operateResult.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<CKPDCheckBillResponse>(
+                        operateResult.Content);
+                    response.InnerBody = operateResult.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new CKPDCheckBillResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = operateResult.Content;
+                }
+            }
+            else
+            {
+                response = new CKPDCheckBillResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + operateResult.Content;
+                response.InnerBody = operateResult.Content;
+            }
+            return response;
+        }
+        #endregion
     }
 }

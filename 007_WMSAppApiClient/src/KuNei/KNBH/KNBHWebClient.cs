@@ -1,245 +1,308 @@
-using System.Collections.Generic;
-using ComService;
-using System.Xml.Serialization;
-using Newtonsoft.Json;
-using WMS.AppData.Services.BizApiSrv;
+using System;
 using WMS.APP.Core;
-using WMS.APP.Toos;
-using WMS.AppData.Repository;
-using WMS.AppData.Entitys;
+using WMS.App.ApiClient.KuNei.KNBH;
+using Newtonsoft.Json;
 
 namespace WMS.App.ApiClient.KuNei.KNBH
 {
-    [XmlRoot("request")]
-    public class KNBHBillListRequest : BaseRequest
+    /// <summary>
+    /// 表示一个“库内补货”对象，用于后台WebClient的调用
+    /// </summary>
+    public class KNBHWebClient : BaseWebClient<KNBHWebClient>
     {
-        public string CKID { get; set; }
-        public string HZID { get; set; }
-        public string userId { get; set; }
-        public string billType { get; set; }
-        public bool isLockStock { get; set; }
-    }
+        /// <summary>
+        /// 获取待补货单据列表
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public KNBHBillListResponse Execute(KNBHBillListRequest request)
+        {
+            KNBHBillListResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.GetBillIdList, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<KNBHBillListResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new KNBHBillListResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new KNBHBillListResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
 
-    [XmlRoot("response")]
-    public class KNBHBillListResponse : BaseResponse
-    {
+        /// <summary>
+        /// 查询区号列表
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public KNBHDoSearchQHListResponse Execute(KNBHDoSearchQHListRequest request)
+        {
+            KNBHDoSearchQHListResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.DoSearchQHList, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<KNBHDoSearchQHListResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new KNBHDoSearchQHListResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new KNBHDoSearchQHListResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;          
+        }
 
-        public string billCountTotal { get; set; }
-        public string skuCountTotal { get; set; }
-        public List<KNBHBillListInfo> sugBillList { get; set; }
-    }
-    public class KNBHBillListInfo
-    {
-        public string billId { get; set; }
-        public string origBillId { get; set; }
-        public string billDate { get; set; }
-        public string createDate { get; set; }
-        public string createEmp { get; set; }
-        public string CKID { get; set; }
-        public string CKName { get; set; }
-        public string HZID { get; set; }
-        public string HZName { get; set; }
-        public string Memo { get; set; }
-        public int sugTotalNum { get; set; }
-        public string status { get; set; }
-        public string statusName { get; set; }
-        public string createEmpName { get; set; }
-        public string pickEmp { get; set; }
-        public string pickEmpName { get; set; }
-    }
+        /// <summary>
+        /// 生成补货指令
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public KNBHAddBHBillResponse Execute(KNBHAddBHBillRequest request)
+        {
+            KNBHAddBHBillResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.DoAddBHBill, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<KNBHAddBHBillResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new KNBHAddBHBillResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new KNBHAddBHBillResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;                
+        }
 
-    [XmlRoot("request")]
-    public class KNBHDoSearchQHListRequest : BaseRequest
-    {
-        public string ckId { get; set; }
-        public string hzId { get; set; }
-        public string userId { get; set; }
-        public List<string> origWHArea { get; set; }
-        public List<string> destWHArea { get; set; }
-        public string sku { get; set; }
-        public string whLoc { get; set; }
-        public int qty { get; set; }
-        public bool isBatch { get; set; }
-        public bool wASysresult { get; set; }
-        public bool isShowAll { get; set; }
-    }
+        public KNBHDoBHOperationResponse Execute(KNBHDoBHOperationRequest request)
+        {
+            KNBHDoBHOperationResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.DoBHOperation, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<KNBHDoBHOperationResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new KNBHDoBHOperationResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new KNBHDoBHOperationResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;  
+        }
 
+        public KNBHGetSugInfoResponse Execute(KNBHGetSugInfoRequest request)
+        {
+            KNBHGetSugInfoResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.GetSugInfo, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<KNBHGetSugInfoResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new KNBHGetSugInfoResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new KNBHGetSugInfoResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;              
+        }
 
-    [XmlRoot("response")]
-    public class KNBHDoSearchQHListResponse : BaseResponse
-    {
-        public List<KNBHDoSearchQHInfo> qhList { get; set; }
-    }
-    public class KNBHDoSearchQHInfo
-    {
-        public string destWhLoc { get; set; }
-        public string sku { get; set; }
-        public string batchCode { get; set; }
-        public string qty { get; set; }
-        public string qtyValid { get; set; }
-        public string stockMin { get; set; }
-        public string stockMax { get; set; }
-        public string qtyReplenishIn { get; set; }
-        public string qtyBuHuo { get; set; }
-        public string IsSkuBatch { get; set; }
-    }
+        public BHSkuScanResponse Execute(BHSkuScanRequest request)
+        {
+            BHSkuScanResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.BHSkuScan, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHSkuScanResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new BHSkuScanResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHSkuScanResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response; 
+        }
 
+        public BHFinishBillIdResponse Execute(BHFinishBillIdRequest request)
+        {
+            BHFinishBillIdResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.FinishBillId, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHFinishBillIdResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new BHFinishBillIdResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHFinishBillIdResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response; 
+        }
 
+        public BHDoNextLocResponse Execute(BHDoNextLocRequest request)
+        {
+            BHDoNextLocResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.DoNextLoc, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHDoNextLocResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new BHDoNextLocResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHDoNextLocResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;            
+        }
 
-    [XmlRoot("request")]
-    public class KNBHAddBHBillRequest : BaseRequest
-    {
-        public string ckId { get; set; }
-        public string hzId { get; set; }
-        public string userId { get; set; }
-        public List<string> origWHArea { get; set; }
-        public bool isBatch { get; set; }
-        public List<KNBHDoSearchQHInfo> qhList { get; set; }
-        public string Ex1 { get; set; }
-        public string strategyID { get; set; }
-    }
+        public BHDoSearchOnLocResponse Execute(BHDoSearchOnLocRequest request)
+        {
+            BHDoSearchOnLocResponse response = null;
+            HttpOperateResult result = base.WebClientPost(KNBHMethodEnum.DoSearchOnLoc, request.InnerBody);
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<BHDoSearchOnLocResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception ex)
+                {
+                    response = new BHDoSearchOnLocResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new BHDoSearchOnLocResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response; 
+        }
 
-    [XmlRoot("response")]
-    public class KNBHAddBHBillResponse : BaseResponse
-    {
-        public string billId { get; set; }
-    }
-
-    [XmlRoot("request")]
-    public class KNBHDoBHOperationRequest : BaseRequest
-    {
-        public string ckId { get; set; }
-        public string hzId { get; set; }
-        public string userId { get; set; }
-        public string billId { get; set; }
-        public bool isLockStock { get; set; }
-    }
-
-    [XmlRoot("response")]
-    public class KNBHDoBHOperationResponse : BaseResponse
-    {
-        public string ckId { get; set; }
-        public string hzId { get; set; }
-        public int status { get; set; }
-        public string xjjyBillId { get; set; }
-        public string xjBillId { get; set; }
-        public string sjjyBillId { get; set; }
-        public string sjBillId { get; set; }
-        public int xjStatus { get; set; }
-        public int sjStatus { get; set; }
-        public string jhkw { get; set; }
-    }
-
-    [XmlRoot("request")]
-    public class KNBHGetSugInfoRequest : BaseRequest
-    {
-        public string bhBillId { get; set; }
-        public string xjBillId { get; set; }
-        public string sjBillId { get; set; }
-        public string opType { get; set; }
-    }
-
-    [XmlRoot("response")]
-    public class KNBHGetSugInfoResponse : BaseResponse
-    {
-
-        public string QtyTotal { get; set; }
-        public string scanQty { get; set; }
-        public string scanSku { get; set; }
-        public string sugLoc { get; set; }
-        public string sugSku { get; set; }
-        public string sugQty { get; set; }
-        public bool isGuaQi { get; set; }
-
-    }
-    
-    [XmlRoot("request")]
-    public class BHSkuScanRequest : BaseRequest
-    {
-        public string bhBillId { get; set; }
-        public string locBillId { get; set; }
-        public string xjBillId { get; set; }
-        public string sjBillId { get; set; }
-        public string location { get; set; }
-        public string sku { get; set; }
-        public string batchCode { get; set; }
-        public int qtyTotal { get; set; }
-        public int qty { get; set; }
-        public bool scanType { get; set; }
-        public string userId { get; set; }
-        public string pdaId { get; set; }
-        public string billType { get; set; }
-
-    }
-
-    [XmlRoot("response")]
-    public class BHSkuScanResponse : BaseResponse
-    {
-        public string sku { get; set; }
-        public string batchCode { get; set; }
-        public string qtyTotal { get; set; }
-        public string qtyLoc { get; set; }
-    }
-
-    [XmlRoot("request")]
-    public class BHFinishBillIdRequest : BaseRequest
-    {
-        public string bhBillId { get; set; }
-        public string locBillId { get; set; }
-        public string ckId { get; set; }
-        public string hzId { get; set; }
-        public string userId { get; set; }
-        public string pdaId { get; set; }
-        public string billType { get; set; }
-
-    }
-
-    [XmlRoot("response")]
-    public class BHFinishBillIdResponse : BaseResponse
-    {
-    }
-
-    [XmlRoot("request")]
-    public class BHDoNextLocRequest : BaseRequest
-    {
-        public string bhBillId { get; set; }
-        public string xjBillId { get; set; }
-        public string sugSku { get; set; }
-        public string sugLoc { get; set; }
-
-    }
-
-    [XmlRoot("response")]
-    public class BHDoNextLocResponse : BaseResponse
-    {
-
-        public string QtyTotal { get; set; }
-        public string scanQty { get; set; }
-        public string scanSku { get; set; }
-        public string sugLoc { get; set; }
-        public string sugSku { get; set; }
-        public string sugQty { get; set; }
-        public bool isGuaQi { get; set; }
-    }
-
-    [XmlRoot("request")]
-    public class BHDoSearchOnLocRequest : BaseRequest
-    {
-        public string bhBillId { get; set; }
-        public string xjBillId { get; set; }
-        public string sjBillId { get; set; }
-        public string querySku { get; set; }
-
-    }
-
-    [XmlRoot("response")]
-    public class BHDoSearchOnLocResponse : BaseResponse
-    {
-        public string sugLoc { get; set; }
-        public string sugSku { get; set; }
-        public string sugQty { get; set; }
-        public int xjQty { get; set; }
-        public int sjQtyTotal { get; set; }
-        public int skuSJQty { get; set; }
-    }
+      }
 }

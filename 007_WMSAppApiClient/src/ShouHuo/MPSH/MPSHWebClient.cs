@@ -1,240 +1,342 @@
-using System.Collections.Generic;
-using System.Xml.Serialization;
+using System;
 using WMS.APP.Core;
+using Newtonsoft.Json;
+using VeldeRex.Commons.Util;
 
 namespace WMS.App.ApiClient.ShouHuo.MPSH
 {
-    [XmlRootAttribute("request")]
-    public class MPSHGetNotPurBillIdListRequest : BaseRequest
+    public class MPSHWebClient : BaseWebClient<MPSHWebClient>
     {
-        public string ckid { get; set; }
-        public string hzid { get; set; }
-        public string userid { get; set; }
-        public string customerId { get; set; }
-    }
+        public MPSHGetNotPurBillIdListResponse Execute(MPSHGetNotPurBillIdListRequest request)
+        {
+            MPSHGetNotPurBillIdListResponse response = null;
 
-    [XmlRootAttribute("response")]
-    public class MPSHGetNotPurBillIdListResponse : BaseResponse
-    {
-        public string billcounttotal { get; set; }
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.GetNotPurBillIdList, request.InnerBody);
 
-        public string skucounttotal { get; set; }
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHGetNotPurBillIdListResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHGetNotPurBillIdListResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHGetNotPurBillIdListResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
 
-        public List<MPSHNotPurBillIdListInfo> notbilllist { get; set; }
-    }
+        public MPSHDoSelectBillIdResponse Execute(MPSHDoSelectBillIdRequest request)
+        {
+            MPSHDoSelectBillIdResponse response = null;
 
-    public class MPSHNotPurBillIdListInfo
-    {
-        public string billid { get; set; }
-        public string syncbillid { get; set; }
-        public string billdate { get; set; }
-        public string createdate { get; set; }
-        public string createemp { get; set; }
-        public string ckid { get; set; }
-        public string ckname { get; set; }
-        public string hzid { get; set; }
-        public string hzname { get; set; }
-        public string memo { get; set; }
-        public string planskutotalnum { get; set; }
-        public string plancasetotalnum { get; set; }
-        public string InBlackList { get; set; }
-        public string InBlackReason { get; set; }
-        public string origCKID { get; set; }
-    }
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.DoSelectBillId, request.InnerBody);
 
-    public class MPSHDoSelectBillIdRequest : BaseRequest
-    {
-        public string ckid { get; set; }//收货仓库代码
-        public string hzid { get; set; }//货主ID
-        public string billid { get; set; }
-        public string userid { get; set; }
-    }
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHDoSelectBillIdResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHDoSelectBillIdResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHDoSelectBillIdResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
 
-    public class MPSHDoSelectBillIdResponse : BaseResponse
-    {
-        public List<string> stocklist { get; set; }
-        public string stockbillid { get; set; }
-        public string WHlocationCode { get; set; }
-    }
-    public class MPSHDoCreateNewStockBillIdRequest : BaseRequest
-    {
-        public string ckid { get; set; }//收货仓库代码
-        public string hzid { get; set; }//货主ID
-        public string billid { get; set; }
-        public string userid { get; set; }
-    }
+        public MPSHDoCreateNewStockBillIdResponse Execute(MPSHDoCreateNewStockBillIdRequest request)
+        {
+            MPSHDoCreateNewStockBillIdResponse response = null;
 
-    public class MPSHDoCreateNewStockBillIdResponse : BaseResponse
-    {
-        public string stockbillid { get; set; }
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.DoCreateNewStockBillId, request.InnerBody);
+
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHDoCreateNewStockBillIdResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHDoCreateNewStockBillIdResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHDoCreateNewStockBillIdResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
+
+        public MPSHGetPalletCodeResponse Execute(MPSHGetPalletCodeRequest request)
+        {
+            MPSHGetPalletCodeResponse response = null;
+
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.GetPalletCode, request.InnerBody);
+
+            if (result.IsSuccess)
+            {
+                try
+                {               
+                    response = JsonConvert.DeserializeObject<MPSHGetPalletCodeResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHGetPalletCodeResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHGetPalletCodeResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
         
-    }
+        public MPSHDoScanBySkuBoxResponse Execute(MPSHDoScanBySkuBoxRequest request)
+        {
+            MPSHDoScanBySkuBoxResponse response = null;
+
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.DoScanBySkuBox, request.InnerBody);
+
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHDoScanBySkuBoxResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHDoScanBySkuBoxResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHDoScanBySkuBoxResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
+
+        public MPSHFinishBillIdResponse Execute(MPSHFinishBillIdRequest request)
+        {
+            MPSHFinishBillIdResponse response = null;
+
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.FinishBillId, request.InnerBody);
+
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHFinishBillIdResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHFinishBillIdResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHFinishBillIdResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
+
+        public MPSHShowDiffListResponse Execute(MPSHShowDiffListRequest request)
+        {
+            MPSHShowDiffListResponse response = null;
+
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.ShowDiffList, request.InnerBody);
+
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHShowDiffListResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHShowDiffListResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHShowDiffListResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
+
+        public MPSHCheckTPSkuStatusResponse Execute(MPSHCheckTPSkuStatusRequest request)
+        {
+            MPSHCheckTPSkuStatusResponse response = null;
+
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.CheckTPSkuStatus, request.InnerBody);
+
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHCheckTPSkuStatusResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHCheckTPSkuStatusResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHCheckTPSkuStatusResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
+
+        public MPSHHandScanBySkuBoxResponse Execute(MPSHHandScanBySkuBoxRequest request)
+        {
+            MPSHHandScanBySkuBoxResponse response = null;
+
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.HandScanBySkuBox, request.InnerBody);
+
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHHandScanBySkuBoxResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHHandScanBySkuBoxResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHHandScanBySkuBoxResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
 
 
-    [XmlRootAttribute("request")]
-    public class MPSHDoScanBySkuBoxRequest : BaseRequest
-    {
-        public string stockbillid { get; set; } //收货单号
-        public string billid { get; set; }
-        public string tpId { get; set; }
-        public string gzId { get; set; }
-        public string ckid { get; set; }
-        public string userid { get; set; }
-        public string shkw { get; set; }
-        public string sku { get; set; }
-        public string batchcode { get; set; }
-        public int qty { get; set; }
-        public bool isBatch { get; set; }
-        public bool isScanBox { get; set; }
-        public bool isOrigCKID { get; set; }
-        public string origCKID { get; set; }
+        public MPSHDeleteCaseCodeResponse Execute(MPSHDeleteCaseCodeRequest request)
+        {
+            MPSHDeleteCaseCodeResponse response = null;
 
-    }
+            HttpOperateResult result = WebClientPost(MPSHMethodEnum.DeleteCaseCode, request.InnerBody);
 
-    [XmlRootAttribute("response")]
-    public class MPSHDoScanBySkuBoxResponse : BaseResponse
-    {
-        public string qtyplan { get; set; }
-        public string qtyin { get; set; }
-        public string qtyplantotal { get; set; }
-        public string qtyintotal { get; set; }
-        public string lastsku { get; set; }
-    }
+            if (result.IsSuccess)
+            {
+                try
+                {
+                    response = JsonConvert.DeserializeObject<MPSHDeleteCaseCodeResponse>(result.Content);
+                    response.InnerBody = result.Content;
+                }
+                catch (Exception)
+                {
+                    response = new MPSHDeleteCaseCodeResponse();
+                    response.flag = RESPONSE_FLAG_FAILURE;
+                    response.code = "-1";
+                    response.message = "返回结果反序列化失败";
+                    response.InnerBody = result.Content;
+                }
+            }
+            else
+            {
+                response = new MPSHDeleteCaseCodeResponse();
+                response.flag = RESPONSE_FLAG_FAILURE;
+                response.code = "-1";
+                response.message = "远程请求错误。" + result.Content;
+                response.InnerBody = result.Content;
+            }
+            return response;
+        }
 
-
-
-    [XmlRootAttribute("request")]
-    public class MPSHFinishBillIdRequest : BaseRequest
-    {
-        public string stockbillid { get; set; }
-        public string billid { get; set; }
-        public string userid { get; set; }
-    }
-
-    [XmlRootAttribute("response")]
-    public class MPSHFinishBillIdResponse : BaseResponse
-    {
-
-    }
-
-
-
-    [XmlRootAttribute("request")]
-    public class MPSHShowDiffListRequest : BaseRequest
-    {
-        public string billid { get; set; }
-        public string userid { get; set; }
-    }
-
-    [XmlRootAttribute("response")]
-    public class MPSHShowDiffListResponse : BaseResponse
-    {
-        public string qtyplantotal { get; set; }
-        public string qtyintotal { get; set; }
-        public string qtydifftotal { get; set; }
-        public List<MPSHShowDiffInfo> difflist { get; set; }
-    }
-
-    public class MPSHShowDiffInfo
-    {
-        public string sku { get; set; }
-        public string qtyplan { get; set; }
-        public string qtyin { get; set; }
-        public string qtydiff { get; set; }
-        public string batchcode { get; set; }
-    }
-    [XmlRootAttribute("request")]
-    public class MPSHCheckTPSkuStatusRequest : BaseRequest
-    {
-        public string stockBillId { get; set; }
-        public string tpId { get; set; }
-        public string ckId { get; set; }
-        public string userId { get; set; }
-        public bool isOrigCKID { get; set; }
-        public string origCKID { get; set; }
-        public string shkw { get; set; }
-    }
-
-    [XmlRootAttribute("response")]
-    public class MPSHCheckTPSkuStatusResponse : BaseResponse
-    {
-        public string traceId { get; set; }
-        public bool isExistTrace { get; set; }
-    }
-
-    [XmlRootAttribute("request")]
-    public class MPSHGetPalletCodeRequest : BaseRequest
-    {
-        public string stockbillid { get; set; }
-        public string ckId { get; set; }
-        public string userId { get; set; }
-        public bool isOrigCKID { get; set; }
-        public string origCKID { get; set; }
-        public string shkw { get; set; }
-        public bool isNext { get; set; }
-    }
-
-    [XmlRootAttribute("response")]
-    public class MPSHGetPalletCodeResponse : BaseResponse
-    {
-        public string traceId { get; set; }
-        public bool isExistTrace { get; set; }
-        public int qtyCaseNum { get; set; }
-        public List<TPInfo> list { get; set; }
-    }
-
-    [XmlRootAttribute("request")]
-    public class MPSHHandScanBySkuBoxRequest : BaseRequest
-    {
-        public string stockbillid { get; set; } //收货单号
-        public string billid { get; set; }
-        public string tpId { get; set; }
-        public string gzId { get; set; }
-        public string ckid { get; set; }
-        public string userid { get; set; }
-        public string shkw { get; set; }
-        public string sku { get; set; }
-        public string stylecode { get; set; }
-        public string colorcode { get; set; }
-        public string sizecode { get; set; }
-        public string batchcode { get; set; }
-        public int qty { get; set; }
-        public bool isBatch { get; set; }
-        public string casecode { get; set; }
-        public bool isOrigCKID { get; set; }
-        public string origCKID { get; set; }
-    }
-    [XmlRootAttribute("response")]
-    public class MPSHHandScanBySkuBoxResponse : BaseResponse
-    {
-        public string qtyplan { get; set; }
-        public string qtyin { get; set; }
-        public string qtyplantotal { get; set; }
-        public string qtyintotal { get; set; }
-        public string lastsku { get; set; }
-        public int qtyCaseNum { get; set; }
-        public List<TPInfo> list { get; set; }
-    }
-
-    public class TPInfo
-    {
-        public string casecode { get; set; }
-        public string sku { get; set; }
-        public int count { get; set; }
-    }
-
-    [XmlRootAttribute("request")]
-    public class MPSHDeleteCaseCodeRequest : BaseRequest
-    {
-        public string billid { get; set; }
-        public string stockbillid { get; set; }
-        public string tracId { get; set; }
-        public string casecode { get; set; }
-    }
-    [XmlRootAttribute("response")]
-    public class MPSHDeleteCaseCodeResponse : BaseResponse
-    {
-        public int qtyCaseNum { get; set; }
-        public List<TPInfo> list { get; set; }
     }
 }
