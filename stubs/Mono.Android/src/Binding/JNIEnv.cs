@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Android's Mono.Android: Android.Runtime's JNI layer (JNIEnv, JValue, JNINativeWrapper, RegisterAttribute)
-// that the generated binding code of 001_ZpSDK and 005_Com calls. It runs over JniRuntime's handle table: every call of a Java
+// that the generated binding code of ZpSDK and Com calls. It runs over JniRuntime's handle table: every call of a Java
 // method or constructor is written to the device log as
 //     jni: <class>.<method><signature> <arg>, <arg>, ...
 // (ints as numbers, strings quoted, enum constants by name, byte arrays in hex) and answers with what a printer device

@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Android's Mono.Android: the peer side of Java.Lang.Object (handles, GetObject, thresholds) and the
-// Java/Android types that only the binding code of 001_ZpSDK and 005_Com names (as bases, parameters or return types).
+// Java/Android types that only the binding code of ZpSDK and Com names (as bases, parameters or return types).
 using System;
 using System.Collections.Generic;
 using Android.Runtime;

@@ -1,4 +1,4 @@
-// Stand-in for the printer devices behind the Java SDKs that 001_ZpSDK and 005_Com bind: what a device answers to a JNI call.
+// Stand-in for the printer devices behind the Java SDKs that ZpSDK and Com bind: what a device answers to a JNI call.
 // A call no device answers gets the return type's default (JNIEnv). The printers here answer only whether they can be
 // reached: a Bluetooth printer is there when it is paired with the device (BluetoothAdapter.BondedDevices, from the host).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the Java VM behind Xamarin.Android's JNI layer: the handle table the binding code (001_ZpSDK, 005_Com) runs over.
+// Stand-in for the Java VM behind Xamarin.Android's JNI layer: the handle table the binding code (ZpSDK, Com) runs over.
 // A handle names a Java class, a method/field id, or an object (a peer, a string, an array, an enum constant).
 // There is no Java code behind it: a call into a Java method is written to the device log and answered
 // with the return type's default, or an empty peer of the declared return type (see JNIEnv).
