@@ -94,16 +94,19 @@ namespace WMS.APP.And
 
             if (string.Equals(response.flag, webClient.RESPONSE_FLAG_SUCCESS))
             {
-                tv_QtyPlanTotal.Text = response.qtyPlanTotal;
-                tv_QtyPickTotal.Text = response.qtyPickTotal;
-                tv_QtyDiffTotal.Text = response.qtyDiffTotal;
-                adapter = new B2BECFJDetailListViewAdapter(this, response.difflist);
-                layout_chuku_b2becfj_detail_list.Adapter = adapter;
+                RunOnUiThread(new Action(delegate ()
+                {
+                    tv_QtyPlanTotal.Text = response.qtyPlanTotal;
+                    tv_QtyPickTotal.Text = response.qtyPickTotal;
+                    tv_QtyDiffTotal.Text = response.qtyDiffTotal;
+                    adapter = new B2BECFJDetailListViewAdapter(this, response.difflist);
+                    layout_chuku_b2becfj_detail_list.Adapter = adapter;
+                }));
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取分拣差异失败.");
+                RunOnUiThread(new Action(delegate () { MessageBox.ShowDialogMessage(this, "获取分拣差异失败."); }));
                 refreshSuccess = false;
             }
         }
@@ -111,10 +114,7 @@ namespace WMS.APP.And
         {
             new Thread(new Action(delegate ()
             {
-                RunOnUiThread(new Action(delegate ()
-                {
-                    GetData();
-                }));
+                GetData();
                 handler.SendEmptyMessage(1);
             })).Start();
         }

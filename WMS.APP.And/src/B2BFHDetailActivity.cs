@@ -4,6 +4,7 @@ namespace WMS.APP.And
     using Android.OS;
     using Android.Widget;
     using System;
+    using System.Collections.Generic;
     using System.Diagnostics;
     using System.Threading;
     using Android.Views.InputMethods;
@@ -139,7 +140,7 @@ namespace WMS.APP.And
                 refreshSuccess = true;
                 RunOnUiThread(() =>
                 {
-                    adapter = new B2BFHDetailListViewAdapter(this, result.scanList);
+                    adapter = new B2BFHDetailListViewAdapter(this, result.scanList ?? new List<B2BFHDataEntity.B2BFHBatchScanListInfo>());
                     lv_chuku_b2bfh_detail.Adapter = adapter;
                 });
             }

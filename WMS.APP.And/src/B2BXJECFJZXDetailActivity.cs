@@ -115,17 +115,20 @@ namespace WMS.APP.And
             B2BXJECFJZXShowDiffListResponse wresp = wc.Execute(wr);
             if (string.Equals(wresp.flag, wc.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                tv_QtyPlanTotal.Text = wresp.qtyPlanTotal;
-                tv_QtyPickTotal.Text = wresp.qtyPickTotal;
-                tv_QtyDiffTotal.Text = wresp.qtyDiffTotal;
+                RunOnUiThread(() =>
+                {
+                    tv_QtyPlanTotal.Text = wresp.qtyPlanTotal;
+                    tv_QtyPickTotal.Text = wresp.qtyPickTotal;
+                    tv_QtyDiffTotal.Text = wresp.qtyDiffTotal;
 
-                adapter = new B2BXJECFJZXDetailListViewAdapter(this, wresp.difflist);
-                layout_chuku_b2bxjecfjzx_detail_list.Adapter = adapter;
+                    adapter = new B2BXJECFJZXDetailListViewAdapter(this, wresp.difflist);
+                    layout_chuku_b2bxjecfjzx_detail_list.Adapter = adapter;
+                });
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "不存在分拣明细.");
+                RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "不存在分拣明细."));
                 refreshSuccess = false;
             }
         }
@@ -141,10 +144,7 @@ namespace WMS.APP.And
             new Java.Lang.Thread(new Action(() =>
             {
                 //要执行刷新的方法
-                RunOnUiThread(new Action(() =>
-                {
-                    GetData();
-                }));
+                GetData();
 
                 //结束刷新
                 handler.SendEmptyMessage(1);

@@ -80,16 +80,19 @@ namespace WMS.APP.And
             var response = request.Execute(requestentity);
             if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                adapter = new B2CFJYHDiffListViewAdapter(this, response.diffList);
-                lv_chuku_b2cfjyh_diff.Adapter = adapter;
-                tv_chuku_b2cfjyh_diff_qtyplan.Text = response.diffList.Sum(p => p.QtyPlan).ToString();
-                tv_chuku_b2cfjyh_diff_qtyintotal.Text = response.diffList.Sum(p => p.QtyPick).ToString();
-                tv_chuku_b2cfjyh_diff_qtydifftotal.Text = response.diffList.Sum(p => p.DIFFCOUNT).ToString();
+                RunOnUiThread(() =>
+                {
+                    adapter = new B2CFJYHDiffListViewAdapter(this, response.diffList);
+                    lv_chuku_b2cfjyh_diff.Adapter = adapter;
+                    tv_chuku_b2cfjyh_diff_qtyplan.Text = response.diffList.Sum(p => p.QtyPlan).ToString();
+                    tv_chuku_b2cfjyh_diff_qtyintotal.Text = response.diffList.Sum(p => p.QtyPick).ToString();
+                    tv_chuku_b2cfjyh_diff_qtydifftotal.Text = response.diffList.Sum(p => p.DIFFCOUNT).ToString();
+                });
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取B2C分拣验货差异失败.");
+                RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取B2C分拣验货差异失败."));
                 refreshSuccess = false;
             }
 
@@ -98,11 +101,7 @@ namespace WMS.APP.And
         {
             new Thread(new ThreadStart(delegate
            {
-               RunOnUiThread(() =>
-               {
-                   GetData();
-
-               });
+               GetData();
                handler.SendEmptyMessage(1); //线程1发消息到handler
            })).Start();
         }

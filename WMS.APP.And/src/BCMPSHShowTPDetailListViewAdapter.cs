@@ -87,6 +87,14 @@ namespace WMS.APP.And
                 holder.shouhuo_bcmpsh_showtpdetail_clr = convertView.FindViewById<TextView>(Resource.Id.shouhuo_bcmpsh_showtpdetail_clr);
                 holder.shouhuo_bcmpsh_showtpdetail_size = convertView.FindViewById<TextView>(Resource.Id.shouhuo_bcmpsh_showtpdetail_size);
                 holder.cb_stockbill_item = convertView.FindViewById<CheckBox>(Resource.Id.cb_stockbill_item);
+                holder.cb_stockbill_item.CheckedChange += (sender, e) =>
+                {
+                    int myPosition = (int)holder.shouhuo_bcmpsh_showtpdetail_casecode.Tag;
+                    GetIsSelected()[myPosition].selected = e.IsChecked;
+
+                    //根据TPCode设置其子单选中
+                    SetBrotherCheck(list[myPosition].casecode, e.IsChecked);
+                };
                 convertView.Tag = holder;
             }
             else
@@ -106,14 +114,6 @@ namespace WMS.APP.And
             holder.shouhuo_bcmpsh_showtpdetail_size.Text = string.Format("[{0}]{1}", skuData.Size, skuData.SizeName);
             holder.cb_stockbill_item.Checked = GetIsSelected()[position].selected;
 
-            holder.cb_stockbill_item.CheckedChange += (sender, e) =>
-            {
-                int myPosition = (int)holder.shouhuo_bcmpsh_showtpdetail_casecode.Tag;
-                GetIsSelected()[myPosition].selected = e.IsChecked;
-
-                //根据TPCode设置其子单选中
-                SetBrotherCheck(list[myPosition].casecode, e.IsChecked);
-            };
             holder.cb_stockbill_item.Checked = isSelected[position].selected;
 
             return convertView;

@@ -131,10 +131,7 @@ namespace WMS.APP.And
         {
             new System.Threading.Thread(() =>
             {
-                RunOnUiThread(() =>
-                {
-                    this.GetLastDetail();
-                });
+                this.GetLastDetail();
                 handler.SendEmptyMessage(1);
             }).Start();
         }
@@ -252,17 +249,20 @@ namespace WMS.APP.And
             CKJJGetLastDetailResponse webResult = webClient.Execute(request);
             if (string.Equals(webResult.flag, webClient.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                this.list = webResult.list;
-                this.oldList = new List<CKJJLastDetailInfo>();
-                this.oldList.AddRange(this.list);
-                this.adapter = new CKJJLastDetailViewAdapter(this, this.list);
-                lv_ckjj_item_list.Adapter = adapter;
-                tv_chuku_ckjj_item_qtyTotal.Text = webResult.caseQtyTotal.ToString();
+                RunOnUiThread(() =>
+                {
+                    this.list = webResult.list;
+                    this.oldList = new List<CKJJLastDetailInfo>();
+                    this.oldList.AddRange(this.list);
+                    this.adapter = new CKJJLastDetailViewAdapter(this, this.list);
+                    lv_ckjj_item_list.Adapter = adapter;
+                    tv_chuku_ckjj_item_qtyTotal.Text = webResult.caseQtyTotal.ToString();
+                });
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, webResult.message);
+                RunOnUiThread(() => MessageBox.ShowDialogMessage(this, webResult.message));
                 refreshSuccess = false;
             }
         }

@@ -141,18 +141,21 @@ namespace WMS.APP.And
 
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.CurrentCultureIgnoreCase))
             {
-                diffadapter = new CKZXDiffListViewAdapter(this, response.difflist);
-                layout_chuku_ckzx_diff_list.Adapter = diffadapter;
+                RunOnUiThread(new Action(() =>
+                {
+                    diffadapter = new CKZXDiffListViewAdapter(this, response.difflist);
+                    layout_chuku_ckzx_diff_list.Adapter = diffadapter;
 
-                layout_chuku_ckzx_diff_qtyplantotal.Text = response.planqtytotalcount;
-                layout_chuku_ckzx_diff_qtyintotal.Text = response.finishtotalcount;
-                layout_chuku_ckzx_diff_qtydifftotal.Text = response.difftotalcount;
+                    layout_chuku_ckzx_diff_qtyplantotal.Text = response.planqtytotalcount;
+                    layout_chuku_ckzx_diff_qtyintotal.Text = response.finishtotalcount;
+                    layout_chuku_ckzx_diff_qtydifftotal.Text = response.difftotalcount;
+                }));
 
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取出库差异明细失败.");
+                RunOnUiThread(new Action(() => MessageBox.ShowDialogMessage(this, "获取出库差异明细失败.")));
                 refreshSuccess = false;
 
             }
@@ -165,10 +168,7 @@ namespace WMS.APP.And
         {
             new Java.Lang.Thread(new Action(() =>
             {
-                RunOnUiThread(new Action(() =>
-                {
-                    GetData(type);
-                }));
+                GetData(type);
                 handler.SendEmptyMessage(1);
             })).Start();
         }

@@ -99,18 +99,21 @@ namespace WMS.APP.And
             var response = request.Execute(requestEntity);
             if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                this.zxadapter = new CKZXVIPZXDetailListViewAdapter(this, response.zxlist);
-                layout_chuku_ckzx_zxdetail_list.Adapter = zxadapter;
+                this.RunOnUiThread(() =>
+                {
+                    this.zxadapter = new CKZXVIPZXDetailListViewAdapter(this, response.zxlist);
+                    layout_chuku_ckzx_zxdetail_list.Adapter = zxadapter;
 
-                layout_chuku_ckzxvip_zxdetail_qtyplantotal.Text = response.planqtytotalcount.ToString();
-                layout_chuku_ckzxvip_zxdetail_qtyintotal.Text = response.finishtotalcount.ToString();
-                layout_chuku_ckzxvip_zxdetail_qtydifftotal.Text = response.difftotalcount.ToString();
+                    layout_chuku_ckzxvip_zxdetail_qtyplantotal.Text = response.planqtytotalcount.ToString();
+                    layout_chuku_ckzxvip_zxdetail_qtyintotal.Text = response.finishtotalcount.ToString();
+                    layout_chuku_ckzxvip_zxdetail_qtydifftotal.Text = response.difftotalcount.ToString();
+                });
 
                 this.refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取出库装箱差异失败.");
+                this.RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取出库装箱差异失败."));
                 this.refreshSuccess = false;
             }
         }
@@ -119,10 +122,7 @@ namespace WMS.APP.And
         {
             new Java.Lang.Thread(new Action(() =>
             {
-                this.RunOnUiThread(new Action(() =>
-                {
-                    GetData(this.type);
-                }));
+                GetData(this.type);
                 this.handler.SendEmptyMessage(1);
             })).Start();
         }

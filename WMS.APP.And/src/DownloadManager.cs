@@ -29,6 +29,7 @@ namespace WMS.APP.And
         TextView tv_Upgrate;
         Button btnCancel;
         MyDialog dialog;
+        bool updateFailed;
         private string DBOptions { get; set; }
         private string SysDbVersion { get; set; }
         private string BizDBVersion { get; set; }
@@ -271,6 +272,7 @@ namespace WMS.APP.And
             if (!isOverSysDB && SysBillType > 0)
             {
                 dialog.ShowDialog();
+                updateFailed = false;
                 Activity mainActivity = context as Activity;
                 Task.Factory.StartNew(() =>
                 {
@@ -305,7 +307,7 @@ namespace WMS.APP.And
                     mainActivity.RunOnUiThread(() =>
                     {
                         dialog.CloseDialog();
-                        MessageBox.ShowToastMessage(context, "下载完成", ToastLength.Short);
+                        MessageBox.ShowToastMessage(context, updateFailed ? "下载失败." : "下载完成", ToastLength.Short);
                     });
                 });
             }
@@ -439,9 +441,14 @@ namespace WMS.APP.And
                     }
                     #endregion
                 }
+                else
+                {
+                    updateFailed = true;
+                }
             }
             catch (System.Exception ex)
             {
+                updateFailed = true;
             }
         }
         private void UpdateHZInfo()
@@ -505,9 +512,14 @@ namespace WMS.APP.And
                     }
                     #endregion
                 }
+                else
+                {
+                    updateFailed = true;
+                }
             }
             catch (System.Exception ex)
             {
+                updateFailed = true;
             }
         }
 
@@ -600,9 +612,14 @@ namespace WMS.APP.And
                     }
                     #endregion
                 }
+                else
+                {
+                    updateFailed = true;
+                }
             }
             catch (System.Exception ex)
             {
+                updateFailed = true;
             }
         }
 
@@ -654,15 +671,21 @@ namespace WMS.APP.And
                             var response0 = request.Execute(requestEntity0);
                             if (!string.Equals(response0.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
                             {
+                                updateFailed = true;
                                 break;
                             }
                             SaveSkuInfo(response0);
                         }
                     }
                 }
+                else
+                {
+                    updateFailed = true;
+                }
             }
             catch (System.Exception ex)
             {
+                updateFailed = true;
             }
         }
         private void SaveSkuInfo(HomeSkuListResponse response)
@@ -902,15 +925,21 @@ namespace WMS.APP.And
                             var response0 = request.Execute(requestEntity0);
                             if (!string.Equals(response0.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
                             {
+                                updateFailed = true;
                                 break;
                             }
                             SaveCKKWInfo(response0);
                         }
                     }
                 }
+                else
+                {
+                    updateFailed = true;
+                }
             }
             catch (System.Exception ex)
             {
+                updateFailed = true;
             }
         }
         private void SaveCKKWInfo(HomeCKKWListResponse response)
@@ -1078,15 +1107,21 @@ namespace WMS.APP.And
                             var response0 = request.Execute(requestEntity0);
                             if (!string.Equals(response0.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
                             {
+                                updateFailed = true;
                                 break;
                             }
                             SaveCaseInfo(response0);
                         }
                     }
                 }
+                else
+                {
+                    updateFailed = true;
+                }
             }
             catch (System.Exception ex)
             {
+                updateFailed = true;
             }
         }
         private void SaveCaseInfo(HomeCaseListResponse response)

@@ -78,16 +78,19 @@ namespace WMS.APP.And
             var response = request.Execute(requestEntity);
             if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.CurrentCultureIgnoreCase))
             {
-                adapter = new MPSHDiffListViewAdapter(this, response.difflist);
-                layout_shouhuo_mpsh_diff_list.Adapter = adapter;
-                layout_shouhuo_mpsh_diff_qtyplantotal.Text = response.qtyplantotal;
-                layout_shouhuo_mpsh_diff_qtyintotal.Text = response.qtyintotal;
-                layout_shouhuo_mpsh_diff_qtydifftotal.Text = response.qtydifftotal;
+                RunOnUiThread(() =>
+                {
+                    adapter = new MPSHDiffListViewAdapter(this, response.difflist);
+                    layout_shouhuo_mpsh_diff_list.Adapter = adapter;
+                    layout_shouhuo_mpsh_diff_qtyplantotal.Text = response.qtyplantotal;
+                    layout_shouhuo_mpsh_diff_qtyintotal.Text = response.qtyintotal;
+                    layout_shouhuo_mpsh_diff_qtydifftotal.Text = response.qtydifftotal;
+                });
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取差异信息失败.");
+                RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取差异信息失败."));
                 refreshSuccess = false;
             }
         }
@@ -96,10 +99,7 @@ namespace WMS.APP.And
         {
             new Thread(new ThreadStart(() =>
             {
-                RunOnUiThread(() =>
-                {
-                    GetData();
-                });
+                GetData();
                 handler.SendEmptyMessage(1);
             })).Start();
         }

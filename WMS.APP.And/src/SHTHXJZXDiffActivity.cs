@@ -97,16 +97,19 @@ namespace WMS.APP.And
 
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, System.StringComparison.OrdinalIgnoreCase))
             {
-                this.diffadapter = new SHTHXJZXDiffListViewAdapter(this, response.difflist);
-                this.layout_shouhuo_xjzx_diff_list.Adapter = this.diffadapter;
-                this.layout_shouhuo_xjzx_diff_qtyplantotal.Text = response.planqtytotalcount;
-                this.layout_shouhuo_xjzx_diff_qtyintotal.Text = response.finishtotalcount;
-                this.layout_shouhuo_xjzx_diff_qtydifftotal.Text = response.difftotalcount;
+                RunOnUiThread(() =>
+                {
+                    this.diffadapter = new SHTHXJZXDiffListViewAdapter(this, response.difflist);
+                    this.layout_shouhuo_xjzx_diff_list.Adapter = this.diffadapter;
+                    this.layout_shouhuo_xjzx_diff_qtyplantotal.Text = response.planqtytotalcount;
+                    this.layout_shouhuo_xjzx_diff_qtyintotal.Text = response.finishtotalcount;
+                    this.layout_shouhuo_xjzx_diff_qtydifftotal.Text = response.difftotalcount;
+                });
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取下架差异失败.");
+                RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取下架差异失败."));
                 refreshSuccess = false;
             }
         }
@@ -121,10 +124,7 @@ namespace WMS.APP.And
         {
             new Java.Lang.Thread(new Action(() =>
             {
-                RunOnUiThread(() =>
-                {
-                    GetData(this.type);
-                });
+                GetData(this.type);
                 handler.SendEmptyMessage(1);
 
             })).Start();

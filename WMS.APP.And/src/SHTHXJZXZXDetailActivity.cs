@@ -59,17 +59,20 @@ namespace WMS.APP.And
             XJZXShowDiffListResponse response = request.Execute(requestEntity);
             if (string.Equals(response.flag, request.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                zxadapter = new SHTHXJZXZXDetailListViewAdapter(this, response.zxlist);
-                layout_shouhuo_xjzx_zxdetail_list.Adapter = zxadapter;
+                base.RunOnUiThread(() =>
+                {
+                    zxadapter = new SHTHXJZXZXDetailListViewAdapter(this, response.zxlist);
+                    layout_shouhuo_xjzx_zxdetail_list.Adapter = zxadapter;
 
-                layout_shouhuo_xjzx_diff_qtyplantotal.Text = response.planqtytotalcount;
-                layout_shouhuo_xjzx_diff_qtyintotal.Text = response.finishtotalcount;
-                layout_shouhuo_xjzx_diff_qtydifftotal.Text = response.difftotalcount;
+                    layout_shouhuo_xjzx_diff_qtyplantotal.Text = response.planqtytotalcount;
+                    layout_shouhuo_xjzx_diff_qtyintotal.Text = response.finishtotalcount;
+                    layout_shouhuo_xjzx_diff_qtydifftotal.Text = response.difftotalcount;
+                });
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取下架差异失败.");
+                base.RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取下架差异失败."));
                 refreshSuccess = false;
             }
         }
@@ -90,10 +93,7 @@ namespace WMS.APP.And
         {
             new Java.Lang.Thread(() =>
             {
-                base.RunOnUiThread(() =>
-                {
-                    GetData(type);
-                });
+                GetData(type);
                 handler.SendEmptyMessage(1);
             }).Start();
         }

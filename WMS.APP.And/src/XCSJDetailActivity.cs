@@ -74,13 +74,16 @@ namespace WMS.APP.And
             var response = client.Execute(request);
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                adapter = new XCSJDetailListViewAdapter(this, response.detailList);
-                layout_kunei_xcsj_detail_list.Adapter = adapter;
+                this.RunOnUiThread(() =>
+                {
+                    adapter = new XCSJDetailListViewAdapter(this, response.detailList);
+                    layout_kunei_xcsj_detail_list.Adapter = adapter;
+                });
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取上架差异失败.");
+                this.RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取上架差异失败."));
                 refreshSuccess = false;
             }
 
@@ -89,10 +92,7 @@ namespace WMS.APP.And
         {
             new Java.Lang.Thread(() =>
             {
-                this.RunOnUiThread(() =>
-                {
-                    GetData();
-                });
+                GetData();
                 handler.SendEmptyMessage((int)RefreshStatusConstant.RefreshSuccess);
             }).Start();
         }

@@ -124,20 +124,23 @@ namespace WMS.APP.And
             var response = client.Execute(request);
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                //设置计数框的值
-                this.tv_QtyPlanTotal.Text = response.qtyPlanTotal;
-                this.tv_QtyPickTotal.Text = response.qtyPickTotal;
-                this.tv_QtyDiffTotal.Text = response.qtyDiffTotal;
+                RunOnUiThread(() =>
+                {
+                    //设置计数框的值
+                    this.tv_QtyPlanTotal.Text = response.qtyPlanTotal;
+                    this.tv_QtyPickTotal.Text = response.qtyPickTotal;
+                    this.tv_QtyDiffTotal.Text = response.qtyDiffTotal;
 
-                //加载适配器
-                this.adapter = new YKFJZXDetailListViewAdapter(this, response.difflist);
-                this.layout_shouhuo_ykfjzx_detail_list.Adapter = adapter;
+                    //加载适配器
+                    this.adapter = new YKFJZXDetailListViewAdapter(this, response.difflist);
+                    this.layout_shouhuo_ykfjzx_detail_list.Adapter = adapter;
+                });
 
                 this.refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "不存在分拣明细.");
+                RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "不存在分拣明细."));
                 this.refreshSuccess = false;//刷新失败
             }
         }
@@ -149,10 +152,7 @@ namespace WMS.APP.And
         {
             new Java.Lang.Thread(new Java.Lang.Runnable(() =>
             {
-                RunOnUiThread(() =>
-                {
-                    this.GetData();
-                });
+                this.GetData();
 
                 this.handler.SendEmptyMessage(1);
             })).Start();

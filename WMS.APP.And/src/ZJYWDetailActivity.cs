@@ -71,13 +71,16 @@ namespace WMS.APP.And
             var response = client.Execute(request);
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                adapter = new ZJYWDetailListViewAdapter(this, response.detailList);
-                layout_kunei_zjyw_detail_list.Adapter = adapter;
+                this.RunOnUiThread(() =>
+                {
+                    adapter = new ZJYWDetailListViewAdapter(this, response.detailList);
+                    layout_kunei_zjyw_detail_list.Adapter = adapter;
+                });
                 refreshSuccess = true;
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, "获取移位清单失败.");
+                this.RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取移位清单失败."));
                 refreshSuccess = false;
             }
 
@@ -86,10 +89,7 @@ namespace WMS.APP.And
         {
             new Java.Lang.Thread(() =>
             {
-                this.RunOnUiThread(() =>
-                {
-                    GetData();
-                });
+                GetData();
                 handler.SendEmptyMessage((int)RefreshStatusConstant.RefreshSuccess);
             }).Start();
         }

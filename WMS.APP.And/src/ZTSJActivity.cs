@@ -154,10 +154,7 @@ namespace WMS.APP.And
         {
             new Thread(() =>
             {
-                RunOnUiThread(() =>
-                {
-                    ZTYuYueKuWei();
-                });
+                ZTYuYueKuWei();
                 handler.SendEmptyMessage(1);
             }).Start();
         }
@@ -367,7 +364,7 @@ namespace WMS.APP.And
                 var YYTP = txtTPId.Content_text.Trim();
                 if (!setTP.Equals(YYTP))
                 {
-                    MessageBox.ShowDialogMessage(this, "获取库区的托盘号不等于预约库位的托盘号，请确认!");
+                    RunOnUiThread(() => MessageBox.ShowDialogMessage(this, "获取库区的托盘号不等于预约库位的托盘号，请确认!"));
                     return;
                 }
             }
@@ -392,18 +389,24 @@ namespace WMS.APP.And
             var response = client.Execute(request);
             if (string.Equals(response.flag, client.RESPONSE_FLAG_SUCCESS, StringComparison.OrdinalIgnoreCase))
             {
-                isStartSJ = true;
-                oldList = response.GoodsList;
-                adapter = new ZTSJYuYueKuWeiViewAdapter(this, response.GoodsList);
-                lv_ztsj_list.Adapter = adapter;
+                RunOnUiThread(() =>
+                {
+                    isStartSJ = true;
+                    oldList = response.GoodsList;
+                    adapter = new ZTSJYuYueKuWeiViewAdapter(this, response.GoodsList);
+                    lv_ztsj_list.Adapter = adapter;
+                    txtTPId.SelectAll();
+                });
                 refreshSuccess = true;
-                txtTPId.SelectAll();
             }
             else
             {
-                MessageBox.ShowDialogMessage(this, response.message);
+                RunOnUiThread(() =>
+                {
+                    MessageBox.ShowDialogMessage(this, response.message);
+                    txtTPId.SelectAll();
+                });
                 refreshSuccess = false;
-                txtTPId.SelectAll();
 
             }
         }

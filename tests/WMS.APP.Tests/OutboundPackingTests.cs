@@ -202,6 +202,16 @@ namespace WMS.APP.Tests
         }
 
         [Fact]
+        public void B2BFHDetailOfABillWithNoScansYetIsEmpty()
+        {
+            using var app = new AppSession(ServerData.With("sjapi.iwms.pda.b2bfh.batchScanList", "{\"flag\":\"success\"}"));
+            app.Open("B2BFHActivity", "A020201", "B2B发货");
+            app.Run("item lv_chuku_b2bfh 0", "click iv_item_PopOperation", "click btn_b2bfh_item_detail", "wait 300");
+            Assert.Equal(0, app.Rows("lv_chuku_b2bfh_detail"));
+            Assert.Empty(app.Host.Errors);
+        }
+
+        [Fact]
         public void B2BFHRefusesAMissingLocationOrCodeAWrongQuantityAndAnUnknownSkuAndShowsTheServersRefusal()
         {
             using var app = new AppSession(ServerData.With("sjapi.iwms.pda.b2bfh.doScanSkuBox", "{\"flag\":\"failure\",\"code\":\"1\",\"message\":\"箱{{req.inputValue}}不属于本单\"}"));

@@ -89,6 +89,18 @@ namespace WMS.APP.Tests
         }
 
         [Fact]
+        public void SHRK_ABillWhoseLinesFailedToLoadIsNotFinished()
+        {
+            using var app = new AppSession(ServerData.With("sjapi.iwms.pda.djsh.showdifflist", "{\"flag\":\"failure\",\"message\":\"超时\"}"));
+            app.Login();
+            Assert.Contains("dialog: [消息] 获取入库单失败.", app.Run("start SHRKItemActivity BillId=RK0001 DirName=收货入库 NoteBillId=RK0001"));
+            string output = app.Run("dialog positive") + app.Menu("btn_shrk_item_finishbillid") + app.Run("dialog positive");
+            Assert.Contains("dialog: [消息] 获取入库单失败.", output);
+            Assert.Equal(0, app.Calls("shrk.finishbillid"));
+            Assert.Empty(app.Host.Errors);
+        }
+
+        [Fact]
         public void MPSH_PalletThenSkuOntoItThenNextPalletDifferencesAndFinish()
         {
             using var app = new AppSession();
